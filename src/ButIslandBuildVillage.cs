@@ -1,0 +1,23 @@
+using UnityEngine;
+
+public class ButIslandBuildVillage : ButtonGeneral
+{
+	public override void ClickAction()
+	{
+		IslandControl curIslandObj = SeaEmpire3Engine.selectedObject.GetComponent<IslandControl>();
+		
+		// buy it (capt)
+		if(SeaEmpire3Engine.currentPlayer.CanBuildBuilding(0))
+		{	
+			curIslandObj.SetOwner(SeaEmpire3Engine.currentPlayer);
+			curIslandObj.InitBuildingConstruction(0);
+
+			// The ship used to found the village is deselected and destroyed.
+			ShipControl followShipCon = SeaEmpire3Engine.currentPlayer.shipToFollow.GetComponent<ShipControl>();
+			followShipCon.owner.SetSelectedShip(null);
+			GameObject.Destroy(followShipCon.gameObject);
+		}
+		
+		SeaEmpire3Menus.AddMenuToShow(0);
+	}
+}

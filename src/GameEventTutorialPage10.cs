@@ -1,0 +1,40 @@
+using UnityEngine;
+
+
+public class GameEventTutorialPage10 : GameEventTutorial
+{
+	float timeCounter;
+	
+	public GameEventTutorialPage10()
+	{
+	}
+
+	/// <summary>
+	/// A timeCounter of 0 means the timer has not started. Fires 6 game seconds after "Boat" first
+	/// has a destination. The timer does not reset if the destination is cleared.
+	/// </summary>
+	public override void CheckCondition()
+	{
+		if(!done)
+		{
+			GameObject ship = GameObject.Find("Boat");
+			if(ship != null)
+			{
+				ShipControl shpCtrl = ship.GetComponent<ShipControl>();
+				if(shpCtrl != null)
+				{
+					if(shpCtrl.islandDst != null)
+					{
+						if(timeCounter == 0)
+							timeCounter = SeaEmpire3Engine.globalGameTime;
+						else
+						if(SeaEmpire3Engine.globalGameTime - timeCounter > 6.0f)
+						{
+							DoEventAction();
+						}
+					}
+				}
+			}
+		}
+	}
+}
