@@ -886,8 +886,12 @@ public class IslandControl : MonoBehaviour
 				// are recalculated, so those counts include the new building.
 				BuildBuilding(buildingInProgress);
 				buildingInProgress = -1;
-				owner.RecalculateBuildingsCount();
-				owner.RecalculateShipsCount();
+				// A pirate raid may have taken the village, and with it the owner, meanwhile.
+				if (owner != null)
+				{
+					owner.RecalculateBuildingsCount();
+					owner.RecalculateShipsCount();
+				}
 			}
 		}
 		

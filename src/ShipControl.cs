@@ -329,13 +329,17 @@ public class ShipControl : MonoBehaviour {
                             if(type == 3){
                                 // Ships of owner ids 10 and up pick a new target of the next
                                 // attacked player and wait 40 game-seconds before leaving. If no
-                                // target is found, islandDst is left unchanged.
+                                // target is found, the ship stays idle at home, so the pirate's
+                                // next job sends it out again.
                                 if(ownerId>=10){
                                     owner.IncreasePirateAttackPlayerId();
                                     IslandControl destination = SeaEmpire3Engine.FindRandomIslandsToSendPirateShip(owner.pirateAttackPlayer);
-                                    if(destination!=null){
-                                        islandDst = destination.gameObject;
+                                    if(destination==null){
+                                        islandDst = null;
+                                        loadingWaitingTime = 0;
+                                        return;
                                     }
+                                    islandDst = destination.gameObject;
                                     
                                     loadingWaitingTime = 40;
                                 }
