@@ -886,12 +886,8 @@ public class IslandControl : MonoBehaviour
 				// are recalculated, so those counts include the new building.
 				BuildBuilding(buildingInProgress);
 				buildingInProgress = -1;
-				// A pirate raid may have taken the village, and with it the owner, meanwhile.
-				if (owner != null)
-				{
-					owner.RecalculateBuildingsCount();
-					owner.RecalculateShipsCount();
-				}
+				owner.RecalculateBuildingsCount();
+				owner.RecalculateShipsCount();
 			}
 		}
 		
