@@ -104,7 +104,13 @@ public static class Scenes
 		engine.AddComponent<GameEngine>();
 		engine.AddComponent<GoogleMobileAdsClass>();
 
-		Build.Root("CameraMain").AddComponent<GameControls>();
+		// The camera starts within its zoom range (7..30), tilted as GameControls tilts it: at
+		// height 13 it looks at the point 10 units north, where ShowCurrentObjectToCamera puts
+		// the selected object.
+		GameObject gameCam = Build.Root("CameraMain");
+		gameCam.AddComponent<GameControls>();
+		gameCam.transform.position = new Vector3(0f, 13f, -10f);
+		gameCam.transform.rotation = Quaternion.Euler(35f + 40f * 13f / 30f, 0f, 0f);
 
 		GameObject bar = Build.Root("GUI-StatusBar");
 		bar.AddComponent<MenuStatusBar>();
