@@ -32,7 +32,6 @@ public class GameInitLoad : GameInitAbstract {
         int shipsCount = 0;
 		//SHIPS
 		int[,] shipProps = new int[0,0];
-		String[] shipsName = new String[0];
 		//1.) x, 2.) y, 3.) rot, 4.) resources
 		float[,] shipsFloat = new float[0,0];
 		int seaObjectsCount = 0;
@@ -123,7 +122,6 @@ public class GameInitLoad : GameInitAbstract {
 				}else if(parts[1] == "shipsCount"){
 					shipsCount = valueInteger;
 					shipProps = new int[valueInteger,6];
-					shipsName = new String[valueInteger];
 					shipsFloat = new float[valueInteger,3 + SeaEmpire3Engine.resourcesCount];
 				}else if(parts[1] == "seaObjectsCount"){
 					seaObjectsCount = valueInteger;
@@ -257,9 +255,6 @@ public class GameInitLoad : GameInitAbstract {
 					string[] utilityString =  parts[1].Split(new string[]{"_"}, StringSplitOptions.None);
 					int id = Int32.Parse(utilityString[1]);
 					switch(dataType){
-						case 0:
-							shipsName[id] = valueString;
-						break;
 						case 1:					
 							if(utilityString[2] == "type"){
 								shipProps[id,0] = valueInteger;
@@ -422,10 +417,6 @@ public class GameInitLoad : GameInitAbstract {
 		for(int i = 0; i < shipsCount; i++){
 			ShipControl tmpShipControl = CreateShipAtPosition(shipProps[i,0], shipProps[i,1], shipsFloat[i,0], shipsFloat[i,1], 
 					shipsFloat[i,2] ).GetComponent<ShipControl>();
-			// Saves without a ship name keep the created "Boat".
-			if(shipsName[i] != null){
-				tmpShipControl.gameObject.name = shipsName[i];
-			}
 			// The cargo loop runs over the length of the last float array parsed from the save,
 			// not over resourcesCount, so the number of cargo values copied depends on whichever
 			// fArray line came last in the file.

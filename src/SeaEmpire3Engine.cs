@@ -794,8 +794,6 @@ public static class SeaEmpire3Engine
 		{
 			ShipControl shp = ships[i];
 			string key = "ship_" + i + "_";
-			// Map events look ships up by name ("Boat", "DiplomatAI"); pirates are "Pirate".
-			AddString(lines, key + "name", shp.gameObject.name);
 			AddInteger(lines, key + "type", shp.type);
 			AddInteger(lines, key + "ownerId", shp.ownerId);
 			AddInteger(lines, key + "globalId", shipIdFirst + i);
