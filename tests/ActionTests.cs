@@ -1,0 +1,156 @@
+// Island and ship actions (jobs J14-J28): played through the host on the campaign maps that have
+// what each job needs.
+using System;
+using System.IO;
+using UnityEngine;
+using Xunit;
+
+public class ActionTests
+{
+	/// <summary>Starts campaign map `id` (0-based) with the campaign unlocked up to it, closing tutorial pages.</summary>
+	static string Map(int id)
+	{
+		string dir = Path.Combine(Path.GetTempPath(), "game-tests", Guid.NewGuid().ToString("N"));
+		Directory.CreateDirectory(dir);
+		File.WriteAllText(Path.Combine(dir, "PlayerPrefs.txt"), "campaignMaxMapPlayed\t" + id + "\nFullVersion\t1\n");
+		GameHost.Start(dir, 1);
+		Play.Do("click Button-Campaign");
+		for (int i = 0; i < id / 5; i++)
+		{
+			Play.Do("click Button-Right");
+		}
+		Play.Do("click Button-Campaign" + (id % 5 + 1), "click Button-Accept", "click Button-Accept");
+		return Run(0);
+	}
+
+	/// <summary>Lets `seconds` of game time pass a second at a time, closing tutorial pages as they come.</summary>
+	static string Run(int seconds)
+	{
+		string s = Play.Do("wait 0.25");
+		for (int i = 0; i <= seconds; i++)
+		{
+			while (s.Contains("menu: 91\n"))
+			{
+				s = Play.Do("click Button-Exit");
+			}
+			if (i < seconds)
+			{
+				s = Play.Do("wait 1");
+			}
+		}
+		return s;
+	}
+
+	/// <summary>Runs until the screen shows menu `menu` (at most `seconds`).</summary>
+	static string RunUntil(int menu, int seconds)
+	{
+		string s = Run(0);
+		for (int i = 0; i < seconds && !s.Contains("menu: " + menu + "\n"); i++)
+		{
+			s = Run(1);
+		}
+		return s;
+	}
+
+	/// <summary>Taps an object once no tutorial page is open, then closes the pages that come before its menu.</summary>
+	static string Tap(string name)
+	{
+		Run(0);
+		Play.Do("click " + name);
+		return Run(0);
+	}
+
+	static string Buf()
+	{
+		return string.Join(",", (System.Collections.Generic.List<int>)typeof(SeaEmpire3Menus).GetField("menuBuffer", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null)) + " " + typeof(SeaEmpire3Menus).GetField("readyToShowNextMenu", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
+	}
+
+	static PlayerControl Me { get { return SeaEmpire3Engine.currentPlayer; } }
+
+	static IslandControl Isl(string name)
+	{
+		return GameHost.FindActive(name).GetComponent<IslandControl>();
+	}
+
+	static bool Red(string text)
+	{
+		return GameHost.FindActive(text).GetComponent<GUIText>().material.name.Contains("Red");
+	}
+
+	[Fact]
+	public void TappingAnIslandOpensTheDialogOfItsOwner()
+	{
+		Map(5);
+		string s = Tap("Stone island");
+		Assert.Contains("menu: 3\n", s);
+		Assert.Contains("Text-Value: ", s);
+		Play.Do("click Button-Exit");
+		s = Tap("Stone island#2");
+		Assert.Contains("menu: 8\n", s);
+		Play.Do("click Button-Exit");
+		s = Tap("Wood island");
+		Assert.Contains("menu: 1\n", s);
+		Assert.Contains("Text-IslandName: Wood island", s);
+		Assert.Contains("Res1Text: ", s);
+		Assert.Contains("[Button-SendShipResources] disabled", s);
+		Assert.Contains("[Button-SendShipVillage] normal", s);
+	}
+
+	[Fact]
+	public void PinasseSettlesAFreeIsland()
+	{
+		Map(5);
+		Tap("Wood island");
+		Play.Do("click Button-SendShipVillage");
+		string s = RunUntil(7, 20);
+		Assert.Contains("Text-IslandName: Wood island", s);
+		Assert.Contains("[Button-BuildVillage] normal", s);
+		Assert.False(Red("ResVillage0Text"));
+
+		Me.resources[0] = 100;
+		Play.Do("click Button-Exit");
+		s = Tap("Wood island");
+		Assert.Contains("[Button-BuildVillage] disabled", s);
+		Assert.True(Red("ResVillage0Text"));
+
+		Me.resources[0] = 800;
+		Play.Do("click Button-Exit");
+		Tap("Wood island");
+		float[] before = (float[])Me.resources.Clone();
+		s = Play.Do("click Button-BuildVillage");
+		Assert.Contains("menu: 0\n", s);
+		Assert.InRange(Me.resources[0], before[0] - 150, before[0] - 149);
+		Assert.Equal(before[2] - 100, Me.resources[2]);
+		Assert.Contains("Text-01-Gold: " + (int)Me.resources[0], s);
+		IslandControl isl = Isl("Wood island");
+		Assert.Equal(0, isl.ownerId);
+		Assert.Equal(1, Me.islandsSettled);
+		Assert.DoesNotContain("ship Boat type 1 owner 0", GameHost.World());
+		Assert.Equal(0, isl.buildingsBuilt[0]);
+		Run(8);
+		Assert.Equal(1, isl.buildingsBuilt[0]);
+		s = Tap("Wood island");
+		Assert.Contains("menu: 2\n", s);
+		Assert.Contains("Text-IslandName: Wood island", s);
+	}
+
+	[Fact]
+	public void CogDiscoversAnIslandAndBringsResources()
+	{
+		Map(2);
+		Me.resources[1] = 0;
+		string s = Tap("Wood island");
+		Assert.Contains("Text-IslandName: Unknown Island", s);
+		Play.Do("click Button-SendShipUndiscovered");
+		s = RunUntil(60, 20);
+		Assert.Contains("menu: 60\n", s);
+		Play.Do("click Button-Close");
+		s = Tap("MEGA Wood island");
+		Assert.Contains("[Button-SendShipResources] normal", s);
+		Play.Do("click Button-SendShipResources");
+		Assert.Equal(0, Me.resources[1]);
+		s = Run(25);
+		Assert.True(Me.resources[1] > 0);
+		Assert.Contains("Text-02-Wood: " + (int)Me.resources[1], s);
+	}
+}
