@@ -153,4 +153,167 @@ public class ActionTests
 		Assert.True(Me.resources[1] > 0);
 		Assert.Contains("Text-02-Wood: " + (int)Me.resources[1], s);
 	}
+
+	static void Give(float gold, float wood, float stone, float iron, float steel)
+	{
+		Me.resources = new float[] { gold, wood, stone, iron, steel };
+	}
+
+	[Fact]
+	public void BuildingIsConstructedAndDemolished()
+	{
+		Map(2);
+		Give(2000, 2000, 2000, 0, 100);
+		IslandControl isl = Isl("Ilha Esquecida");
+		Tap("Ilha Esquecida");
+		Play.Do("click Button-Buildings");
+		string s = Play.Do("click Image-Building3");
+		Assert.Contains("menu: 5\n", s);
+		Assert.Contains("[Button-BuildBuilding] normal", s);
+		s = Play.Do("click Button-BuildBuilding");
+		Assert.Contains("menu: 0\n", s);
+		Assert.InRange(Me.resources[0], 1850, 1852);
+		Assert.InRange(Me.resources[1], 1900, 1902);
+		Assert.Equal(3, isl.buildingInProgress);
+		Run(3);
+		Assert.True(isl.buildingProgress > 0);
+		Tap("Ilha Esquecida");
+		Play.Do("click Button-Buildings");
+		s = Play.Do("click Image-Building4");
+		Assert.Contains("Text-ErrorMessage: Already building another!", s);
+		Assert.Contains("[Button-BuildBuilding] disabled", s);
+		Play.Do("click Button-Exit", "click Button-Exit");
+		Run(10);
+		Assert.Equal(1, isl.buildingsBuilt[3]);
+		Assert.Equal(-1, isl.buildingInProgress);
+
+		Give(100, 0, 0, 0, 0);
+		Tap("Ilha Esquecida");
+		Play.Do("click Button-Buildings");
+		s = Play.Do("click Image-Building4");
+		Assert.Contains("Text-ErrorMessage: Not enough resources!", s);
+		Assert.Contains("[Button-BuildBuilding] disabled", s);
+		s = Play.Do("click Image-Building0");
+		Assert.Contains("[Button-DestroyBuilding] disabled", s);
+		Play.Do("click Image-Building1");
+		s = Play.Do("click Button-DestroyBuilding");
+		Assert.Contains("menu: 62\n", s);
+		s = Play.Do("click Button-Close");
+		Assert.Equal(0, isl.buildingsBuilt[1]);
+		Assert.InRange(Me.resources[0], 150, 152);
+		Assert.InRange(Me.resources[1], 75, 77);
+	}
+
+	[Fact]
+	public void ShipyardBuildsEachShipType()
+	{
+		Map(2);
+		Give(2000, 2000, 2000, 0, 500);
+		IslandControl isl = Isl("Ilha Esquecida");
+		Tap("Ilha Esquecida");
+		string s = Play.Do("click Button-Shipyard");
+		Assert.Contains("menu: 4\n", s);
+		Assert.Contains("[Button-BuyShip] normal", s);
+		string cog = s.Substring(s.IndexOf("Text-ShipName"));
+		cog = cog.Substring(0, cog.IndexOf('\n'));
+		s = Play.Do("click Button-Next");
+		Assert.DoesNotContain(cog, s);
+		s = Play.Do("click Button-Next");
+		Assert.Contains(cog, s);
+		s = Play.Do("click Button-Prev");
+		Assert.DoesNotContain(cog, s);
+		s = Play.Do("click Button-BuyShip");
+		Assert.Contains("menu: 0\n", s);
+		Assert.InRange(Me.resources[0], 1800, 1802);
+		Assert.Equal(1, isl.shipInProgress);
+		Tap("Ilha Esquecida");
+		s = Play.Do("click Button-Shipyard");
+		Assert.Contains("Text-NeedsFortress: Already building ship!", s);
+		Assert.Contains("[Button-BuyShip] disabled", s);
+		Play.Do("click Button-Exit", "click Button-Exit");
+		int ships = GameObject.FindGameObjectsWithTag("Boat").Length;
+		Run(10);
+		Assert.Equal(ships + 1, GameObject.FindGameObjectsWithTag("Boat").Length);
+		Assert.Equal(1, Me.shipToFollow.type);
+
+		Give(0, 0, 0, 0, 0);
+		Tap("Ilha Esquecida");
+		s = Play.Do("click Button-Shipyard");
+		Assert.Contains("[Button-BuyShip] disabled", s);
+		Assert.True(Red("Text-InfoPrice1"));
+	}
+
+	[Fact]
+	public void MarketplaceSellsAndBuys()
+	{
+		Map(2);
+		Give(1000, 100, 100, 100, 100);
+		Tap("Ilha Esquecida");
+		string s = Play.Do("click Button-Marketplace");
+		Assert.Contains("menu: 6\n", s);
+		Assert.Contains("[Button-AcceptSell] disabled", s);
+		for (int r = 1; r <= 4; r++)
+		{
+			Play.Do("click Switch-SellResources", "click Switch-Resources" + r);
+			s = Play.Do("click Button-Plus", "click Button-Plus", "click Button-Plus");
+			Assert.Contains("[Button-AcceptSell] normal", s);
+			float gold = Me.resources[0];
+			Play.Do("click Button-AcceptSell");
+			Assert.Equal(gold + 3 * SeaEmpire3Engine.resourceSellPrices[r], Me.resources[0]);
+			Assert.Equal(97, Me.resources[r]);
+			Play.Do("click Switch-BuyResources");
+			s = Play.Do("click Button-Plus", "click Button-Plus", "click Button-Minus");
+			gold = Me.resources[0];
+			s = Play.Do("click Button-AcceptSell");
+			Assert.Equal(gold - SeaEmpire3Engine.resourceBuyPrices[r], Me.resources[0]);
+			Assert.Equal(98, Me.resources[r]);
+			Assert.Contains("Text-01-Gold: " + (int)Me.resources[0], s);
+		}
+		s = Play.Do("click Switch-SellResources", "hover Button-Slider 10000");
+		Assert.Contains("Text-SellDescription: Sell 98", s);
+		Assert.Contains("[Button-Plus] disabled", s);
+	}
+
+	[Fact]
+	public void ShipIsFollowedInspectedAndScrapped()
+	{
+		Map(2);
+		ShipControl cog = GameObject.FindGameObjectsWithTag("Boat")[1].GetComponent<ShipControl>();
+		cog.gameObject.name = "MyCog";
+		cog.resourcesLoaded[1] = 40;
+		Tap("MyCog");
+		Assert.Same(cog, Me.shipToFollow);
+		string s = Tap("MyCog");
+		Assert.Contains("menu: 50\n", s);
+		Assert.Contains("Res1Text: 40", s);
+		Assert.Contains("[Button-ScrapShip] normal", s);
+		float gold = Me.resources[0];
+		s = Play.Do("click Button-ScrapShip");
+		Assert.Contains("menu: 61\n", s);
+		s = Play.Do("click Button-Close");
+		Assert.InRange(Me.resources[0], gold + 50, gold + 51);
+		Assert.True(cog.sinking);
+		Run(5);
+		Assert.True(cog == null);
+	}
+
+	[Fact]
+	public void ShipSalvagesAWreck()
+	{
+		Map(2);
+		Me.SetSelectedShip(null);
+		string s = Tap("Ship wreck");
+		Assert.Contains("menu: 63\n", s);
+		Assert.Contains("[Button-Close] disabled", s);
+		Play.Do("click Button-Exit");
+		Me.SetSelectedShip(GameObject.FindGameObjectsWithTag("Boat")[0].GetComponent<ShipControl>());
+		Tap("Ship wreck");
+		Play.Do("click Button-Close");
+		float gold = Me.resources[0];
+		s = RunUntil(65, 40);
+		Assert.Contains("menu: 65\n", s);
+		Play.Do("click Button-Close");
+		Assert.True(Me.resources[0] >= gold + 250);
+		Assert.True(GameHost.FindActive("Ship wreck") == null);
+	}
 }
