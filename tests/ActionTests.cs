@@ -1,0 +1,319 @@
+// Island and ship actions (jobs J14-J28): played through the host on the campaign maps that have
+// what each job needs.
+using System;
+using System.IO;
+using UnityEngine;
+using Xunit;
+
+public class ActionTests
+{
+	/// <summary>Starts campaign map `id` (0-based) with the campaign unlocked up to it, closing tutorial pages.</summary>
+	static string Map(int id)
+	{
+		string dir = Path.Combine(Path.GetTempPath(), "game-tests", Guid.NewGuid().ToString("N"));
+		Directory.CreateDirectory(dir);
+		File.WriteAllText(Path.Combine(dir, "PlayerPrefs.txt"), "campaignMaxMapPlayed\t" + id + "\nFullVersion\t1\n");
+		GameHost.Start(dir, 1);
+		Play.Do("click Button-Campaign");
+		for (int i = 0; i < id / 5; i++)
+		{
+			Play.Do("click Button-Right");
+		}
+		Play.Do("click Button-Campaign" + (id % 5 + 1), "click Button-Accept", "click Button-Accept");
+		return Run(0);
+	}
+
+	/// <summary>Lets `seconds` of game time pass a second at a time, closing tutorial pages as they come.</summary>
+	static string Run(int seconds)
+	{
+		string s = Play.Do("wait 0.25");
+		for (int i = 0; i <= seconds; i++)
+		{
+			while (s.Contains("menu: 91\n"))
+			{
+				s = Play.Do("click Button-Exit");
+			}
+			if (i < seconds)
+			{
+				s = Play.Do("wait 1");
+			}
+		}
+		return s;
+	}
+
+	/// <summary>Runs until the screen shows menu `menu` (at most `seconds`).</summary>
+	static string RunUntil(int menu, int seconds)
+	{
+		string s = Run(0);
+		for (int i = 0; i < seconds && !s.Contains("menu: " + menu + "\n"); i++)
+		{
+			s = Run(1);
+		}
+		return s;
+	}
+
+	/// <summary>Taps an object once no tutorial page is open, then closes the pages that come before its menu.</summary>
+	static string Tap(string name)
+	{
+		Run(0);
+		Play.Do("click " + name);
+		return Run(0);
+	}
+
+	static string Buf()
+	{
+		return string.Join(",", (System.Collections.Generic.List<int>)typeof(SeaEmpire3Menus).GetField("menuBuffer", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null)) + " " + typeof(SeaEmpire3Menus).GetField("readyToShowNextMenu", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
+	}
+
+	static PlayerControl Me { get { return SeaEmpire3Engine.currentPlayer; } }
+
+	static IslandControl Isl(string name)
+	{
+		return GameHost.FindActive(name).GetComponent<IslandControl>();
+	}
+
+	static bool Red(string text)
+	{
+		return GameHost.FindActive(text).GetComponent<GUIText>().material.name.Contains("Red");
+	}
+
+	[Fact]
+	public void TappingAnIslandOpensTheDialogOfItsOwner()
+	{
+		Map(5);
+		string s = Tap("Stone island");
+		Assert.Contains("menu: 3\n", s);
+		Assert.Contains("Text-Value: ", s);
+		Play.Do("click Button-Exit");
+		s = Tap("Stone island#2");
+		Assert.Contains("menu: 8\n", s);
+		Play.Do("click Button-Exit");
+		s = Tap("Wood island");
+		Assert.Contains("menu: 1\n", s);
+		Assert.Contains("Text-IslandName: Wood island", s);
+		Assert.Contains("Res1Text: ", s);
+		Assert.Contains("[Button-SendShipResources] disabled", s);
+		Assert.Contains("[Button-SendShipVillage] normal", s);
+	}
+
+	[Fact]
+	public void PinasseSettlesAFreeIsland()
+	{
+		Map(5);
+		Tap("Wood island");
+		Play.Do("click Button-SendShipVillage");
+		string s = RunUntil(7, 20);
+		Assert.Contains("Text-IslandName: Wood island", s);
+		Assert.Contains("[Button-BuildVillage] normal", s);
+		Assert.False(Red("ResVillage0Text"));
+
+		Me.resources[0] = 100;
+		Play.Do("click Button-Exit");
+		s = Tap("Wood island");
+		Assert.Contains("[Button-BuildVillage] disabled", s);
+		Assert.True(Red("ResVillage0Text"));
+
+		Me.resources[0] = 800;
+		Play.Do("click Button-Exit");
+		Tap("Wood island");
+		float[] before = (float[])Me.resources.Clone();
+		s = Play.Do("click Button-BuildVillage");
+		Assert.Contains("menu: 0\n", s);
+		Assert.InRange(Me.resources[0], before[0] - 150, before[0] - 149);
+		Assert.Equal(before[2] - 100, Me.resources[2]);
+		Assert.Contains("Text-01-Gold: " + (int)Me.resources[0], s);
+		IslandControl isl = Isl("Wood island");
+		Assert.Equal(0, isl.ownerId);
+		Assert.Equal(1, Me.islandsSettled);
+		Assert.DoesNotContain("ship Boat type 1 owner 0", GameHost.World());
+		Assert.Equal(0, isl.buildingsBuilt[0]);
+		Run(8);
+		Assert.Equal(1, isl.buildingsBuilt[0]);
+		s = Tap("Wood island");
+		Assert.Contains("menu: 2\n", s);
+		Assert.Contains("Text-IslandName: Wood island", s);
+	}
+
+	[Fact]
+	public void CogDiscoversAnIslandAndBringsResources()
+	{
+		Map(2);
+		Me.resources[1] = 0;
+		string s = Tap("Wood island");
+		Assert.Contains("Text-IslandName: Unknown Island", s);
+		Play.Do("click Button-SendShipUndiscovered");
+		s = RunUntil(60, 20);
+		Assert.Contains("menu: 60\n", s);
+		Play.Do("click Button-Close");
+		s = Tap("MEGA Wood island");
+		Assert.Contains("[Button-SendShipResources] normal", s);
+		Play.Do("click Button-SendShipResources");
+		Assert.Equal(0, Me.resources[1]);
+		s = Run(25);
+		Assert.True(Me.resources[1] > 0);
+		Assert.Contains("Text-02-Wood: " + (int)Me.resources[1], s);
+	}
+
+	static void Give(float gold, float wood, float stone, float iron, float steel)
+	{
+		Me.resources = new float[] { gold, wood, stone, iron, steel };
+	}
+
+	[Fact]
+	public void BuildingIsConstructedAndDemolished()
+	{
+		Map(2);
+		Give(2000, 2000, 2000, 0, 100);
+		IslandControl isl = Isl("Ilha Esquecida");
+		Tap("Ilha Esquecida");
+		Play.Do("click Button-Buildings");
+		string s = Play.Do("click Image-Building3");
+		Assert.Contains("menu: 5\n", s);
+		Assert.Contains("[Button-BuildBuilding] normal", s);
+		s = Play.Do("click Button-BuildBuilding");
+		Assert.Contains("menu: 0\n", s);
+		Assert.InRange(Me.resources[0], 1850, 1852);
+		Assert.InRange(Me.resources[1], 1900, 1902);
+		Assert.Equal(3, isl.buildingInProgress);
+		Run(3);
+		Assert.True(isl.buildingProgress > 0);
+		Tap("Ilha Esquecida");
+		Play.Do("click Button-Buildings");
+		s = Play.Do("click Image-Building4");
+		Assert.Contains("Text-ErrorMessage: Already building another!", s);
+		Assert.Contains("[Button-BuildBuilding] disabled", s);
+		Play.Do("click Button-Exit", "click Button-Exit");
+		Run(10);
+		Assert.Equal(1, isl.buildingsBuilt[3]);
+		Assert.Equal(-1, isl.buildingInProgress);
+
+		Give(100, 0, 0, 0, 0);
+		Tap("Ilha Esquecida");
+		Play.Do("click Button-Buildings");
+		s = Play.Do("click Image-Building4");
+		Assert.Contains("Text-ErrorMessage: Not enough resources!", s);
+		Assert.Contains("[Button-BuildBuilding] disabled", s);
+		s = Play.Do("click Image-Building0");
+		Assert.Contains("[Button-DestroyBuilding] disabled", s);
+		Play.Do("click Image-Building1");
+		s = Play.Do("click Button-DestroyBuilding");
+		Assert.Contains("menu: 62\n", s);
+		s = Play.Do("click Button-Close");
+		Assert.Equal(0, isl.buildingsBuilt[1]);
+		Assert.InRange(Me.resources[0], 150, 152);
+		Assert.InRange(Me.resources[1], 75, 77);
+	}
+
+	[Fact]
+	public void ShipyardBuildsEachShipType()
+	{
+		Map(2);
+		Give(2000, 2000, 2000, 0, 500);
+		IslandControl isl = Isl("Ilha Esquecida");
+		Tap("Ilha Esquecida");
+		string s = Play.Do("click Button-Shipyard");
+		Assert.Contains("menu: 4\n", s);
+		Assert.Contains("[Button-BuyShip] normal", s);
+		string cog = s.Substring(s.IndexOf("Text-ShipName"));
+		cog = cog.Substring(0, cog.IndexOf('\n'));
+		s = Play.Do("click Button-Next");
+		Assert.DoesNotContain(cog, s);
+		s = Play.Do("click Button-Next");
+		Assert.Contains(cog, s);
+		s = Play.Do("click Button-Prev");
+		Assert.DoesNotContain(cog, s);
+		s = Play.Do("click Button-BuyShip");
+		Assert.Contains("menu: 0\n", s);
+		Assert.InRange(Me.resources[0], 1800, 1802);
+		Assert.Equal(1, isl.shipInProgress);
+		Tap("Ilha Esquecida");
+		s = Play.Do("click Button-Shipyard");
+		Assert.Contains("Text-NeedsFortress: Already building ship!", s);
+		Assert.Contains("[Button-BuyShip] disabled", s);
+		Play.Do("click Button-Exit", "click Button-Exit");
+		int ships = GameObject.FindGameObjectsWithTag("Boat").Length;
+		Run(10);
+		Assert.Equal(ships + 1, GameObject.FindGameObjectsWithTag("Boat").Length);
+		Assert.Equal(1, Me.shipToFollow.type);
+
+		Give(0, 0, 0, 0, 0);
+		Tap("Ilha Esquecida");
+		s = Play.Do("click Button-Shipyard");
+		Assert.Contains("[Button-BuyShip] disabled", s);
+		Assert.True(Red("Text-InfoPrice1"));
+	}
+
+	[Fact]
+	public void MarketplaceSellsAndBuys()
+	{
+		Map(2);
+		Give(1000, 100, 100, 100, 100);
+		Tap("Ilha Esquecida");
+		string s = Play.Do("click Button-Marketplace");
+		Assert.Contains("menu: 6\n", s);
+		Assert.Contains("[Button-AcceptSell] disabled", s);
+		for (int r = 1; r <= 4; r++)
+		{
+			Play.Do("click Switch-SellResources", "click Switch-Resources" + r);
+			s = Play.Do("click Button-Plus", "click Button-Plus", "click Button-Plus");
+			Assert.Contains("[Button-AcceptSell] normal", s);
+			float gold = Me.resources[0];
+			Play.Do("click Button-AcceptSell");
+			Assert.Equal(gold + 3 * SeaEmpire3Engine.resourceSellPrices[r], Me.resources[0]);
+			Assert.Equal(97, Me.resources[r]);
+			Play.Do("click Switch-BuyResources");
+			s = Play.Do("click Button-Plus", "click Button-Plus", "click Button-Minus");
+			gold = Me.resources[0];
+			s = Play.Do("click Button-AcceptSell");
+			Assert.Equal(gold - SeaEmpire3Engine.resourceBuyPrices[r], Me.resources[0]);
+			Assert.Equal(98, Me.resources[r]);
+			Assert.Contains("Text-01-Gold: " + (int)Me.resources[0], s);
+		}
+		s = Play.Do("click Switch-SellResources", "hover Button-Slider 10000");
+		Assert.Contains("Text-SellDescription: Sell 98", s);
+		Assert.Contains("[Button-Plus] disabled", s);
+	}
+
+	[Fact]
+	public void ShipIsFollowedInspectedAndScrapped()
+	{
+		Map(2);
+		ShipControl cog = GameObject.FindGameObjectsWithTag("Boat")[1].GetComponent<ShipControl>();
+		cog.gameObject.name = "MyCog";
+		cog.resourcesLoaded[1] = 40;
+		Tap("MyCog");
+		Assert.Same(cog, Me.shipToFollow);
+		string s = Tap("MyCog");
+		Assert.Contains("menu: 50\n", s);
+		Assert.Contains("Res1Text: 40", s);
+		Assert.Contains("[Button-ScrapShip] normal", s);
+		float gold = Me.resources[0];
+		s = Play.Do("click Button-ScrapShip");
+		Assert.Contains("menu: 61\n", s);
+		s = Play.Do("click Button-Close");
+		Assert.InRange(Me.resources[0], gold + 50, gold + 51);
+		Assert.True(cog.sinking);
+		Run(5);
+		Assert.True(cog == null);
+	}
+
+	[Fact]
+	public void ShipSalvagesAWreck()
+	{
+		Map(2);
+		Me.SetSelectedShip(null);
+		string s = Tap("Ship wreck");
+		Assert.Contains("menu: 63\n", s);
+		Assert.Contains("[Button-Close] disabled", s);
+		Play.Do("click Button-Exit");
+		Me.SetSelectedShip(GameObject.FindGameObjectsWithTag("Boat")[0].GetComponent<ShipControl>());
+		Tap("Ship wreck");
+		Play.Do("click Button-Close");
+		float gold = Me.resources[0];
+		s = RunUntil(65, 40);
+		Assert.Contains("menu: 65\n", s);
+		Play.Do("click Button-Close");
+		Assert.True(Me.resources[0] >= gold + 250);
+		Assert.True(GameHost.FindActive("Ship wreck") == null);
+	}
+}
