@@ -211,6 +211,11 @@ public static class Scenes
 		Build.Texts(m, "Text-Headline", "Text-Storage", "Text-Pinasse", "Text-IslandName");
 		Build.Resources5(m);
 		Build.Texts(m, "ResVillage0Text", "ResVillage1Text", "ResVillage2Text");
+		// The scene prints the village price; the code only colours it.
+		for (int i = 0; i < 3; i++)
+		{
+			m.transform.FindChild("ResVillage" + i + "Text").GetComponent<GUIText>().text = "" + SeaEmpire3Engine.buildingPrices[0, i];
+		}
 		Build.Button<ButIslandSendForResources>(m, "Button-SendShipResources");
 		Build.Button<ButIslandBuildVillage>(m, "Button-BuildVillage");
 		Build.Button<ButExitIslandInfo>(m, "Button-Exit");

@@ -935,6 +935,23 @@ public static class SeaEmpire3Engine
 	/// </summary>
 	private static void AddIntArray(List<string> lines, string key, int[] values, int size)
 	{
+		lines.Add("<iArray key=\"" + key + "\" size=\"" + size + "\" values=\"" + JoinValues(values, size) + "\"/>");
+	}
+
+	/// <summary>
+	/// Always resourcesCount values: the loader copies ship cargo with the length of the last
+	/// float array it read.
+	/// </summary>
+	private static void AddFloatArray(List<string> lines, string key, float[] values)
+	{
+		lines.Add("<fArray key=\"" + key + "\" size=\"" + resourcesCount + "\" values=\"" + JoinValues(values, resourcesCount) + "\"/>");
+	}
+
+	/// <summary>
+	/// The first size values joined by ';', missing ones written as 0.
+	/// </summary>
+	private static string JoinValues<T>(T[] values, int size)
+	{
 		string text = string.Empty;
 		for (int i = 0; i < size; i++)
 		{
@@ -951,32 +968,7 @@ public static class SeaEmpire3Engine
 				text += "0";
 			}
 		}
-		lines.Add("<iArray key=\"" + key + "\" size=\"" + size + "\" values=\"" + text + "\"/>");
-	}
-
-	/// <summary>
-	/// Always resourcesCount values: the loader copies ship cargo with the length of the last
-	/// float array it read.
-	/// </summary>
-	private static void AddFloatArray(List<string> lines, string key, float[] values)
-	{
-		string text = string.Empty;
-		for (int i = 0; i < resourcesCount; i++)
-		{
-			if (i > 0)
-			{
-				text += ";";
-			}
-			if (values != null && i < values.Length)
-			{
-				text += "" + values[i];
-			}
-			else
-			{
-				text += "0";
-			}
-		}
-		lines.Add("<fArray key=\"" + key + "\" size=\"" + resourcesCount + "\" values=\"" + text + "\"/>");
+		return text;
 	}
 
 	#endregion
