@@ -23,13 +23,13 @@ public class ActionTests
 		return Run(0);
 	}
 
-	/// <summary>Lets `seconds` of game time pass a second at a time, closing tutorial pages as they come.</summary>
+	/// <summary>Lets `seconds` of game time pass a second at a time, closing tutorial pages and story dialogs as they come.</summary>
 	static string Run(int seconds)
 	{
 		string s = Play.Do("wait 0.25");
 		for (int i = 0; i <= seconds; i++)
 		{
-			while (s.Contains("menu: 91\n"))
+			while (s.Contains("menu: 91\n") || s.Contains("menu: 93\n"))
 			{
 				s = Play.Do("click Button-Exit");
 			}
@@ -315,5 +315,240 @@ public class ActionTests
 		Play.Do("click Button-Close");
 		Assert.True(Me.resources[0] >= gold + 250);
 		Assert.True(GameHost.FindActive("Ship wreck") == null);
+	}
+
+	/// <summary>Names the first ship of `owner` and `type` (any type if -1) `name`.</summary>
+	static ShipControl Ship(int owner, int type, string name)
+	{
+		foreach (GameObject g in GameObject.FindGameObjectsWithTag("Boat"))
+		{
+			ShipControl c = g.GetComponent<ShipControl>();
+			if (c.ownerId == owner && (type == -1 || c.type == type))
+			{
+				g.name = name;
+				return c;
+			}
+		}
+		return null;
+	}
+
+	/// <summary>Creates a ship of `type` for the player beside `island` and names it.</summary>
+	static ShipControl NewShip(int type, string island, string name)
+	{
+		GameObject g = GameObject.Find("GameEngine").GetComponent<GameInitAbstract>().CreateShipAtIsland(type, 0, GameHost.FindActive(island));
+		g.name = name;
+		return g.GetComponent<ShipControl>();
+	}
+
+	/// <summary>Follows the ship `name` by tapping it.</summary>
+	static void Follow(string name)
+	{
+		Me.SetSelectedShip(null);
+		Tap(name);
+		Assert.Equal(name, Me.shipToFollow.gameObject.name);
+	}
+
+	[Fact]
+	public void HiddenPirateIslandSinksTheShipThatFindsIt()
+	{
+		Map(18);
+		IslandControl isl = Isl("Wood island");
+		isl.gameObject.name = "Hideout";
+		Assert.True(isl.hiddenResources);
+		ShipControl cog = Ship(0, 0, "MyCog");
+		Follow("MyCog");
+		string s = Tap("Hideout");
+		Assert.Contains("Text-IslandName: Unknown Island", s);
+		Play.Do("click Button-SendShipUndiscovered");
+		s = RunUntil(70, 40);
+		Assert.Contains("Ship was lost, but found new island", s);
+		Assert.False(isl.hiddenResources);
+		Assert.Equal(10, isl.ownerId);
+		Assert.True(cog.sinking);
+		Assert.DoesNotContain("log: Exception", s);
+	}
+
+	[Fact]
+	public void ShipyardOffersTheShipTypesOfTheMap()
+	{
+		int[,] maps = { { 4, 3 }, { 8, 4 } };
+		for (int m = 0; m < 2; m++)
+		{
+			Map(maps[m, 0]);
+			IslandControl isl = Isl("Wood island");
+			isl.gameObject.name = "Home";
+			if (isl.ownerId != 0)
+			{
+				isl.SetOwner(Me);
+				isl.BuildBuilding(0);
+			}
+			isl.BuildBuilding(2);
+			Give(5000, 5000, 5000, 0, 5000);
+			Tap("Home");
+			string s = Play.Do("click Button-Shipyard");
+			System.Collections.Generic.List<string> names = new System.Collections.Generic.List<string>();
+			while (!names.Contains(Line(s, "Text-ShipName")))
+			{
+				names.Add(Line(s, "Text-ShipName"));
+				if (names.Count > 2)
+				{
+					Assert.Contains("Text-NeedsFortress: Require Fortress!", s);
+					Assert.Contains("[Button-BuyShip] disabled", s);
+				}
+				s = Play.Do("click Button-Next");
+			}
+			Assert.Equal(maps[m, 1], names.Count);
+		}
+		Play.Do("click Button-Exit", "click Button-Exit");
+		Isl("Home").BuildBuilding(5);
+		Tap("Home");
+		Play.Do("click Button-Shipyard");
+		string w = Play.Do("click Button-Prev");
+		Assert.Contains("[Button-BuyShip] normal", w);
+		Assert.DoesNotContain("Require Fortress!", w);
+		Play.Do("click Button-BuyShip");
+		Run(30);
+		Assert.Equal(3, Me.shipToFollow.type);
+		Assert.Equal(0, Me.shipToFollow.ownerId);
+	}
+
+	static string Line(string s, string key)
+	{
+		s = s.Substring(s.IndexOf(key));
+		return s.Substring(0, s.IndexOf('\n'));
+	}
+
+	[Fact]
+	public void DiplomatBribesAnEnemyIsland()
+	{
+		Map(16);
+		IslandControl isl = Isl("Grande Pedra");
+		NewShip(2, "Wood island", "MyDiplomat");
+		Follow("MyDiplomat");
+		string s = Tap("Grande Pedra");
+		Assert.Contains("[Button-DiplomatSend] normal", s);
+		Play.Do("click Button-DiplomatSend");
+		Me.resources[0] = 10;
+		s = RunUntil(3, 40);
+		Assert.Contains("[Button-DiplomatBribe] disabled", s);
+		string text = Line(s, "Text-SendDiplomatDescription: You don't have ");
+		Assert.EndsWith(" gold!", text);
+		Assert.InRange(int.Parse(text.Split(' ')[4]), isl.islandTotalValue - 10, isl.islandTotalValue);
+		Assert.True(Red("Text-SendDiplomatDescription"));
+		Assert.DoesNotContain("[Button-WarriorSend]", s);
+		Play.Do("click Button-Exit");
+		Me.resources[0] = isl.islandTotalValue + 100;
+		s = Tap("Grande Pedra");
+		Assert.Contains("[Button-DiplomatBribe] normal", s);
+		Assert.Contains("Text-SendDiplomatDescription: Bribing will cost you ", s);
+		float gold = Me.resources[0];
+		float value = isl.islandTotalValue;
+		s = Play.Do("click Button-DiplomatBribe");
+		Assert.Contains("menu: 0\n", s);
+		Assert.Equal(0, isl.ownerId);
+		Assert.InRange(Me.resources[0], gold - value - 10, gold - value + 10);
+		Assert.InRange(isl.islandTotalValue, 2 * value, 2 * value + 20);
+		Assert.True(GameHost.FindActive("MyDiplomat") == null);
+		Assert.DoesNotContain("log: Exception", s);
+	}
+
+	[Fact]
+	public void WarriorAttacksAnEnemyIsland()
+	{
+		Map(16);
+		IslandControl isl = Isl("Grande Pedra");
+		ShipControl w = NewShip(3, "Wood island", "MyWarrior");
+		Follow("MyWarrior");
+		string s = Tap("Grande Pedra");
+		Assert.Contains("[Button-WarriorSend] normal", s);
+		Play.Do("click Button-WarriorSend");
+		float value = 0;
+		for (int i = 0; i < 40 && !s.Contains("menu: 65\n"); i++)
+		{
+			value = isl.islandTotalValue;
+			s = Run(1);
+		}
+		Assert.Contains("ENEMY ATTACKED", s);
+		Assert.Contains("You attacked enemy, reducing", s);
+		Assert.InRange(isl.islandTotalValue, value / 2, value / 2 + 10);
+		Assert.Equal(3, isl.ownerId);
+		Assert.True(w.sinking);
+		Assert.DoesNotContain("log: Exception", s);
+	}
+
+	[Fact]
+	public void WarriorTakesAPirateIsland()
+	{
+		Map(5);
+		IslandControl isl = Isl("Stone island#2");
+		isl.gameObject.name = "Lair";
+		Assert.Equal(10, isl.ownerId);
+		Follow(Ship(0, 1, "MyPinasse").gameObject.name);
+		string s = Tap("Lair");
+		Assert.Contains("menu: 8\n", s);
+		Assert.Contains("[Button-WarriorSend] disabled", s);
+		Play.Do("click Button-Exit");
+		NewShip(3, "MEGA Iron island", "MyWarrior");
+		Follow("MyWarrior");
+		s = Tap("Lair");
+		Assert.Contains("[Button-WarriorSend] normal", s);
+		Play.Do("click Button-WarriorSend");
+		float[] before = (float[])Me.resources.Clone();
+		s = RunUntil(68, 40);
+		Assert.Contains("menu: 68\n", s);
+		for (int r = 0; r < 3; r++)
+		{
+			Assert.InRange(Me.resources[r], before[r] + 199 - SeaEmpire3Engine.buildingPrices[0, r], before[r] + 201 - SeaEmpire3Engine.buildingPrices[0, r]);
+		}
+		Assert.Equal(0, isl.ownerId);
+		Assert.Equal(0, isl.buildingInProgress);
+		Assert.True(GameHost.FindActive("MyWarrior") == null);
+		Assert.DoesNotContain("log: Exception", s);
+	}
+
+	[Fact]
+	public void CastawaysAreRescuedOnTheirMaps()
+	{
+		int[] maps = { 3, 10, 11, 12, 14, 16, 18 };
+		foreach (int id in maps)
+		{
+			Map(id);
+			int islands = GameObject.FindGameObjectsWithTag("Island").Length;
+			Ship(0, -1, "MyShip");
+			int rescues = id == 14 ? 5 : 1;
+			string s = "";
+			System.Collections.Generic.List<string> texts = new System.Collections.Generic.List<string>();
+			for (int k = 0; k < rescues; k++)
+			{
+				Follow("MyShip");
+				s = Tap("Castaway");
+				Assert.Contains("menu: 63\n", s);
+				Play.Do("click Button-Close");
+				s = RunUntil(id == 3 || id >= 16 ? 64 : 65, 60);
+				Assert.Contains("menu: " + (id == 3 || id >= 16 ? 64 : 65) + "\n", s);
+				Assert.DoesNotContain("log: Exception", s);
+				Assert.DoesNotContain(Line(s, "Text-Info"), texts);
+				texts.Add(Line(s, "Text-Info"));
+				IslandControl found = SeaEmpire3Engine.selectedObject == null ? null : SeaEmpire3Engine.selectedObject.GetComponent<IslandControl>();
+				if (id == 3 || id == 16)
+				{
+					Assert.Equal(100, found.islandType);
+				}
+				if (id == 18)
+				{
+					Assert.Equal(10, found.ownerId);
+					Assert.False(found.hiddenResources);
+				}
+				Play.Do("click Button-Close");
+			}
+			int added = GameObject.FindGameObjectsWithTag("Island").Length - islands;
+			Assert.Equal(id == 11 ? 3 : id == 3 || id == 16 ? 1 : 0, added);
+			if (id == 12)
+			{
+				Assert.False(Isl("MEGA Iron island").hiddenResources);
+				Assert.False(Isl("MEGA Stone island").hiddenResources);
+				Assert.False(Isl("MEGA Wood island").hiddenResources);
+			}
+		}
 	}
 }
