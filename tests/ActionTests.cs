@@ -1,7 +1,6 @@
 // Island and ship actions (jobs J14-J28): played through the host on the campaign maps that have
 // what each job needs.
 using System;
-using System.IO;
 using UnityEngine;
 using Xunit;
 
@@ -10,10 +9,7 @@ public class ActionTests
 	/// <summary>Starts campaign map `id` (0-based) with the campaign unlocked up to it, closing tutorial pages.</summary>
 	static string Map(int id)
 	{
-		string dir = Path.Combine(Path.GetTempPath(), "game-tests", Guid.NewGuid().ToString("N"));
-		Directory.CreateDirectory(dir);
-		File.WriteAllText(Path.Combine(dir, "PlayerPrefs.txt"), "campaignMaxMapPlayed\t" + id + "\nFullVersion\t1\n");
-		GameHost.Start(dir, 1);
+		Play.NewInstall("campaignMaxMapPlayed " + id, "FullVersion 1");
 		Play.Do("click Button-Campaign");
 		for (int i = 0; i < id / 5; i++)
 		{
@@ -58,11 +54,6 @@ public class ActionTests
 		Run(0);
 		Play.Do("click " + name);
 		return Run(0);
-	}
-
-	static string Buf()
-	{
-		return string.Join(",", (System.Collections.Generic.List<int>)typeof(SeaEmpire3Menus).GetField("menuBuffer", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null)) + " " + typeof(SeaEmpire3Menus).GetField("readyToShowNextMenu", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
 	}
 
 	static PlayerControl Me { get { return SeaEmpire3Engine.currentPlayer; } }

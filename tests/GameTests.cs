@@ -7,31 +7,12 @@ using Xunit;
 
 public class GameTests
 {
-	/// <summary>A start with these PlayerPrefs lines (`key<TAB>value`) in a fresh data folder.
-	/// Returns the folder.</summary>
-	public static string StartWithPrefs(string prefs)
-	{
-		string dir = Path.Combine(Path.GetTempPath(), "game-tests", Guid.NewGuid().ToString("N"));
-		Directory.CreateDirectory(dir);
-		File.WriteAllText(Path.Combine(dir, "PlayerPrefs.txt"), prefs);
-		GameHost.Start(dir, 1);
-		return dir;
-	}
-
-	/// <summary>Main menu to campaign map 1 (free version: the info screen 505 first).</summary>
-	static string StartMap1()
-	{
-		Play.NewInstall();
-		return Play.Do("click Button-Campaign", "click Button-Exit", "click Button-Accept", "click Button-Accept");
-	}
-
 	/// <summary>Campaign map 3: Ilha Esquecida and an iron island are the player's, two cogs sail.
 	/// Map 2 won unlocks it.</summary>
-	public static string StartMap3()
+	public static void StartMap3()
 	{
-		string dir = StartWithPrefs("campaignMaxMapPlayed\t2\nshowedFullVersionInfo\t1\n");
+		Play.NewInstall("campaignMaxMapPlayed 2", "showedFullVersionInfo 1");
 		Play.Do("click Button-Campaign", "click Button-Campaign3", "click Button-Accept", "click Button-Accept");
-		return dir;
 	}
 
 	static Vector3 Camera()
@@ -47,7 +28,7 @@ public class GameTests
 	[Fact]
 	public void J05_AcceptOnTheBriefingLoadsMap1Paused()
 	{
-		string screen = StartMap1();
+		string screen = Play.StartMap1();
 		Assert.Contains("scene: Game", screen);
 		Assert.Contains("Text-01-Gold: 1500", screen);
 		Assert.Contains("Text-02-Wood: 1000", screen);
@@ -67,7 +48,7 @@ public class GameTests
 	[Fact]
 	public void J06_RandomGameHasTheChosenIslandsPlayersAndPirates()
 	{
-		StartWithPrefs("campaignMaxMapPlayed\t1\n");
+		Play.NewInstall("campaignMaxMapPlayed 1");
 		string screen = Play.Do("click Button-Random", "hover Button-Slider1 0", "hover Button-Slider2 5000", "click CheckBox-Hidden");
 		Assert.Contains("Text-Slider1: 4", screen);
 		Assert.Contains("Text-Slider2: 2", screen);
@@ -93,7 +74,7 @@ public class GameTests
 	public void J08_ArrowsAndWheelMoveAndZoomTheCameraWithinLimits()
 	{
 		// paused, so no tutorial page opens over the map
-		StartMap1();
+		Play.StartMap1();
 		Play.Do("click Button-Exit", "click Button-GamePause");
 		Vector3 start = Camera();
 		Play.Do("key Right");
@@ -158,7 +139,7 @@ public class GameTests
 	[Fact]
 	public void J11_TutorialShowsUnlockedPagesAndStopsAtTheEnds()
 	{
-		StartMap1();
+		Play.StartMap1();
 		// the second page opens by itself a moment after the first is closed
 		Assert.Contains("Text-Page: Page 2/2", Play.Do("click Button-Exit", "wait 1"));
 		Play.Do("click Button-Exit");
@@ -193,7 +174,7 @@ public class GameTests
 	[Fact]
 	public void J13_ExitDialogClosesOrLeavesWithoutSaving()
 	{
-		StartMap1();
+		Play.StartMap1();
 		string screen = Play.Do("click Button-Exit", "key Escape");
 		Assert.Contains("menu: 80", screen);
 		Assert.Contains("Text-Headline: EXIT GAME", screen);
@@ -210,7 +191,7 @@ public class GameTests
 	[Fact]
 	public void J35_J36_J37_InGameSettingsToggleSoundGraphicAndLanguage()
 	{
-		StartMap1();
+		Play.StartMap1();
 		string screen = Play.Do("click Button-Exit", "click Button-GameSubmenu");
 		Assert.Contains("menu: 92", screen);
 		Assert.Contains("[CheckBox-Sound] checked", screen);
@@ -235,10 +216,10 @@ public class GameTests
 	[Fact]
 	public void J40_BannerInTheFreeVersionOnlyDuringAGame()
 	{
-		Assert.Contains("banner: shown", StartMap1());
+		Assert.Contains("banner: shown", Play.StartMap1());
 		Assert.DoesNotContain("banner", Play.Do("key Escape", "click Button-NoSave"));
 
-		StartWithPrefs("FullVersion\t1\n");
+		Play.NewInstall("FullVersion 1");
 		string screen = Play.Do("click Button-Campaign", "click Button-Accept", "click Button-Accept");
 		Assert.Contains("scene: Game", screen);
 		Assert.DoesNotContain("banner", screen);

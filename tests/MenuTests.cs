@@ -1,27 +1,8 @@
-using System;
-using System.IO;
 using UnityEngine;
 using Xunit;
 
 public class MenuTests
 {
-	/// <summary>A new install whose PlayerPrefs file holds these `key value` pairs; returns the first screen.</summary>
-	static string InstallWith(params string[] prefs)
-	{
-		string dir = Path.Combine(Path.GetTempPath(), "game-tests", Guid.NewGuid().ToString("N"));
-		Directory.CreateDirectory(dir);
-		File.WriteAllText(Path.Combine(dir, "PlayerPrefs.txt"), string.Join("\n", prefs).Replace(' ', '\t') + "\n");
-		GameHost.Start(dir, 1);
-		return GameHost.ScreenText();
-	}
-
-	/// <summary>The app starts again with the same data folder; returns the first screen.</summary>
-	static string Restart()
-	{
-		GameHost.Start(Application.persistentDataPath, 1);
-		return GameHost.ScreenText();
-	}
-
 	[Fact]
 	public void J01_StartsOnMainMenuWithRandomAndContinueDisabled()
 	{
@@ -40,7 +21,7 @@ public class MenuTests
 		Assert.Contains("menu: 400", Play.Do("click Button-ContinueGame"));
 		Assert.Equal("Menu", SceneRunner.loadedScene);
 
-		string screen = InstallWith("campaignMaxMapPlayed 1");
+		string screen = Play.NewInstall("campaignMaxMapPlayed 1");
 		Assert.Contains("[Button-Random] normal", screen);
 		Assert.Contains("[Button-ContinueGame] disabled", screen);
 	}
@@ -73,7 +54,7 @@ public class MenuTests
 	[Fact]
 	public void J04_CampaignChaptersBrowseAndMapsSelect()
 	{
-		InstallWith("campaignMaxMapPlayed 2", "showedFullVersionInfo 1");
+		Play.NewInstall("campaignMaxMapPlayed 2", "showedFullVersionInfo 1");
 		string screen = Play.Do("click Button-Campaign");
 		Assert.Contains("menu: 500", screen);
 		Assert.Contains("Text-Chapter: CHAPTER 1", screen);
@@ -101,7 +82,7 @@ public class MenuTests
 	[Fact]
 	public void J04_LockedMapsAreDisabledWithTheirText()
 	{
-		InstallWith("campaignMaxMapPlayed 1", "showedFullVersionInfo 1");
+		Play.NewInstall("campaignMaxMapPlayed 1", "showedFullVersionInfo 1");
 		Play.Do("click Button-Campaign");
 		Assert.Contains("menu: 500", Play.Do("click Button-Campaign3"));
 		string screen = Play.Do("hover Button-Campaign3 1");
@@ -111,7 +92,7 @@ public class MenuTests
 		Assert.Contains("menu: 500", Play.Do("click Button-Accept"));
 
 		// the free version stops at 6 maps, whatever the saved progress says
-		InstallWith("campaignMaxMapPlayed 10", "showedFullVersionInfo 1", "campaignMapPlayedLastTime 6");
+		Play.NewInstall("campaignMaxMapPlayed 10", "showedFullVersionInfo 1", "campaignMapPlayedLastTime 6");
 		screen = Play.Do("click Button-Campaign");
 		Assert.Contains("Text-Chapter: CHAPTER 2", screen);
 		Assert.Contains("Text-MapName: Available in FULL version only ...", screen);
@@ -124,7 +105,7 @@ public class MenuTests
 	[Fact]
 	public void J05_AcceptOpensBriefingAndExitReturnsToCampaign()
 	{
-		InstallWith("showedFullVersionInfo 1");
+		Play.NewInstall("showedFullVersionInfo 1");
 		string screen = Play.Do("click Button-Campaign", "click Button-Accept");
 		Assert.Contains("menu: 501", screen);
 		Assert.Contains("Text-MapName: Mission 1: Your new home", screen);
@@ -137,7 +118,7 @@ public class MenuTests
 	[Fact]
 	public void J06_RandomScreenSlidersAndCheckboxesWithinFreeLimits()
 	{
-		InstallWith("campaignMaxMapPlayed 1");
+		Play.NewInstall("campaignMaxMapPlayed 1");
 		string screen = Play.Do("click Button-Random");
 		Assert.Contains("menu: 502", screen);
 		Assert.Contains("Text-Slider1: 10", screen);
@@ -164,7 +145,7 @@ public class MenuTests
 		Assert.True(GameObject.Find("Music").GetComponent<AudioSource>().mute);
 		Play.Do("quit");
 
-		Restart();
+		Play.Restart();
 		Assert.True(GameObject.Find("Music").GetComponent<AudioSource>().mute);
 		Assert.Contains("[CheckBox-Sound] notchecked", Play.Do("click Button-Settings"));
 		string screen = Play.Do("click CheckBox-Sound");
@@ -181,7 +162,7 @@ public class MenuTests
 		Assert.Equal(0, SeaEmpire3Engine.settingsGraphicEnabled);
 		Play.Do("quit");
 
-		Restart();
+		Play.Restart();
 		Assert.Equal(0, SeaEmpire3Engine.settingsGraphicEnabled);
 		Assert.Contains("[CheckBox-Graphic] notchecked", Play.Do("click Button-Settings"));
 	}
@@ -200,7 +181,7 @@ public class MenuTests
 		Assert.Contains("[CheckBox-Language-EN] checked", screen);
 		Play.Do("quit");
 
-		Assert.Contains("Text-BuyFull: ALLE KARTEN KAUFEN", Restart());
+		Assert.Contains("Text-BuyFull: ALLE KARTEN KAUFEN", Play.Restart());
 		Assert.Contains("Text-Headline: EINSTELLUNG", Play.Do("click Button-Settings"));
 		Assert.DoesNotContain("Text-Headline: EINSTELLUNG", Play.Do("click CheckBox-Language-CS"));
 		Assert.Contains("Text-Headline: SETTINGS", Play.Do("click CheckBox-Language-EN"));
@@ -218,14 +199,14 @@ public class MenuTests
 		Assert.Contains("menu: 500", Play.Do("key Escape", "click Button-Campaign"));
 		Play.Do("quit");
 
-		Restart();
+		Play.Restart();
 		Assert.Contains("menu: 500", Play.Do("click Button-Campaign"));
 	}
 
 	[Fact]
 	public void EscapeGoesBackFromEachMenuScreen()
 	{
-		InstallWith("campaignMaxMapPlayed 1", "showedFullVersionInfo 1");
+		Play.NewInstall("campaignMaxMapPlayed 1", "showedFullVersionInfo 1");
 		Assert.Contains("menu: 600", Play.Do("key Escape"));
 		Assert.Contains("menu: 400", Play.Do("key Escape"));
 		Assert.Contains("menu: 500", Play.Do("click Button-Campaign"));
@@ -247,7 +228,7 @@ public class MenuTests
 	[Fact]
 	public void J38_StoreAnswersUnpaidAndGameStaysFree()
 	{
-		InstallWith("campaignMaxMapPlayed 24", "showedFullVersionInfo 1", "campaignMapPlayedLastTime 24");
+		Play.NewInstall("campaignMaxMapPlayed 24", "showedFullVersionInfo 1", "campaignMapPlayedLastTime 24");
 		string screen = Play.Do("click Button-BuyFull");
 		Assert.Contains("menu: 400", screen);
 		Assert.Contains("[Button-BuyFull] normal", screen);
@@ -261,7 +242,7 @@ public class MenuTests
 	[Fact]
 	public void J38_StoreSuccessUnlocksTheFullVersion()
 	{
-		InstallWith("campaignMaxMapPlayed 24", "campaignMapPlayedLastTime 24");
+		Play.NewInstall("campaignMaxMapPlayed 24", "campaignMapPlayedLastTime 24");
 		Play.Do("click Button-BuyFull");
 		GameObject.Find("Engine").SendMessage("JavaMessage", "SUCCESS");
 		string screen = Play.Do("wait 0");
@@ -277,7 +258,7 @@ public class MenuTests
 		Assert.Equal(24, SeaEmpire3Engine.campaignMaxMapPlayed);
 
 		Play.Do("quit");
-		Assert.DoesNotContain("Button-BuyFull", Restart());
+		Assert.DoesNotContain("Button-BuyFull", Play.Restart());
 		screen = Play.Do("click Button-Random");
 		Assert.Contains("Text-IslandsCount: Islands count", screen);
 		Assert.Contains("Text-Slider1: 40", Play.Do("hover Button-Slider1 5000"));

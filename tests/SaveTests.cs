@@ -8,11 +8,10 @@ using Xunit;
 public class SaveTests
 {
 	/// <summary>Map 3 running with a cog sailing for wood.</summary>
-	static string Map3Sailing()
+	static void Map3Sailing()
 	{
-		string dir = GameTests.StartMap3();
+		GameTests.StartMap3();
 		Play.Do("click Boat", "click MEGA Wood island", "click Button-SendShipResources", "wait 2");
-		return dir;
 	}
 
 	/// <summary>`world` without the speed, which a continued game starts at 0, and without ship
@@ -70,12 +69,11 @@ public class SaveTests
 	[Fact]
 	public void J34_TheBackgroundSaveOutlivesTheApp()
 	{
-		string dir = Map3Sailing();
+		Map3Sailing();
 		string saved = State();
 		// the save is written at once; the game runs on while the app is away
 		Play.Do("pause", "quit");
-		GameHost.Start(dir, 1);
-		Assert.Contains("[Button-ContinueGame] normal", GameHost.ScreenText());
+		Assert.Contains("[Button-ContinueGame] normal", Play.Restart());
 		Play.Do("click Button-ContinueGame");
 		Assert.Equal(saved, State());
 	}
@@ -88,7 +86,7 @@ public class SaveTests
 		Assert.Contains("scene: Menu", screen);
 		Assert.Contains("menu: 400", screen);
 
-		string dir = Map3Sailing();
+		Map3Sailing();
 		string saved = State();
 		Play.Do("pause", "wait 4", "key Escape", "click Button-NoSave", "click Button-Exit");
 		Play.Do("click Button-ContinueGame");
@@ -98,7 +96,7 @@ public class SaveTests
 	[Fact]
 	public void RandomMapSaveKeepsPiratesHiddenIslandsAndItsObjectives()
 	{
-		GameTests.StartWithPrefs("campaignMaxMapPlayed\t1\n");
+		Play.NewInstall("campaignMaxMapPlayed 1");
 		Play.Do("click Button-Random", "click Button-Accept", "click Button-GamePlay", "wait 3", "key Escape");
 		string saved = State();
 		Assert.Contains("owner 10", saved);

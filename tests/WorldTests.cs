@@ -1,37 +1,15 @@
 // The world plays by itself: economy over time, computer players, pirates, tutorial and scripted
 // dialogs, and the end of a game.
-using System;
 using System.IO;
 using UnityEngine;
 using Xunit;
 
 public class WorldTests
 {
-	/// <summary>A new install whose PlayerPrefs file holds the given key/value pairs.</summary>
-	static void Install(params string[] prefs)
-	{
-		string dir = Path.Combine(Path.GetTempPath(), "game-tests", Guid.NewGuid().ToString("N"));
-		Directory.CreateDirectory(dir);
-		string text = "";
-		for (int i = 0; i < prefs.Length; i += 2)
-		{
-			text += prefs[i] + "\t" + prefs[i + 1] + "\n";
-		}
-		File.WriteAllText(Path.Combine(dir, "PlayerPrefs.txt"), text);
-		GameHost.Start(dir, 1);
-	}
-
 	static void StartRandom(int pirates)
 	{
-		Install("campaignMaxMapPlayed", "1", "randomMapPirates", "" + pirates);
+		Play.NewInstall("campaignMaxMapPlayed 1", "randomMapPirates " + pirates);
 		Play.Do("click Button-Random", "click GUI-RANDOM", "click Button-Accept");
-	}
-
-	/// <summary>Campaign map 1 with its first tutorial page open.</summary>
-	static string StartCampaign1()
-	{
-		Play.NewInstall();
-		return Play.Do("click Button-Campaign", "click Button-Exit", "click Button-Accept", "click Button-Accept");
 	}
 
 	/// <summary>The player's pinasse sails to the nearest free island and founds a village there.</summary>
@@ -211,7 +189,7 @@ public class WorldTests
 	[Fact]
 	public void J32_TutorialPagesShowOncePausingTheGame()
 	{
-		string screen = StartCampaign1();
+		string screen = Play.StartMap1();
 		Assert.Contains("menu: 91", screen);
 		Assert.Contains("Text-TutorialHeadline: Welcome sailor!", screen);
 		Assert.Equal(0f, SeaEmpire3Engine.speedMultiplier);
@@ -239,7 +217,7 @@ public class WorldTests
 	[Fact]
 	public void J32_ScriptedDialogsOnMaps4And10ShowOnce()
 	{
-		Install("campaignMaxMapPlayed", "3", "showedFullVersionInfo", "1");
+		Play.NewInstall("campaignMaxMapPlayed 3", "showedFullVersionInfo 1");
 		Play.Do("click Button-Campaign", "click Button-Campaign4", "click Button-Accept", "click Button-Accept",
 			"click Button-GamePlay");
 		string screen = Play.Do("wait 12");
@@ -250,7 +228,7 @@ public class WorldTests
 		Assert.Contains("menu: 0", Play.Do("wait 5"));
 
 		// Map 10: Gaviotas' diplomat buys Norte Ponta.
-		Install("campaignMaxMapPlayed", "9", "showedFullVersionInfo", "1", "FullVersion", "1");
+		Play.NewInstall("campaignMaxMapPlayed 9", "showedFullVersionInfo 1", "FullVersion 1");
 		Play.Do("click Button-Campaign", "click Button-Right", "click Button-Campaign5", "click Button-Accept",
 			"click Button-Accept", "click Button-GameFast");
 		screen = Play.Do("wait 5");
@@ -265,7 +243,7 @@ public class WorldTests
 	[Fact]
 	public void J33_MeetingTheGoalsWinsAndUnlocksTheNextMapAndRandom()
 	{
-		StartCampaign1();
+		Play.StartMap1();
 		Play.Do("click GUI-TUTORIAL/Button-Exit");
 		PlayerControl me = SeaEmpire3Engine.currentPlayer;
 		Give(GameObject.Find("Ilha Esquecida").GetComponent<IslandControl>(), me, 0, 1, 3);
@@ -288,7 +266,7 @@ public class WorldTests
 	[Fact]
 	public void J33_LosingEverythingEndsLostWithoutProgress()
 	{
-		StartCampaign1();
+		Play.StartMap1();
 		Play.Do("click GUI-TUTORIAL/Button-Exit", "click Boat", "click Button-ScrapShip");
 		string screen = Play.Do("click Button-Close");
 		Assert.Contains("menu: 101", screen);
