@@ -292,8 +292,7 @@ namespace UnityEngine
 
 	public enum Space
 	{
-		World,
-		Self
+		World
 	}
 
 	public class Transform : Component
@@ -437,16 +436,12 @@ namespace UnityEngine
 			Rotate(new Vector3(xAngle, yAngle, zAngle));
 		}
 
+		/// <summary>
+		/// Moves by x, y, z in world space, the only space the scripts use.
+		/// </summary>
 		public void Translate(float x, float y, float z, Space relativeTo)
 		{
-			if (relativeTo == Space.World)
-			{
-				position = position + new Vector3(x, y, z);
-			}
-			else
-			{
-				position = position + rotation * new Vector3(x, y, z);
-			}
+			position = position + new Vector3(x, y, z);
 		}
 	}
 

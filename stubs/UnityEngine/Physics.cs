@@ -22,8 +22,7 @@ namespace UnityEngine
 
 	public class Rigidbody : Component
 	{
-		public float mass = 1;
-		public float drag = 0;
+		internal float mass = 1;
 		internal Vector3 v;
 		internal Vector3 force;
 		internal RigidbodyConstraints frozen;
@@ -162,10 +161,6 @@ namespace UnityEngine
 				}
 				Vector3 vel = rb.v + rb.force * (dt / rb.mass);
 				rb.force = new Vector3(0, 0, 0);
-				if (rb.drag > 0)
-				{
-					vel = vel * (1f / (1f + rb.drag * dt));
-				}
 				if ((rb.frozen & RigidbodyConstraints.FreezePositionX) != 0) vel.x = 0;
 				if ((rb.frozen & RigidbodyConstraints.FreezePositionY) != 0) vel.y = 0;
 				if ((rb.frozen & RigidbodyConstraints.FreezePositionZ) != 0) vel.z = 0;

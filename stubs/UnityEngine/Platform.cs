@@ -189,11 +189,6 @@ namespace UnityEngine
 			File.WriteAllText(FilePath, sb.ToString());
 		}
 
-		public static bool HasKey(string key)
-		{
-			return Values().ContainsKey(key);
-		}
-
 		public static int GetInt(string key, int defaultValue)
 		{
 			string s;
@@ -203,11 +198,6 @@ namespace UnityEngine
 				return i;
 			}
 			return defaultValue;
-		}
-
-		public static int GetInt(string key)
-		{
-			return GetInt(key, 0);
 		}
 
 		public static void SetInt(string key, int value)
@@ -223,11 +213,6 @@ namespace UnityEngine
 				return s;
 			}
 			return defaultValue;
-		}
-
-		public static string GetString(string key)
-		{
-			return GetString(key, "");
 		}
 
 		public static void SetString(string key, string value)
@@ -269,13 +254,11 @@ namespace UnityEngine
 		Began,
 		Moved,
 		Stationary,
-		Ended,
 		Canceled
 	}
 
 	public enum KeyCode
 	{
-		None,
 		Escape,
 		Menu
 	}

@@ -45,15 +45,6 @@ namespace UnityEngine
 			loadedScene = null;
 		}
 
-		public static void Run(float seconds)
-		{
-			int frames = (int)Math.Round(seconds / Time.frameTime);
-			for (int i = 0; i < frames; i++)
-			{
-				RunFrame();
-			}
-		}
-
 		/// <summary>
 		/// Start for new behaviours, Update, coroutines, LateUpdate, physics, then the destruction and
 		/// level load asked for during the frame.
