@@ -14,10 +14,9 @@ public class ButAcceptInfoSmall : ButtonGeneral
 			break;
 		
 		case 61:
-			// Pays out the sale before sinking the ship.
+			// SellShipSelf pays out the sale and sinks the ship.
 			ShipControl sellShipObj = SeaEmpire3Engine.selectedObject.GetComponent<ShipControl>();
 			sellShipObj.SellShipSelf();
-			sellShipObj.SinkingStart(true);
 			SeaEmpire3Menus.AddMenuToShow(0);
 			break;
 			

@@ -284,6 +284,8 @@ public class ActionTests
 		s = Play.Do("click Button-Close");
 		Assert.InRange(Me.resources[0], gold + 50, gold + 51);
 		Assert.True(cog.sinking);
+		// one ship, one sinking sound
+		Assert.Equal(2, s.Split("sound: soundSinkingShip").Length);
 		Run(5);
 		Assert.True(cog == null);
 	}
