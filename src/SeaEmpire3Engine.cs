@@ -561,66 +561,12 @@ public static class SeaEmpire3Engine
 	}
 
 	/// <summary>
-	/// Extra graphics are ship waves, island flags, foundry smoke and cargo crates. Waves and
-	/// flags follow at once; smoke is switched off here and on again by the islands.
+	/// Extra graphics are ship waves, island flags, foundry smoke and cargo crates; ships and
+	/// islands read the setting when they are made or redrawn.
 	/// </summary>
 	public static void SetExtraGraphicEnabled(int enabled)
 	{
 		settingsGraphicEnabled = enabled;
-		bool on = (enabled == 1);
-
-		GameObject[] boats = GameObject.FindGameObjectsWithTag("Boat");
-		foreach (GameObject boat in boats)
-		{
-			Transform waves = boat.transform.FindChild("Waves");
-			if (waves != null)
-			{
-				waves.gameObject.SetActive(on);
-			}
-		}
-
-		GameObject[] islands = GameObject.FindGameObjectsWithTag("Island");
-		foreach (GameObject isl in islands)
-		{
-			IslandControl islCtrl = isl.GetComponent<IslandControl>();
-			if (islCtrl == null || islCtrl.buildingsBuilt == null)
-			{
-				continue;
-			}
-
-			if (islCtrl.owner != null && !islCtrl.hiddenResources)
-			{
-				Transform flag = isl.transform.FindChild("Owner_flag");
-				if (flag != null)
-				{
-					flag.gameObject.SetActive(on);
-					Transform flagCloth = flag.FindChild("Flag");
-					if (flagCloth != null)
-					{
-						flagCloth.gameObject.SetActive(on);
-					}
-					// The fortress replaces the stone base of the flag.
-					Transform flagStone = flag.FindChild("Stone");
-					if (flagStone != null)
-					{
-						flagStone.gameObject.SetActive(on && islCtrl.buildingsBuilt[buildingsFortress] == 0);
-					}
-				}
-			}
-
-			if (!on && islCtrl.buildingsBuilt[buildingsFoundry] > 0)
-			{
-				Transform foundry = isl.transform.FindChild("Foundry");
-				if (foundry != null)
-				{
-					Transform smoke = foundry.FindChild("Dym");
-					if (smoke != null)
-					{
-						smoke.gameObject.SetActive(false);
-					}
-				}
-			}
-		}
 
 		PlayerPrefs.SetInt("settingsGraphicEnabled", settingsGraphicEnabled);
 		PlayerPrefs.Save();

@@ -200,7 +200,7 @@ public class GameTests
 		Assert.True(GameObject.Find("MusicGame").GetComponent<AudioSource>().mute);
 		screen = Play.Do("click CheckBox-Graphic");
 		Assert.Contains("[CheckBox-Graphic] notchecked", screen);
-		Assert.False(GameHost.FindActive("Boat").transform.FindChild("Waves").gameObject.activeSelf);
+		Assert.Equal(0, SeaEmpire3Engine.settingsGraphicEnabled);
 		screen = Play.Do("click CheckBox-Language-DE");
 		Assert.Contains("Text-Headline: EINSTELLUNG", screen);
 		Assert.Contains("[CheckBox-Language-DE] notchecked", screen);

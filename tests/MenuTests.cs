@@ -165,6 +165,9 @@ public class MenuTests
 		Play.Restart();
 		Assert.Equal(0, SeaEmpire3Engine.settingsGraphicEnabled);
 		Assert.Contains("[CheckBox-Graphic] notchecked", Play.Do("click Button-Settings"));
+		// ships made from now on have no waves
+		Play.Do("click Button-Exit", "click Button-Campaign", "click Button-Exit", "click Button-Accept", "click Button-Accept");
+		Assert.False(GameObject.Find("Boat").transform.FindChild("Waves").gameObject.activeSelf);
 	}
 
 	[Fact]
