@@ -9,7 +9,8 @@ public class ActionTests
 	/// <summary>Starts campaign map `id` (0-based) with the campaign unlocked up to it, closing tutorial pages.</summary>
 	static string Map(int id)
 	{
-		Play.NewInstall("campaignMaxMapPlayed " + id, "FullVersion 1");
+		Play.NewInstall("campaignMaxMapPlayed " + id);
+		Play.BuyFullVersion();
 		Play.Do("click Button-Campaign");
 		for (int i = 0; i < id / 5; i++)
 		{

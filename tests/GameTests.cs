@@ -219,7 +219,8 @@ public class GameTests
 		Assert.Contains("banner: shown", Play.StartMap1());
 		Assert.DoesNotContain("banner", Play.Do("key Escape", "click Button-NoSave"));
 
-		Play.NewInstall("FullVersion 1");
+		Play.NewInstall();
+		Play.BuyFullVersion();
 		string screen = Play.Do("click Button-Campaign", "click Button-Accept", "click Button-Accept");
 		Assert.Contains("scene: Game", screen);
 		Assert.DoesNotContain("banner", screen);

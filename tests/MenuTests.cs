@@ -246,9 +246,7 @@ public class MenuTests
 	public void J38_StoreSuccessUnlocksTheFullVersion()
 	{
 		Play.NewInstall("campaignMaxMapPlayed 24", "campaignMapPlayedLastTime 24");
-		Play.Do("click Button-BuyFull");
-		GameObject.Find("Engine").SendMessage("JavaMessage", "SUCCESS");
-		string screen = Play.Do("wait 0");
+		string screen = Play.BuyFullVersion();
 		Assert.Contains("menu: 400", screen);
 		Assert.DoesNotContain("Button-BuyFull", screen);
 

@@ -39,6 +39,15 @@ public static class Play
 		return Do("click Button-Campaign", "click Button-Exit", "click Button-Accept", "click Button-Accept");
 	}
 
+	/// <summary>On the main menu the player taps Buy Full and the phone's store answers paid. The
+	/// store stand-in never does: only this test call sends "SUCCESS". Returns the main menu.</summary>
+	public static string BuyFullVersion()
+	{
+		Do("click Button-BuyFull");
+		UnityEngine.GameObject.Find("Engine").SendMessage("JavaMessage", "SUCCESS");
+		return Do("wait 0");
+	}
+
 	/// <summary>Runs the commands in order and returns the screen after the last one.</summary>
 	public static string Do(params string[] commands)
 	{

@@ -228,7 +228,8 @@ public class WorldTests
 		Assert.Contains("menu: 0", Play.Do("wait 5"));
 
 		// Map 10: Gaviotas' diplomat buys Norte Ponta.
-		Play.NewInstall("campaignMaxMapPlayed 9", "showedFullVersionInfo 1", "FullVersion 1");
+		Play.NewInstall("campaignMaxMapPlayed 9", "showedFullVersionInfo 1");
+		Play.BuyFullVersion();
 		Play.Do("click Button-Campaign", "click Button-Right", "click Button-Campaign5", "click Button-Accept",
 			"click Button-Accept", "click Button-GameFast");
 		screen = Play.Do("wait 5");
