@@ -503,23 +503,7 @@ public static class SeaEmpire3Engine
 		PlayerPrefs.SetInt("campaignMaxMapPlayed", campaignMaxMapPlayed);
 		PlayerPrefs.SetInt("campaignMapPlayedLastTime", campaignMapPlayedLastTime);
 
-		string stars = string.Empty;
-		for (int i = 0; i < campaignMapsCount; i++)
-		{
-			if (i > 0)
-			{
-				stars += ";";
-			}
-			if (campaignMapsWon != null && i < campaignMapsWon.Length)
-			{
-				stars += "" + campaignMapsWon[i];
-			}
-			else
-			{
-				stars += "0";
-			}
-		}
-		PlayerPrefs.SetString("campaignMapsWon", stars);
+		PlayerPrefs.SetString("campaignMapsWon", JoinValues(campaignMapsWon, campaignMapsCount));
 
 		PlayerPrefs.SetInt("tutorialMaxViewed", tutorialMaxViewed);
 		PlayerPrefs.SetInt("gameSaved", gameSaved);
