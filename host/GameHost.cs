@@ -291,8 +291,8 @@ public static class GameHost
 
 	/// <summary>
 	/// The screen: scene and menu shown, every active GUIText as `name: text` and every active
-	/// button as `[name] role` in hierarchy order, the banner, then the sounds and log lines since
-	/// the last screen.
+	/// button as `[name] role` in hierarchy order, the camera (x, height, z) after the status bar
+	/// in the game scene, the banner, then the sounds and log lines since the last screen.
 	/// </summary>
 	public static string ScreenText()
 	{
@@ -304,6 +304,11 @@ public static class GameHost
 			if (root != null)
 			{
 				PrintTree(root, sb);
+				if (root.name == "GUI-StatusBar")
+				{
+					Vector3 cam = GameObject.Find("CameraMain").transform.position;
+					sb.Append("camera: (" + F(cam.x) + ", " + F(cam.y) + ", " + F(cam.z) + ")\n");
+				}
 			}
 		}
 		if (SeaEmpire3Engine.bannerView != null && SeaEmpire3Engine.bannerView.Visible)

@@ -6,8 +6,10 @@ public static class Prefabs
 {
 	/// <summary>Island collider radius: ships spawn 2.5-2.9 units from the centre, free of it.</summary>
 	public const float islandRadius = 1.8f;
-	public const float shipRadius = 0.4f;
-	public const float seaObjectRadius = 0.6f;
+	/// <summary>Ship + ship and ship + sea object stay under the 0.5 units that
+	/// ShipControl.RecalculateTrajectory steers beside what a ship meets.</summary>
+	public const float shipRadius = 0.2f;
+	public const float seaObjectRadius = 0.25f;
 
 	public static void RegisterAll()
 	{

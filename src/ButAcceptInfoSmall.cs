@@ -9,6 +9,7 @@ public class ButAcceptInfoSmall : ButtonGeneral
 		switch(SeaEmpire3Menus.menuVisible)
 		{
 		case 60:
+		case 70:
 			SeaEmpire3Engine.ShowCurrentObjectToCamera();
 			SeaEmpire3Menus.AddMenuToShow(0);
 			break;

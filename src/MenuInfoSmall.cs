@@ -25,8 +25,8 @@ public class MenuInfoSmall : MenuGeneral
 	
 	public override void InitAfterShow()
 	{
-		// Id 69 and 70 have no case in ButAcceptInfoSmall, so accepting there does nothing but
-		// what the button itself does.
+		// Id 69 has no case in ButAcceptInfoSmall, so accepting there does nothing but what the
+		// button itself does.
 		switch(SeaEmpire3Menus.menuVisible)
 		{
 		case 60:

@@ -48,7 +48,8 @@ public class SeaEmpire3Menus
 	public static void TryToShowMenu()
 	{
 		// Only one menu shows at a time. A queued id waits until the flag is set again by
-		// AddMenuToShow, BackButtonPressed or ClearMenuBuffer.
+		// AddMenuToShow, BackButtonPressed or ClearMenuBuffer; id 0 shows no menu, so it leaves the
+		// display free for the next queued id.
 		if (readyToShowNextMenu)
 		{
 			if (menuBuffer.Count > 0)
@@ -60,7 +61,7 @@ public class SeaEmpire3Menus
 				// The shown id is removed only after ShowNextMenu has returned, so an exception
 				// there leaves it at the head of the queue.
 				menuBuffer.RemoveAt(0);
-				readyToShowNextMenu = false;
+				readyToShowNextMenu = menuVisible == 0;
 			}
 		}
 	}

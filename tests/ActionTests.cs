@@ -360,6 +360,7 @@ public class ActionTests
 		Assert.Equal(10, isl.ownerId);
 		Assert.True(cog.sinking);
 		Assert.DoesNotContain("log: Exception", s);
+		Assert.Contains("menu: 0", Play.Do("click Button-Close"));
 	}
 
 	[Fact]

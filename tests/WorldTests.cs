@@ -238,7 +238,8 @@ public class WorldTests
 		Play.Do("click Button-Exit");
 		Assert.Contains("menu: 66", GameHost.ScreenText());
 		Play.Do("click Button-Exit");
-		Assert.Contains("menu: 0", Play.Do("wait 3"));
+		// Both dialogs were queued in one frame; once closed, a single tap opens its dialog.
+		Assert.Contains("menu: 2", Play.Do("click Espora"));
 	}
 
 	[Fact]
