@@ -12,12 +12,11 @@ public class Force : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		maxReached =false;
-		
+		lastPosition = transform.position;
 	}
 	
 	// Update is called once per frame
 	void Update () {
-		// On the first frame lastPosition is zero, so speed is measured from the world origin.
 		speed = Vector3.Distance(transform.position, lastPosition) / Time.deltaTime;
 		// maxReached latches: once speed reaches speedMax, force is never applied again.
 		if (maxReached == false && speed < speedMax) {

@@ -23,7 +23,7 @@ public class GameEventMap05 : GameEvent
 		
 		// Phase 1 ends once the player has settled any island. The diplomat is sent to each island
 		// the player owns.
-		if(SeaEmpire3Engine.currentPlayer.islandsSettled != 0 && phase == 1)
+		if(shpCtrl != null && SeaEmpire3Engine.currentPlayer.islandsSettled != 0 && phase == 1)
 		{
 			GameObject[] tmpAry = GameObject.FindGameObjectsWithTag("Island");
 			foreach(GameObject tmpIsland in tmpAry)

@@ -417,10 +417,7 @@ public class GameInitLoad : GameInitAbstract {
 		for(int i = 0; i < shipsCount; i++){
 			ShipControl tmpShipControl = CreateShipAtPosition(shipProps[i,0], shipProps[i,1], shipsFloat[i,0], shipsFloat[i,1], 
 					shipsFloat[i,2] ).GetComponent<ShipControl>();
-			// The cargo loop runs over the length of the last float array parsed from the save,
-			// not over resourcesCount, so the number of cargo values copied depends on whichever
-			// fArray line came last in the file.
-			for(int j = 0; j < valueFloatArray.Length; j++){
+			for(int j = 0; j < SeaEmpire3Engine.resourcesCount; j++){
 				tmpShipControl.resourcesLoaded[j] = shipsFloat[i,3+j];
 			}	
 			if(shipProps[i,3] != -1){

@@ -147,6 +147,7 @@ public class GameInitRandom : GameInitAbstract
 		{
 			Vector3 v = islands[i].transform.position;
 			v.Set(islands[i].transform.position.x - offsetX, 0 , islands[i].transform.position.z - offsetZ );
+			islands[i].transform.position = v;
 		}
 		
 		maxZ = 0;

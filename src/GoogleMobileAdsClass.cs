@@ -40,6 +40,11 @@ public class GoogleMobileAdsClass : MonoBehaviour {
 	private void RequestBanner()
     {
 		string AD_UNIT_ID_BANNER = "YOUR_AD_UNIT_ID";
+		// The banner of an earlier game is released before the new one is made.
+		if (SeaEmpire3Engine.bannerView != null)
+		{
+			SeaEmpire3Engine.bannerView.Destroy();
+		}
         // Create a banner at the top of the screen.
         SeaEmpire3Engine.bannerView = new BannerView(AD_UNIT_ID_BANNER, AdSize.Banner, AdPosition.Top);
         // Register for ad events.

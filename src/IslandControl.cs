@@ -821,7 +821,7 @@ public class IslandControl : MonoBehaviour
 						break;
 					case BaseOrder.buildingShipYard:
 						this.transform.FindChild("Shipyard").gameObject.SetActive(false);
-						this.transform.FindChild("Shipyard_status").gameObject.SetActive(true);
+						this.transform.FindChild("Shipyard_status").GetComponent<ShipYardAnimation>().setProgressVisibility(false);
 						// Any ship being built is dropped without a refund.
 						shipInProgress = -1;
 						shipProgress = 0;
@@ -886,8 +886,12 @@ public class IslandControl : MonoBehaviour
 				// are recalculated, so those counts include the new building.
 				BuildBuilding(buildingInProgress);
 				buildingInProgress = -1;
-				owner.RecalculateBuildingsCount();
-				owner.RecalculateShipsCount();
+				// A raid that took the village leaves the island without an owner.
+				if (owner != null)
+				{
+					owner.RecalculateBuildingsCount();
+					owner.RecalculateShipsCount();
+				}
 			}
 		}
 		

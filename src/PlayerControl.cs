@@ -147,8 +147,8 @@ public class PlayerControl : MonoBehaviour {
 		IslandControl isl2 = isl.GetComponent<IslandControl> ();
 		int buildingTypeDestroy = 0;
 		int buildingsCountCastDestroy = 0;
-		// Types 0 and the last type are never counted or picked, so they are never destroyed by a
-		// raid.
+		// Types 0 and the last type are never counted or picked; type 0, the village, is destroyed
+		// only when none of the others is built.
 		for (int i = 1; i < SeaEmpire3Engine.buildingsCount -1; i++){
 			buildingsCountCastDestroy += isl2.buildingsBuilt[i];
 		}

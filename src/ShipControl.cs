@@ -55,7 +55,7 @@ public class ShipControl : MonoBehaviour {
     /// <summary>
     /// Rescales the motion values for the current game pace and player pace. For example,
     /// accelerationBase 75 at pace 2 and player pace 1 gives acceleration 150. At pace 0 the
-    /// velocity is stored and zeroed; at any other pace the stored velocity is put back.
+    /// velocity is stored and zeroed; at the next other pace the stored velocity is put back.
     /// </summary>
     public void SetGameSpeedMultiplier()
     {
@@ -74,7 +74,12 @@ public class ShipControl : MonoBehaviour {
         else
         {
             transform.FindChild("Waves").GetComponent<ParticleSystem>().Play();
-            GetComponent<Rigidbody>().velocity = velocityBeforePause;
+            // Only a velocity stored by a pause is put back, once.
+            if (velocityBeforePause.magnitude != 0.0f)
+            {
+                GetComponent<Rigidbody>().velocity = velocityBeforePause;
+                velocityBeforePause = new Vector3(0.0f, 0.0f, 0.0f);
+            }
         }
 
         speed = GetComponent<Rigidbody>().velocity.magnitude;

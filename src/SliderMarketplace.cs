@@ -65,8 +65,12 @@ public class SliderMarketplace:ButtonGeneral{
 	public void SetValue(int val){
 		if(val<valueMin){val=valueMin;}
 		if(val>valueMax){val=valueMax;}
-		// With valueMax equal to valueMin this divides by zero.
-		percent=(float)(val-valueMin)/(float)(valueMax-valueMin);
+		// With valueMax equal to valueMin the slider stays at its start.
+		if(valueMax>valueMin){
+			percent=(float)(val-valueMin)/(float)(valueMax-valueMin);
+		}else{
+			percent=0;
+		}
 		MoveSliderToCurrentPosition();
 	}
 	

@@ -184,6 +184,17 @@ public class WorldTests
 		Assert.Equal(0, isl.buildingsBuilt[1]);
 		Assert.Equal(0, isl.ownerId);
 		Assert.True(me.resources[2] < 1000);
+
+		// A raid on an island with only its village takes the village while a building is in
+		// progress there; the building is finished on the island, now without an owner.
+		me.resources = new float[] { 2000, 2000, 2000, 2000, 2000 };
+		Assert.True(isl.InitBuildingConstruction(3));
+		me.GiveSomeResourcesToPirate(isl.gameObject);
+		Assert.Equal(-1, isl.ownerId);
+		Assert.Contains("Pirates destroyed VILLAGE", Play.Do("wait 0"));
+		screen = Play.Do("click Button-Close", "wait 10");
+		Assert.Equal(1, isl.buildingsBuilt[3]);
+		Assert.DoesNotContain("log: Exception", screen);
 	}
 
 	[Fact]

@@ -1,6 +1,7 @@
 // Stand-in for BannerView of the Google Mobile Ads Unity plugin. It serves a blank banner:
 // LoadAd raises AdLoaded on the next frame, as a real load answers later, and Show/Hide only set
-// Visible, which the host reads to print the banner. Nothing else is ever raised here.
+// Visible, which the host reads to print the banner; Destroy hides it and drops its handlers.
+// Nothing else is ever raised here.
 using System;
 using UnityEngine;
 
@@ -56,6 +57,15 @@ namespace GoogleMobileAds.Api
 		public void Hide()
 		{
 			visible = false;
+		}
+
+		/// <summary>
+		/// Releases the view: it is hidden and raises no event any more.
+		/// </summary>
+		public void Destroy()
+		{
+			visible = false;
+			AdLoaded = null;
 		}
 
 		internal void RaiseAdLoaded()
