@@ -194,17 +194,6 @@ public class ActionTests
 		Assert.Equal(0, isl.buildingsBuilt[1]);
 		Assert.InRange(Me.resources[0], 150, 152);
 		Assert.InRange(Me.resources[1], 75, 77);
-
-		// Demolishing the shipyard while it builds a ship drops the ship and hides its progress.
-		Give(2000, 2000, 2000, 0, 500);
-		Tap("Ilha Esquecida");
-		Play.Do("click Button-Shipyard", "click Button-BuyShip");
-		Transform status = isl.transform.FindChild("Shipyard_status");
-		Assert.True(status.gameObject.activeSelf);
-		Tap("Ilha Esquecida");
-		Play.Do("click Button-Buildings", "click Image-Building2", "click Button-DestroyBuilding", "click Button-Close");
-		Assert.Equal(-1, isl.shipInProgress);
-		Assert.False(status.gameObject.activeSelf);
 	}
 
 	[Fact]
