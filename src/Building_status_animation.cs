@@ -46,7 +46,7 @@ public class Building_status_animation : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		if (animationPhase>0) {
-			var targetY=100f;
+			var heightPercent=100f;
 			hammerPhase++;
 			
 			switch (animationPhase) {
@@ -55,33 +55,33 @@ public class Building_status_animation : MonoBehaviour {
 				// otherwise it snaps to 100.
 				if  (percents<7) {
 					phaseIn++;
-					targetY=phaseIn*4;
-					if (targetY>100)
-						targetY=100;
+					heightPercent=phaseIn*4;
+					if (heightPercent>100)
+						heightPercent=100;
 					phaseOut=0;
 				}
 				
 			break;
 			case 2:
 				phaseOut++;
-				// Accelerating drop: targetY reaches 0 near phaseOut 32, and the object is
+				// Accelerating drop: heightPercent reaches 0 near phaseOut 32, and the object is
 				// deactivated on frame 41.
-				targetY=100-phaseOut*phaseOut*0.1f;
+				heightPercent=100-phaseOut*phaseOut*0.1f;
 				if (phaseOut>40)
 					setActiveWithChildren(false);
 			break;
 			default:
 				setActiveWithChildren(false);
-					targetY=0;
+					heightPercent=0;
 			break;
 			}
 			
-			// targetY 100 gives y -8 and 0 gives -10; the clamp holds anything lower at -10.
-			var xx=targetY*0.02f-10;
-			if (xx<-10)
-				xx=-10;
+			// heightPercent 100 gives y -8 and 0 gives -10; the clamp holds anything lower at -10.
+			var posY=heightPercent*0.02f-10;
+			if (posY<-10)
+				posY=-10;
 			
-			transform.position=new Vector3(transform.position.x,xx,transform.position.z);
+			transform.position=new Vector3(transform.position.x,posY,transform.position.z);
 			
 			var hammer=transform.FindChild("Hammer");
 			// Angles are reset every frame so the swing, between -25 and 25 degrees, does not

@@ -7,7 +7,7 @@ public class ButIslandBribe : ButtonGeneral
 		IslandControl curIslandObj = SeaEmpire3Engine.selectedObject.GetComponent<IslandControl>();
 		
 		// The island costs its total value in resource 0; with too little, the dialog just closes.
-		if(SeaEmpire3Engine.currentPlayer.resources[0] >= curIslandObj.islandTotalValue)
+		if(SeaEmpire3Engine.currentPlayer.resources[BaseOrder.resGold] >= curIslandObj.islandTotalValue)
 		{
 			if(curIslandObj.BuyIsland(SeaEmpire3Engine.currentPlayer))
 			{

@@ -7,10 +7,10 @@ public class ButIslandBuildVillage : ButtonGeneral
 		IslandControl curIslandObj = SeaEmpire3Engine.selectedObject.GetComponent<IslandControl>();
 		
 		// buy it (capt)
-		if(SeaEmpire3Engine.currentPlayer.CanBuildBuilding(0))
+		if(SeaEmpire3Engine.currentPlayer.CanBuildBuilding(BaseOrder.buildingVillage))
 		{	
 			curIslandObj.SetOwner(SeaEmpire3Engine.currentPlayer);
-			curIslandObj.InitBuildingConstruction(0);
+			curIslandObj.InitBuildingConstruction(BaseOrder.buildingVillage);
 
 			// The ship used to found the village is deselected and destroyed.
 			ShipControl followShipCon = SeaEmpire3Engine.currentPlayer.shipToFollow.GetComponent<ShipControl>();

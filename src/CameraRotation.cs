@@ -3,14 +3,14 @@ using UnityEngine;
 public class CameraRotation : MonoBehaviour {
 	
 	private Quaternion rotation;
-	private Vector3 rotCenter;
+	private Vector3 orbitOffset;
 	private float currentRotation;
-	private Vector3 mid;
+	private Vector3 orbitCenter;
 	
 	// Use this for initialization
 	void Start () {
-		rotCenter=new Vector3(-10,12,0);
-		mid=new Vector3(0,0,0);
+		orbitOffset=new Vector3(-10,12,0);
+		orbitCenter=new Vector3(0,0,0);
 		currentRotation=-90;
 	}
 	
@@ -22,7 +22,7 @@ public class CameraRotation : MonoBehaviour {
 		rotation.eulerAngles=new Vector3(10,currentRotation,0);
 		// Rotating the fixed offset orbits the camera about the origin at a distance of about
 		// 15.6.
-		transform.position=rotation*rotCenter;
-		transform.LookAt(mid);
+		transform.position=rotation*orbitOffset;
+		transform.LookAt(orbitCenter);
 	}
 }

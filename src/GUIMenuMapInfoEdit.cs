@@ -75,12 +75,12 @@ public class MenuMapInfo : MenuGeneral {
 				break;
 		}
 		
-		int[] checkWinConds = SeaEmpire3Engine.winConditions.conditionsDone;
-		string [] descriptions = SeaEmpire3Engine.winConditions.conditionStrings;
+		int[] conditionsDone = SeaEmpire3Engine.winConditions.conditionsDone;
+		string [] conditionStrings = SeaEmpire3Engine.winConditions.conditionStrings;
 		
 		for (int i=0;i<4;i++){
 			// At most four objectives are shown; unused slots are hidden.
-			if (i < checkWinConds.Length) {
+			if (i < conditionsDone.Length) {
 				
 				{ //set icons
 					Transform transf = transform.FindChild("Objective"+i+"Icon");
@@ -94,7 +94,7 @@ public class MenuMapInfo : MenuGeneral {
 					// The text sits 0.03 above its icon, and each row is 0.07 below the one
 					// before.
 					transf.localPosition = new Vector3(transf.localPosition.x, pos+0.03f, transf.localPosition.z);
-					transf.GetComponent<GUIText>().text = descriptions[i];
+					transf.GetComponent<GUIText>().text = conditionStrings[i];
 				}		
 				
 				pos-= 0.07f;

@@ -5,7 +5,7 @@ public class GameControls : MonoBehaviour {
 	Vector2 movementStart = new Vector2(0,0);
 	float speedTouch = 4.0f;
 	float speedKey = 10.0f;
-	Vector2 zoom = new Vector2(0,0);
+	Vector2 lastPinchSpan = new Vector2(0,0);
 	float cameraZoomMin = 7.0f;
 	float cameraZoomMax = 30.0f;
 	float cameraAngleMin = 35.0f;
@@ -123,14 +123,14 @@ public class GameControls : MonoBehaviour {
 	             if (Input.GetTouch(0).phase == TouchPhase.Began || Input.GetTouch(1).phase == TouchPhase.Began)
 	             {
 	                    SeaEmpire3Menus.multiTouching = true;
-					 	zoom = Input.GetTouch(0).position - Input.GetTouch(1).position;
+					 	lastPinchSpan = Input.GetTouch(0).position - Input.GetTouch(1).position;
 	             }
 	             else
 	             {
-	                 Vector2 zoomAux = Input.GetTouch(0).position - Input.GetTouch(1).position;
+	                 Vector2 pinchSpan = Input.GetTouch(0).position - Input.GetTouch(1).position;
 					 // Fingers moving closer give a positive value, which raises the camera. For
 					 // example, a 200 to 180 px spread at deltaTime 0.02 gives +0.4.
-					 float toZoom = (zoom.magnitude-zoomAux.magnitude)*Time.deltaTime;
+					 float toZoom = (lastPinchSpan.magnitude-pinchSpan.magnitude)*Time.deltaTime;
 					 // Clamp the move so height stays within 7..30.
 					 if((transform.position.y + toZoom) > cameraZoomMax)
 						 toZoom = cameraZoomMax - transform.position.y;
@@ -143,7 +143,7 @@ public class GameControls : MonoBehaviour {
 					 transform.rotation = Quaternion.Euler(cameraAngleMin + ((cameraAngleMax-cameraAngleMin)*transform.position.y)/cameraZoomMax, 0,0);
 					 // Update the baseline so each frame zooms only by the change since the last
 					 // frame.
-					 zoom = zoomAux;
+					 lastPinchSpan = pinchSpan;
 	             }
 			 }
 			// Wheel back lowers the camera by 1, so only the lower limit needs checking.

@@ -38,7 +38,7 @@ public class GameEventMap04 : GameEvent
 		SeaEmpire3Menus.AddMenuToShow(93);
 		GameInitAbstract init = GameObject.Find("GameEngine").GetComponent<GameInitAbstract>();
 		// Spawns an object and redirects the diplomat ship to it.
-		GameObjectControl island = init.CreateGameObject(1,-8,-50,110).GetComponent<GameObjectControl>();
-		shpCtrl.SendShipToIsland(island.gameObject);
+		GameObjectControl wreck = init.CreateGameObject(1,-8,-50,110).GetComponent<GameObjectControl>();
+		shpCtrl.SendShipToIsland(wreck.gameObject);
 	}
 }

@@ -54,8 +54,8 @@ public class GameEventMap05 : GameEvent
 		done = true;
 		SeaEmpire3Menus.AddMenuToShow(93);
 		GameInitAbstract init = GameObject.Find("GameEngine").GetComponent<GameInitAbstract>();
-		GameObjectControl island = init.CreateGameObject(1,50,0,0).GetComponent<GameObjectControl>();
-		shpCtrl.SendShipToIsland(island.gameObject);
+		GameObjectControl wreck = init.CreateGameObject(1,50,0,0).GetComponent<GameObjectControl>();
+		shpCtrl.SendShipToIsland(wreck.gameObject);
 		// Phase 3 matches neither branch, so the event goes idle.
 		phase = 3;
 	}

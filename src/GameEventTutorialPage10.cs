@@ -3,14 +3,14 @@ using UnityEngine;
 
 public class GameEventTutorialPage10 : GameEventTutorial
 {
-	float timeCounter;
+	float timerStart;
 	
 	public GameEventTutorialPage10()
 	{
 	}
 
 	/// <summary>
-	/// A timeCounter of 0 means the timer has not started. Fires 6 game seconds after "Boat" first
+	/// A timerStart of 0 means the timer has not started. Fires 6 game seconds after "Boat" first
 	/// has a destination. The timer does not reset if the destination is cleared.
 	/// </summary>
 	public override void CheckCondition()
@@ -25,10 +25,10 @@ public class GameEventTutorialPage10 : GameEventTutorial
 				{
 					if(shpCtrl.islandDst != null)
 					{
-						if(timeCounter == 0)
-							timeCounter = SeaEmpire3Engine.globalGameTime;
+						if(timerStart == 0)
+							timerStart = SeaEmpire3Engine.globalGameTime;
 						else
-						if(SeaEmpire3Engine.globalGameTime - timeCounter > 6.0f)
+						if(SeaEmpire3Engine.globalGameTime - timerStart > 6.0f)
 						{
 							DoEventAction();
 						}

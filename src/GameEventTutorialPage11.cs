@@ -14,7 +14,7 @@ public class GameEventTutorialPage11 : GameEventTutorial
 	{
 		if(!done)
 		{
-			if(SeaEmpire3Engine.currentPlayer.GetBuildingsCount(4) > 0)
+			if(SeaEmpire3Engine.currentPlayer.GetBuildingsCount(BaseOrder.buildingFoundry) > 0)
 			{
 				DoEventAction();
 			}

@@ -14,7 +14,7 @@ public class GameEventTutorialPage12 : GameEventTutorial
 	{
 		if(!done)
 		{
-			if(SeaEmpire3Engine.currentPlayer.GetBuildingsCount(2) > 0)
+			if(SeaEmpire3Engine.currentPlayer.GetBuildingsCount(BaseOrder.buildingShipYard) > 0)
 			{
 				DoEventAction();
 			}

@@ -18,7 +18,7 @@ public class GameEventTutorialPage4 : GameEventTutorial
 			IslandControl islCtrl = isl.GetComponent<IslandControl>();
 			if(islCtrl != null)
 			{
-				if(islCtrl.buildingsBuilt[0] > 0)
+				if(islCtrl.buildingsBuilt[BaseOrder.buildingVillage] > 0)
 				{
 					DoEventAction();
 				}

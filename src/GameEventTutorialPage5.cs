@@ -18,7 +18,7 @@ public class GameEventTutorialPage5 : GameEventTutorial
 			IslandControl islCtrl = isl.GetComponent<IslandControl>();
 			if(islCtrl != null)
 			{
-				if(islCtrl.buildingsBuilt[1] > 0)
+				if(islCtrl.buildingsBuilt[BaseOrder.buildingMarketplace] > 0)
 				{
 					DoEventAction();
 				}

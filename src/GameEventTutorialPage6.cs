@@ -18,7 +18,7 @@ public class GameEventTutorialPage6 : GameEventTutorial
 			IslandControl islCtrl = isl.GetComponent<IslandControl>();
 			if(islCtrl != null)
 			{
-				if(islCtrl.buildingsBuilt[2] > 0)
+				if(islCtrl.buildingsBuilt[BaseOrder.buildingShipYard] > 0)
 				{
 					DoEventAction();
 				}

@@ -18,7 +18,7 @@ public class GameEventTutorialPage7 : GameEventTutorial
 			IslandControl islCtrl = isl.GetComponent<IslandControl>();
 			if(islCtrl != null)
 			{
-				if(islCtrl.buildingsBuilt[2] > 0 && 
+				if(islCtrl.buildingsBuilt[BaseOrder.buildingShipYard] > 0 && 
 				SeaEmpire3Engine.currentPlayer.shipsCount[1] > 0)
 				{
 					DoEventAction();

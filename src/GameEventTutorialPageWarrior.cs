@@ -16,7 +16,7 @@ public class GameEventTutorialPageWarrior : GameEvent
 	{
 		if(!done)
 		{
-			if(SeaEmpire3Engine.currentPlayer.GetBuildingsCount(2) > 0)
+			if(SeaEmpire3Engine.currentPlayer.GetBuildingsCount(BaseOrder.buildingShipYard) > 0)
 			{
 				DoEventAction();
 			}

@@ -4,7 +4,7 @@ using System.Collections;
 
 public class GameInitAbstract : MonoBehaviour {
 
-    protected int maxId;
+    protected int nextGlobalGameId;
 
     protected float maxDistance = 20;
 
@@ -169,8 +169,8 @@ public class GameInitAbstract : MonoBehaviour {
         for (int k = 0; k < res.Length; k++) {
             control.resources[k] = res[k];
         }
-        control.globalGameId = maxId;
-        maxId++;
+        control.globalGameId = nextGlobalGameId;
+        nextGlobalGameId++;
 
         return obj;
     }
@@ -247,8 +247,8 @@ public class GameInitAbstract : MonoBehaviour {
 
             IslandControl control = obj.GetComponent<IslandControl>();
             control.InitIsland(type);
-            control.globalGameId = maxId;
-            maxId++;
+            control.globalGameId = nextGlobalGameId;
+            nextGlobalGameId++;
         }
 
 
@@ -284,8 +284,8 @@ public class GameInitAbstract : MonoBehaviour {
         }
         obj.name = "Boat";
         control.InitShip("Player_" + playerId, type);
-        control.globalGameId = maxId;
-        maxId++;
+        control.globalGameId = nextGlobalGameId;
+        nextGlobalGameId++;
 
         // With graphics setting 0 the wave effect is turned off; the prefab must have a "Waves"
         // child.
@@ -316,7 +316,7 @@ public class GameInitAbstract : MonoBehaviour {
         return obj;
     }
 
-    public GameObject CreatePirateShipAtPosition(int playerId, GameObject isl) {
+    public GameObject CreatePirateShipAtIsland(int playerId, GameObject isl) {
         Vector3 position = new Vector3(2.5f, 0, 0);
         position = Quaternion.Euler(0f, isl.transform.rotation.eulerAngles.y, 0f) * position;
         position = position + isl.transform.position;
@@ -327,8 +327,8 @@ public class GameInitAbstract : MonoBehaviour {
         ShipControl control = obj.GetComponent<ShipControl>();
         obj.name = "Pirate";
         control.InitShip("Player_" + playerId, 3);
-        control.globalGameId = maxId;
-        maxId++;
+        control.globalGameId = nextGlobalGameId;
+        nextGlobalGameId++;
 
         return obj;
     }
@@ -351,8 +351,8 @@ public class GameInitAbstract : MonoBehaviour {
                 control.objectType = type;
                 // Wreck cargo is 250 to 450 in steps of 50, plus 100 to 240 in steps of 10.
                 control.resCounts = new int[] { 250 + UnityEngine.Random.Range(0, 5) * 50, 100 + UnityEngine.Random.Range(0, 15) * 10 };
-                control.globalGameId = maxId;
-                maxId++;
+                control.globalGameId = nextGlobalGameId;
+                nextGlobalGameId++;
                 break;
 
             case 2:
@@ -360,8 +360,8 @@ public class GameInitAbstract : MonoBehaviour {
                 obj.name = "Castaway";
                 GameObjectControl control2 = obj.GetComponent<GameObjectControl>();
                 control2.objectType = type;
-                control2.globalGameId = maxId;
-                maxId++;
+                control2.globalGameId = nextGlobalGameId;
+                nextGlobalGameId++;
                 break;
         }
 
@@ -374,9 +374,9 @@ public class GameInitAbstract : MonoBehaviour {
     /// and new objects never mix in the tag searches below.
     /// </summary>
     private IEnumerator ClearMapAndGenerateNew() {
-        // Ids restart at 0 for each map; every Create method hands out maxId and then increments
+        // Ids restart at 0 for each map; every Create method hands out nextGlobalGameId and then increments
         // it, so ids are unique within one generated map.
-        maxId = 0;
+        nextGlobalGameId = 0;
         SeaEmpire3Engine.currentGameTimeToBeat = 1000;
         GameObject[] objs;
 

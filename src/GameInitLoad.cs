@@ -24,7 +24,7 @@ public class GameInitLoad : GameInitAbstract {
 		int[,] playerProps = new int[0,0];
 		float[,] playerResource = new float[0,0];
 		islandsCount = 0;
-		String[] islands = new String[0];
+		String[] islandNames = new String[0];
 		//1.) id, 2.) islandType, 3.) ownerID, 4.) buildingIDInProgress, 5.) shipIDInProgress, 6.) id in game, unique, 7.) visibleName, 
 		int[,] islandsProps = new int[0,0];
 		//1.) x, 2.) y, 3.) rot, 4.) capacity, 5.) buildingProgress, 6.)buildingProgressTotal, 7.)shipProgress
@@ -86,17 +86,17 @@ public class GameInitLoad : GameInitAbstract {
 						if(parts[0].Substring(1,6) == "iArray"){
 							dataType = 10;
 							valueIntArray = new int[size];
-							string[] utilityString = parts[5].Split(new string[]{";"}, StringSplitOptions.None);
+							string[] arrayItems = parts[5].Split(new string[]{";"}, StringSplitOptions.None);
 							for(int j = 0; j < size; j++){
-								valueIntArray[j] = int.Parse(utilityString[j]);
+								valueIntArray[j] = int.Parse(arrayItems[j]);
 							}
 						}
 						if(parts[0].Substring(1,6) == "fArray"){
 							dataType = 11;
 							valueFloatArray = new float[size];
-							string[] utilityString = parts[5].Split(new string[]{";"}, StringSplitOptions.None);
+							string[] arrayItems = parts[5].Split(new string[]{";"}, StringSplitOptions.None);
 							for(int j = 0; j < size; j++){
-								valueFloatArray[j] = float.Parse(utilityString[j]);
+								valueFloatArray[j] = float.Parse(arrayItems[j]);
 							}
 						}
 					}
@@ -112,7 +112,7 @@ public class GameInitLoad : GameInitAbstract {
 					playerResource = new float[valueInteger,SeaEmpire3Engine.resourcesCount];
 				}else if(parts[1] == "islandsCount"){
 					islandsCount = valueInteger;
-					islands = new String[valueInteger];
+					islandNames = new String[valueInteger];
 					// Island int columns are the 7 listed props followed by one slot per building
 					// type. Float columns are the 8 listed floats, then resourcesCount stock
 					// values, then resourcesCount growth values. For example, with 5 resources
@@ -142,28 +142,28 @@ public class GameInitLoad : GameInitAbstract {
 					SeaEmpire3Engine.globalGameTime = valueFloat;
 				//PLAYER
 				}else if(parts[1].Length >= 7 && parts[1].Substring(0,7) == "player_"){
-					string[] utilityString =  parts[1].Split(new string[]{"_"}, StringSplitOptions.None);
-					int id = Int32.Parse(utilityString[1]);
+					string[] keyParts =  parts[1].Split(new string[]{"_"}, StringSplitOptions.None);
+					int id = Int32.Parse(keyParts[1]);
 					switch(dataType){
 						case 0:
 							playersName[id] = valueString;
 						break;
 						case 1:
-							if(utilityString[2] == "id"){
+							if(keyParts[2] == "id"){
 								playerProps[id,0] = valueInteger;
 							}
-							if(utilityString[2] == "ai"){
+							if(keyParts[2] == "ai"){
 								playerProps[id,1] = valueInteger;
 							}
-							if(utilityString[2] == "shipFollowId"){
+							if(keyParts[2] == "shipFollowId"){
 								playerProps[id,2] = valueInteger;
 							}
-							if(utilityString[2] == "globalId"){
+							if(keyParts[2] == "globalId"){
 								playerProps[id,3] = valueInteger;
 							}
 						break;
 						case 11:
-							if(utilityString[2] == "resources"){
+							if(keyParts[2] == "resources"){
 								for(int j = 0; j < valueFloatArray.Length; j++){
 									playerResource[id,j] = valueFloatArray[j];
 								}
@@ -172,63 +172,63 @@ public class GameInitLoad : GameInitAbstract {
 					}
 				//ISLAND
 				}else if(parts[1].Length >= 7 && parts[1].Substring(0,7) == "island_"){
-					string[] utilityString =  parts[1].Split(new string[]{"_"}, StringSplitOptions.None);
-					int id = Int32.Parse(utilityString[1]);
+					string[] keyParts =  parts[1].Split(new string[]{"_"}, StringSplitOptions.None);
+					int id = Int32.Parse(keyParts[1]);
 					switch(dataType){
 						case 0:
-							islands[id] = valueString;
+							islandNames[id] = valueString;
 						break;
 						case 1:
-							if(utilityString[2] == "id"){
+							if(keyParts[2] == "id"){
 								islandsProps[id,0] = valueInteger;
 							}
-							if(utilityString[2] == "type"){
+							if(keyParts[2] == "type"){
 								islandsProps[id,1] = valueInteger;
 							}
-							if(utilityString[2] == "ownerId"){
+							if(keyParts[2] == "ownerId"){
 								islandsProps[id,2] = valueInteger;
 							}
-							if(utilityString[2] == "buildingIdInProgress"){
+							if(keyParts[2] == "buildingIdInProgress"){
 								islandsProps[id,3] = valueInteger;
 							}
-							if(utilityString[2] == "shipIdInProgress"){
+							if(keyParts[2] == "shipIdInProgress"){
 								islandsProps[id,4] = valueInteger;
 							}
-							if(utilityString[2] == "globalId"){
+							if(keyParts[2] == "globalId"){
 								islandsProps[id,5] = valueInteger;
 							}
-							if(utilityString[2] == "nameVisible"){
+							if(keyParts[2] == "nameVisible"){
 								islandsProps[id,6] = valueInteger;
 							}
 						break;
 						case 2:
-							if(utilityString[2] == "x"){
+							if(keyParts[2] == "x"){
 								islandsFloat[id,0] = valueFloat;
 							}
-							if(utilityString[2] == "y"){
+							if(keyParts[2] == "y"){
 								islandsFloat[id,1] = valueFloat;
 							}
-							if(utilityString[2] == "rot"){
+							if(keyParts[2] == "rot"){
 								islandsFloat[id,2] = valueFloat;
 							}
-							if(utilityString[2] == "capacity"){
+							if(keyParts[2] == "capacity"){
 								islandsFloat[id,3] = valueFloat;
 							}
-							if(utilityString[2] == "buildingProgress"){
+							if(keyParts[2] == "buildingProgress"){
 								islandsFloat[id,4] = valueFloat;
 							}
-							if(utilityString[2] == "buildingProgressTotal"){
+							if(keyParts[2] == "buildingProgressTotal"){
 								islandsFloat[id,5] = valueFloat;
 							}
-							if(utilityString[2] == "shipProgress"){
+							if(keyParts[2] == "shipProgress"){
 								islandsFloat[id,6] = valueFloat;
 							}
-							if(utilityString[2] == "shipProgressTotal"){
+							if(keyParts[2] == "shipProgressTotal"){
 								islandsFloat[id,7] = valueFloat;
 							}
 						break;
 						case 10:
-							if(utilityString[2] == "buildings"){
+							if(keyParts[2] == "buildings"){
 								// Saved arrays are copied by their own length, so an array longer
 								// than the engine's buildingsCount or resourcesCount overruns into
 								// later columns or throws.
@@ -238,12 +238,12 @@ public class GameInitLoad : GameInitAbstract {
 							}
 						break;
 						case 11:
-							if(utilityString[2] == "resources"){
+							if(keyParts[2] == "resources"){
 								for(int j = 0; j < valueFloatArray.Length; j++){
 									islandsFloat[id,8 + j] = valueFloatArray[j];
 								}
 							}
-							if(utilityString[2] == "grow"){
+							if(keyParts[2] == "grow"){
 								for(int j = 0; j < valueFloatArray.Length; j++){
 									islandsFloat[id,8 + SeaEmpire3Engine.resourcesCount + j] = valueFloatArray[j];
 								}
@@ -252,42 +252,42 @@ public class GameInitLoad : GameInitAbstract {
 					}
 				//SHIP
 				}else if(parts[1].Length >= 5 && parts[1].Substring(0,5) == "ship_"){
-					string[] utilityString =  parts[1].Split(new string[]{"_"}, StringSplitOptions.None);
-					int id = Int32.Parse(utilityString[1]);
+					string[] keyParts =  parts[1].Split(new string[]{"_"}, StringSplitOptions.None);
+					int id = Int32.Parse(keyParts[1]);
 					switch(dataType){
 						case 1:					
-							if(utilityString[2] == "type"){
+							if(keyParts[2] == "type"){
 								shipProps[id,0] = valueInteger;
 							}	
-							if(utilityString[2] == "ownerId"){
+							if(keyParts[2] == "ownerId"){
 								shipProps[id,1] = valueInteger;
 							}	
-							if(utilityString[2] == "globalId"){
+							if(keyParts[2] == "globalId"){
 								shipProps[id,2] = valueInteger;
 							}	
-							if(utilityString[2] == "islResGlobalId"){
+							if(keyParts[2] == "islResGlobalId"){
 								shipProps[id,3] = valueInteger;
 							}	
-							if(utilityString[2] == "islDstGlobalId"){
+							if(keyParts[2] == "islDstGlobalId"){
 								shipProps[id,4] = valueInteger;
 							}	
-							if(utilityString[2] == "islHomeGlobalId"){
+							if(keyParts[2] == "islHomeGlobalId"){
 								shipProps[id,5] = valueInteger;
 							}	
 							break;
 						case 2:
-							if(utilityString[2] == "x"){
+							if(keyParts[2] == "x"){
 								shipsFloat[id,0] = valueFloat;
 							}
-							if(utilityString[2] == "y"){
+							if(keyParts[2] == "y"){
 								shipsFloat[id,1] = valueFloat;
 							}
-							if(utilityString[2] == "rot"){
+							if(keyParts[2] == "rot"){
 								shipsFloat[id,2] = valueFloat;
 							}
 						break;
 						case 11:
-							if(utilityString[2] == "resources"){
+							if(keyParts[2] == "resources"){
 								for(int j = 0; j < valueFloatArray.Length; j++){
 									shipsFloat[id,3+j] = valueFloatArray[j];
 								}
@@ -296,42 +296,42 @@ public class GameInitLoad : GameInitAbstract {
 					}
 				//OTHER SEAOBJECTS
 				}else if(parts[1].Length >= 10 && parts[1].Substring(0,10) == "seaObject_"){
-					string[] utilityString =  parts[1].Split(new string[]{"_"}, StringSplitOptions.None);
-					int id = Int32.Parse(utilityString[1]);
+					string[] keyParts =  parts[1].Split(new string[]{"_"}, StringSplitOptions.None);
+					int id = Int32.Parse(keyParts[1]);
 					switch(dataType){
 						
 						case 0:					
-							if(utilityString[2] == "headline"){
+							if(keyParts[2] == "headline"){
 								seaObjectsName[id] = valueString;
 							}	
-							if(utilityString[2] == "info"){
+							if(keyParts[2] == "info"){
 								seaObjectsText[id] = valueString;
 							}	
 						break;					
 						case 1:					
-							if(utilityString[2] == "type"){
+							if(keyParts[2] == "type"){
 								seaObjectsInt[id,0] = valueInteger;
 							}	
-							if(utilityString[2] == "globalId"){
+							if(keyParts[2] == "globalId"){
 								seaObjectsInt[id,1] = valueInteger;
 							}	
-							if(utilityString[2] == "actionType"){
+							if(keyParts[2] == "actionType"){
 								seaObjectsInt[id,2] = valueInteger;
 							}	
 							break;
 						case 2:
-							if(utilityString[2] == "x"){
+							if(keyParts[2] == "x"){
 								seaObjectsFloat[id,0] = valueFloat;
 							}
-							if(utilityString[2] == "y"){
+							if(keyParts[2] == "y"){
 								seaObjectsFloat[id,1] = valueFloat;
 							}
-							if(utilityString[2] == "rot"){
+							if(keyParts[2] == "rot"){
 								seaObjectsFloat[id,2] = valueFloat;
 							}
 						break;
 						case 10:
-							if(utilityString[2] == "resources"){
+							if(keyParts[2] == "resources"){
 								for(int j = 0; j < valueIntArray.Length; j++){
 									seaObjectsInt[id,3+j] = valueIntArray[j];
 								}
@@ -357,8 +357,8 @@ public class GameInitLoad : GameInitAbstract {
 				currentPlayerObject = tmpPlayer;
 			}
 		}
-		IslandControl[] islandsControl = new IslandControl[islands.Length];
-		for(int i = 0; i < islands.Length; i++){
+		IslandControl[] islandsControl = new IslandControl[islandNames.Length];
+		for(int i = 0; i < islandNames.Length; i++){
 			IslandControl tmpIslandControl = CreateIsland(islandsProps[i,1], islandsFloat[i,0], islandsFloat[i,1], islandsFloat[i,2]).GetComponent<IslandControl>();
 			// An owner id of -1 leaves the island unowned. Otherwise every player with a matching
 			// id is applied in turn, so the last match wins.
@@ -380,8 +380,8 @@ public class GameInitLoad : GameInitAbstract {
 				tmpIslandControl.resourcesGrowBase[j] = islandsFloat[i,8+SeaEmpire3Engine.resourcesCount+j];
 			}
 			if(islandsProps[i,6] == 1){
-				tmpIslandControl.SetVisibleName(islands[i]);
-				Debug.Log(islands[i]);
+				tmpIslandControl.SetVisibleName(islandNames[i]);
+				Debug.Log(islandNames[i]);
 			}
 			// The globalGameId must be set before the ship loop, because ships resolve their links
 			// by comparing against it.

@@ -338,8 +338,7 @@ public class GameInitMapsCampaign : GameInitAbstract
 		SeaEmpire3Engine.SetCurrentPlayer( curPl );
 
 		//Add a speed-boat to deliver resources
-		GameObject go =CreateGameObject(1, -4f, -10f, 330f);
-		gmObjScr = go.GetComponent<GameObjectControl>();
+		gmObjScr = CreateGameObject(1, -4f, -10f, 330f).GetComponent<GameObjectControl>();
 		// actionType 1 is given the two amounts in resCounts, 150 and 50. The same object in the
 		// next map keeps its default amounts.
 		gmObjScr.actionType = 1;
@@ -389,8 +388,7 @@ public class GameInitMapsCampaign : GameInitAbstract
 		SeaEmpire3Engine.SetCurrentPlayer( curPl );
 		
 		//Add a speed-boat to deliver resources
-		GameObject go =CreateGameObject(1, 0f, -14f, 330f);
-		gmObjScr = go.GetComponent<GameObjectControl>();
+		gmObjScr = CreateGameObject(1, 0f, -14f, 330f).GetComponent<GameObjectControl>();
 		gmObjScr.actionType = 1;
 	}
 	

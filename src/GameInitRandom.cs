@@ -19,10 +19,10 @@ public class GameInitRandom : GameInitAbstract
 		
 		// Island type per island index. The 40 entries cap islandsCount at 40. Each block of four
 		// repeats the same three types and then rotates the fourth.
-		int[] isls;
+		int[] islandTypes;
 		if(SeaEmpire3Engine.randomMapHiddenIslands == 1)
 		{
-			isls = new int[]
+			islandTypes = new int[]
 			{
 				11,12,13,111,
 				11,12,13,112,
@@ -39,12 +39,12 @@ public class GameInitRandom : GameInitAbstract
 			{
 				// With pirates on, island 2 gets a type above 500. Later this makes the pirate
 				// player its owner.
-				isls[2] = 513;
+				islandTypes[2] = 513;
 			}
 		}
 		else
 		{		
-			isls = new int[]
+			islandTypes = new int[]
 			{
 				1,2,3,101,
 				1,2,3,102,
@@ -59,7 +59,7 @@ public class GameInitRandom : GameInitAbstract
 			};
 			if(SeaEmpire3Engine.randomMapPirates == 1)
 			{
-				isls[2] = 503;
+				islandTypes[2] = 503;
 			}
 		}
 		
@@ -95,10 +95,10 @@ public class GameInitRandom : GameInitAbstract
 		
 		// Only the first island is placed uniformly at random. The others ring outward from the
 		// centre.
-		islands[0] = CreateIsland(isls[0], UnityEngine.Random.Range(-maxDistance,maxDistance) ,UnityEngine.Random.Range(-maxDistance,maxDistance), UnityEngine.Random.Range(0,360));
+		islands[0] = CreateIsland(islandTypes[0], UnityEngine.Random.Range(-maxDistance,maxDistance) ,UnityEngine.Random.Range(-maxDistance,maxDistance), UnityEngine.Random.Range(0,360));
 		islandPositions[0] = new Vector2(islands[0].transform.position.x, islands[0].transform.position.z);
 		
-		Vector2 newIslPos = new Vector2();
+		Vector2 newPos = new Vector2();
 		for(int i = 1; i < islandsCount; i++)
 		{
 			bool canCreate = false;
@@ -110,26 +110,26 @@ public class GameInitRandom : GameInitAbstract
 				// further out, which makes room for them.
 				float d = i * ISLAND_DISTANCE_MIN / 6 + UnityEngine.Random.Range(0, ISLAND_DISTANCE_MIN);
 				float a = UnityEngine.Random.Range(0, 360);
-				newIslPos = new Vector2(d * Mathf.Cos(a), d * Mathf.Sin(a));
+				newPos = new Vector2(d * Mathf.Cos(a), d * Mathf.Sin(a));
 				// Retry until the new island is at least ISLAND_DISTANCE_MIN from every earlier
 				// island. There is no retry limit here.
 				for(int j = 0; j < i; j++)
 				{
-					if(Vector2.Distance(newIslPos, islandPositions[j]) < ISLAND_DISTANCE_MIN)
+					if(Vector2.Distance(newPos, islandPositions[j]) < ISLAND_DISTANCE_MIN)
 					{
 						canCreate = false;
 					}
 				}
 			}
-			islandPositions[i] = newIslPos;
-			float x = newIslPos.x;
-			float z = newIslPos.y;
+			islandPositions[i] = newPos;
+			float x = newPos.x;
+			float z = newPos.y;
 	
 			
-			islands[i] = CreateIsland(isls[i], x ,z, UnityEngine.Random.Range(0,360));
+			islands[i] = CreateIsland(islandTypes[i], x ,z, UnityEngine.Random.Range(0,360));
 			
 			// Types above 500 are the pirate variants set earlier in this method.
-			if(isls[i] > 500)
+			if(islandTypes[i] > 500)
 			{
 				islands[i].GetComponent<IslandControl>().SetOwner(pirat);
 			}
@@ -157,19 +157,19 @@ public class GameInitRandom : GameInitAbstract
 		
 		// One sea object per five islands, so 10 islands give 2. coords holds islands, then ships,
 		// then sea objects, so every later placement can check all earlier ones.
-		int seaBetweenIslands = islandsCount / 5;
-		Vector2[] coords = new Vector2[islandsCount + playersCount + seaBetweenIslands];
+		int seaObjectsCount = islandsCount / 5;
+		Vector2[] coords = new Vector2[islandsCount + playersCount + seaObjectsCount];
 			
 		for(int i=0; i<islandsCount; i++)
 		{
-			newIslPos = new Vector2();
-			newIslPos.x = islands[i].transform.position.x;
-			newIslPos.y = islands[i].transform.position.z;
-			coords[i] = newIslPos;
-			if(newIslPos.x > maxX) maxX = newIslPos.x;
-			if(newIslPos.x < minX) minX = newIslPos.x;		
-			if(newIslPos.y > maxZ) maxZ = newIslPos.y;
-			if(newIslPos.y < minZ) minZ = newIslPos.y;
+			newPos = new Vector2();
+			newPos.x = islands[i].transform.position.x;
+			newPos.y = islands[i].transform.position.z;
+			coords[i] = newPos;
+			if(newPos.x > maxX) maxX = newPos.x;
+			if(newPos.x < minX) minX = newPos.x;		
+			if(newPos.y > maxZ) maxZ = newPos.y;
+			if(newPos.y < minZ) minZ = newPos.y;
 		}
 		
 		int k = 0;
@@ -177,7 +177,7 @@ public class GameInitRandom : GameInitAbstract
 		// INIT SHIPS
 		for (int i=0; i<playersCount; i++)
 		{
-			newIslPos = new Vector2();
+			newPos = new Vector2();
 			bool canCreate = false;
 			int tries = 0;
 			// Capped at 10 tries. If none is free, the last random point is used even when it is
@@ -186,20 +186,20 @@ public class GameInitRandom : GameInitAbstract
 			{
 				canCreate = true;
 
-				newIslPos.x = UnityEngine.Random.Range(minX,maxX);
-				newIslPos.y = UnityEngine.Random.Range(minZ,maxZ);
+				newPos.x = UnityEngine.Random.Range(minX,maxX);
+				newPos.y = UnityEngine.Random.Range(minZ,maxZ);
 
 				for(int h=0; h<(islandsCount + i); h++)
 				{
-					if(Vector2.Distance(newIslPos, coords[h]) < ISLAND_DISTANCE_MIN)
+					if(Vector2.Distance(newPos, coords[h]) < ISLAND_DISTANCE_MIN)
 					{
 						canCreate = false;
 					}
 				}
 				tries++;
 			}
-			coords[islandsCount + i] = newIslPos;
-			GameObject sh = CreateShipAtPosition(1, i, newIslPos.x, newIslPos.y, 0);
+			coords[islandsCount + i] = newPos;
+			GameObject sh = CreateShipAtPosition(1, i, newPos.x, newPos.y, 0);
 			
 			// Player 0's ship is selected and focused. AI ships are sent to an island and marked
 			// as the ship that builds their first village.
@@ -226,9 +226,9 @@ public class GameInitRandom : GameInitAbstract
 			}
 		}
 		
-		for (int i=0; i<seaBetweenIslands; i++)
+		for (int i=0; i<seaObjectsCount; i++)
 		{
-			newIslPos = new Vector2();
+			newPos = new Vector2();
 			bool canCreate=false;
 			int tries = 0;
 			while(!canCreate && tries < 10)
@@ -236,12 +236,12 @@ public class GameInitRandom : GameInitAbstract
 				canCreate=true;
 				// Sea objects use the full map range rather than the island bounds, and they are
 				// also checked against ships already placed.
-				newIslPos.x = UnityEngine.Random.Range(-maxDistance,maxDistance);
-				newIslPos.y = UnityEngine.Random.Range(-maxDistance,maxDistance);
+				newPos.x = UnityEngine.Random.Range(-maxDistance,maxDistance);
+				newPos.y = UnityEngine.Random.Range(-maxDistance,maxDistance);
 				for(int h=0; h<(islandsCount + playersCount + i); h++)
 				{
 					
-					if(Vector2.Distance(newIslPos, coords[h]) < ISLAND_DISTANCE_MIN)
+					if(Vector2.Distance(newPos, coords[h]) < ISLAND_DISTANCE_MIN)
 					{
 						canCreate = false;
 					}
@@ -249,8 +249,8 @@ public class GameInitRandom : GameInitAbstract
 				tries++;
 			}
 			
-			coords[islandsCount + playersCount + i] = newIslPos;
-			GameObject go = CreateGameObject(1, newIslPos.x, newIslPos.y, UnityEngine.Random.Range(0, 359));
+			coords[islandsCount + playersCount + i] = newPos;
+			GameObject go = CreateGameObject(1, newPos.x, newPos.y, UnityEngine.Random.Range(0, 359));
 			GameObjectControl goCtrl = go.GetComponent<GameObjectControl>();
 			goCtrl.actionType = 1;
 		}

@@ -52,7 +52,7 @@ public class GameObjectControl : MonoBehaviour {
 			break;
 			case 5: DoCampaignMap13CastawayJob();
 			break;
-			case 6: DoCampaignMap14CastawayJob();
+			case 6: DoCampaignMap15CastawayJob();
 			break;
 			case 7: DoCampaignMap17CastawayJob();
 			break;
@@ -78,8 +78,8 @@ public class GameObjectControl : MonoBehaviour {
 	void DoCampaignMap04CastawayJob () {
 		GameInitAbstract gameInitAbstract = GameObject.Find("GameEngine").GetComponent<GameInitAbstract>();
 		IslandControl islandControl = gameInitAbstract.CreateIsland(100,10f,-9f,110f).GetComponent<IslandControl>();
-		islandControl.SetResourceGrowBase(0,12f);
-		islandControl.resources[0] = 250;
+		islandControl.SetResourceGrowBase(BaseOrder.resGold,12f);
+		islandControl.resources[BaseOrder.resGold] = 250;
 		islandControl.resourceCapacityMax = 1000f;
 		SeaEmpire3Engine.selectedObject = islandControl.gameObject;
 		MenuInfoSmall menuInfoSmall = GameObject.Find("GUI-INFO-DIALOG-SMALL").GetComponent<MenuInfoSmall>();
@@ -100,21 +100,21 @@ public class GameObjectControl : MonoBehaviour {
 	void DoCampaignMap12CastawayJob () {
 		GameInitAbstract gameInitAbstract = GameObject.Find("GameEngine").GetComponent<GameInitAbstract>();
 		IslandControl islandControl = gameInitAbstract.CreateIsland(101,-3f,-4f,110f).GetComponent<IslandControl>();
-		islandControl.SetResourceGrowBase(1,10f);
-		islandControl.resources[1] = 250;
+		islandControl.SetResourceGrowBase(BaseOrder.resForests,10f);
+		islandControl.resources[BaseOrder.resForests] = 250;
 		// Each new island overwrites the selection, so only the last one created stays selected.
 		SeaEmpire3Engine.selectedObject = islandControl.gameObject;
 		
 		gameInitAbstract = GameObject.Find("GameEngine").GetComponent<GameInitAbstract>();
 		islandControl = gameInitAbstract.CreateIsland(100,-12f,4f,110f).GetComponent<IslandControl>();
-		islandControl.SetResourceGrowBase(0,10f);
-		islandControl.resources[0] = 250;
+		islandControl.SetResourceGrowBase(BaseOrder.resGold,10f);
+		islandControl.resources[BaseOrder.resGold] = 250;
 		SeaEmpire3Engine.selectedObject = islandControl.gameObject;
 		
 		gameInitAbstract = GameObject.Find("GameEngine").GetComponent<GameInitAbstract>();
 		islandControl = gameInitAbstract.CreateIsland(102,-21f,11f,110f).GetComponent<IslandControl>();
-		islandControl.SetResourceGrowBase(2,11f);
-		islandControl.resources[2] = 250;
+		islandControl.SetResourceGrowBase(BaseOrder.resStone,11f);
+		islandControl.resources[BaseOrder.resStone] = 250;
 		// At this point the third island, created at (-21, 11), is the selected object.
 		SeaEmpire3Engine.selectedObject = islandControl.gameObject;
 		MenuInfoSmall menuInfoSmall = GameObject.Find("GUI-INFO-DIALOG-SMALL").GetComponent<MenuInfoSmall>();
@@ -149,7 +149,7 @@ public class GameObjectControl : MonoBehaviour {
 		Destroy(gameObject);
 	}
 	
-	void DoCampaignMap14CastawayJob () {
+	void DoCampaignMap15CastawayJob () {
 		MenuInfoSmall menuInfoSmall = GameObject.Find("GUI-INFO-DIALOG-SMALL").GetComponent<MenuInfoSmall>();
 		// The dialog's parameter counts how many of these castaways have been reached. The first
 		// four show texts 13/14 through 19/20, and every later one shows 21/22.
@@ -175,8 +175,8 @@ public class GameObjectControl : MonoBehaviour {
 	void DoCampaignMap17CastawayJob () {
 		GameInitAbstract gameInitAbstract = GameObject.Find("GameEngine").GetComponent<GameInitAbstract>();
 		IslandControl islandControl = gameInitAbstract.CreateIsland(100,23f,18f,110f).GetComponent<IslandControl>();
-		islandControl.SetResourceGrowBase(0,15f);
-		islandControl.resources[0] = 250;
+		islandControl.SetResourceGrowBase(BaseOrder.resGold,15f);
+		islandControl.resources[BaseOrder.resGold] = 250;
 		SeaEmpire3Engine.selectedObject = islandControl.gameObject;
 		MenuInfoSmall menuInfoSmall = GameObject.Find("GUI-INFO-DIALOG-SMALL").GetComponent<MenuInfoSmall>();
 		menuInfoSmall.SetTexts(SeaEmpire3Strings.gameObjectStrings[23],SeaEmpire3Strings.gameObjectStrings[24]);

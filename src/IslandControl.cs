@@ -364,18 +364,17 @@ public class IslandControl : MonoBehaviour
     /// <summary>
     /// Shows or hides Subobject by name including subsobjects
     /// </summary>
-    /// <param name="name">The object name that should be hidden</param>
-    /// <param name="hide">hide or unhide</param>
-    private void ShowHideCompleteSubobject(string name, bool hide)
+    /// <param name="name">The object name that should be shown or hidden</param>
+    /// <param name="show">show or hide</param>
+    private void ShowHideCompleteSubobject(string name, bool show)
     {
-        // The local name shadows this.transform. A missing child name makes FindChild return null
-        // and the loop throws.
-        var transform = this.transform.FindChild(name);
-        for (int i = 0; i < transform.childCount; i++)
+        // A missing child name makes FindChild return null and the loop throws.
+        var child = this.transform.FindChild(name);
+        for (int i = 0; i < child.childCount; i++)
         {
-            transform.GetChild(i).gameObject.SetActive(hide);
+            child.GetChild(i).gameObject.SetActive(show);
         }
-        transform.gameObject.SetActive(hide);
+        child.gameObject.SetActive(show);
     }	
 		
 	//island functions
@@ -398,7 +397,7 @@ public class IslandControl : MonoBehaviour
 				case BaseOrder.resIron:
 					// Building slot 3 doubles the raw resource rate, for example base 4 becomes 8
 					// before the speed multiplier.
-					if (buildingsBuilt[3] > 0)
+					if (buildingsBuilt[BaseOrder.buildingMiner] > 0)
 					{
 						resourcesGrow[i] = resourcesGrowBase[i] * 2 * speedMul; 
 					}
@@ -556,13 +555,13 @@ public class IslandControl : MonoBehaviour
 		if (pl != null)
 		{
 			// Resource 0 pays for the island.
-			if (pl.resources[0] >= islandTotalValue)
+			if (pl.resources[BaseOrder.resGold] >= islandTotalValue)
 			{
 				SeaEmpire3Engine.Audio.PlaySoundDiplomat();
 				
 				if (ownerId == SeaEmpire3Engine.currentPlayerId)
 				{
-					SeaEmpire3Engine.selectedObject = (GameObject)this.gameObject;
+					SeaEmpire3Engine.selectedObject = this.gameObject;
 					
 					MenuInfoSmall menuInfoSmall = GameObject.Find("GUI-INFO-DIALOG-SMALL").GetComponent<MenuInfoSmall>();
 					
@@ -572,7 +571,7 @@ public class IslandControl : MonoBehaviour
 				
 				// The price is paid before the value doubles, so the next buyer pays twice as
 				// much, for example 1000 then 2000.
-				pl.resources[0] -= islandTotalValue;
+				pl.resources[BaseOrder.resGold] -= islandTotalValue;
 				this.islandTotalValue += this.islandTotalValue;
 				SetOwner(pl);
 				return true;
@@ -585,13 +584,13 @@ public class IslandControl : MonoBehaviour
 	//Is island can be colonised by player
 	public bool CanPlayerColonise(PlayerControl pl)
 	{
-		bool returnBool = true;
+		bool canColonise = true;
 		 
 		// A disabled slot 0 or an existing village blocks colonising. Otherwise every resource
 		// must cover the price in row 0.
-		if ((buildingsEnabled[0] == false)||(buildingsBuilt[SeaEmpire3Engine.buildingVillage] > 0))
+		if ((buildingsEnabled[BaseOrder.buildingVillage] == false)||(buildingsBuilt[SeaEmpire3Engine.buildingVillage] > 0))
 		{
-			returnBool = false;
+			canColonise = false;
 		}
 		else
 		{
@@ -599,14 +598,14 @@ public class IslandControl : MonoBehaviour
 			{
 				// The loop runs over the island's resource count, so pl.resources must be at least
 				// as long.
-				if (pl.resources[i] < SeaEmpire3Engine.buildingPrices[0, i])
+				if (pl.resources[i] < SeaEmpire3Engine.buildingPrices[BaseOrder.buildingVillage, i])
 				{
-					returnBool = false;
+					canColonise = false;
 				}
 			}
 		}
                 
-		return returnBool;
+		return canColonise;
 	}
 	
 	/// <summary>
@@ -621,11 +620,11 @@ public class IslandControl : MonoBehaviour
 			return false;
 		}
 		
-		bool returnBool = true;
+		bool canBuild = true;
 		
 		if ((buildingsEnabled[id] == false)||(buildingsBuilt[id]>0))
 		{
-			returnBool = false;
+			canBuild = false;
 		}
 		else
 		{
@@ -634,12 +633,12 @@ public class IslandControl : MonoBehaviour
 				// This reads owner without a null check, so it needs an owned island.
 				if (owner.resources[i] < SeaEmpire3Engine.buildingPrices[id, i])
 				{
-					returnBool = false;
+					canBuild = false;
 				}
 			}
 		}
                 
-		return returnBool;
+		return canBuild;
 	}
 	
 	//Build building ( invisible to player)
@@ -753,8 +752,8 @@ public class IslandControl : MonoBehaviour
 		// Ship price columns 0, 1 and 2 map to resources 0, 1 and plates.
 		if ((buildingsBuilt[SeaEmpire3Engine.buildingsShipYard] > 0)
 			&&(shipInProgress == -1)
-			&&(owner.resources[0] >= SeaEmpire3Engine.shipPrices[shipId, 0])
-			&&(owner.resources[1] >= SeaEmpire3Engine.shipPrices[shipId, 1])
+			&&(owner.resources[BaseOrder.resGold] >= SeaEmpire3Engine.shipPrices[shipId, 0])
+			&&(owner.resources[BaseOrder.resForests] >= SeaEmpire3Engine.shipPrices[shipId, 1])
 			&&(owner.resources[SeaEmpire3Engine.resPlates] >= SeaEmpire3Engine.shipPrices[shipId, 2]))
 		{
 			// Ship ids above 1 also need a fortress.
@@ -777,12 +776,12 @@ public class IslandControl : MonoBehaviour
 		// Unlike CanBeShipBuild, this does not check shipInProgress or the fortress rule. Callers
 		// are expected to check with CanBeShipBuild first.
 		if ((buildingsBuilt[SeaEmpire3Engine.buildingsShipYard] > 0)
-			&&(owner.resources[0] >= SeaEmpire3Engine.shipPrices[shipId, 0])
-			&&(owner.resources[1] >= SeaEmpire3Engine.shipPrices[shipId, 1])
+			&&(owner.resources[BaseOrder.resGold] >= SeaEmpire3Engine.shipPrices[shipId, 0])
+			&&(owner.resources[BaseOrder.resForests] >= SeaEmpire3Engine.shipPrices[shipId, 1])
 			&&(owner.resources[SeaEmpire3Engine.resPlates] >= SeaEmpire3Engine.shipPrices[shipId, 2]))
 		{
-			owner.resources[0] -= SeaEmpire3Engine.shipPrices[shipId, 0];
-			owner.resources[1] -= SeaEmpire3Engine.shipPrices[shipId, 1];
+			owner.resources[BaseOrder.resGold] -= SeaEmpire3Engine.shipPrices[shipId, 0];
+			owner.resources[BaseOrder.resForests] -= SeaEmpire3Engine.shipPrices[shipId, 1];
 			owner.resources[SeaEmpire3Engine.resPlates] -= SeaEmpire3Engine.shipPrices[shipId, 2];
 			
 			shipInProgress = shipId;
@@ -871,7 +870,7 @@ public class IslandControl : MonoBehaviour
 			{
 				if (ownerId == SeaEmpire3Engine.currentPlayerId)
 				{
-					if (buildingInProgress == 0)
+					if (buildingInProgress == BaseOrder.buildingVillage)
 					{
 						SeaEmpire3Engine.Audio.PlaySoundVillageBuilt();
 					}
@@ -1056,7 +1055,7 @@ public class IslandControl : MonoBehaviour
 	
 	public void IslandClicked()
 	{
-		SeaEmpire3Engine.selectedObject = (GameObject)this.gameObject;
+		SeaEmpire3Engine.selectedObject = this.gameObject;
 
 		// Hidden islands act as unowned whoever holds them. The menu depends on whether the
 		// followed ship has landed here.

@@ -171,11 +171,11 @@ public class MenuInfoSmall : MenuGeneral
 		}
 		
 		// Selling returns half the ship price, rounded down by integer division, e.g. 75 gives 37.
-		resources[0] = string.Empty + SeaEmpire3Engine.shipPrices[curShip.type, 0]/2;
-		resources[1] = string.Empty + SeaEmpire3Engine.shipPrices[curShip.type, 1]/2;
+		resources[BaseOrder.resGold] = string.Empty + SeaEmpire3Engine.shipPrices[curShip.type, 0]/2;
+		resources[BaseOrder.resForests] = string.Empty + SeaEmpire3Engine.shipPrices[curShip.type, 1]/2;
 		// The third price column is shown under resource slot 4.
 		if(SeaEmpire3Engine.shipPrices[curShip.type, 2] > 0)
-			resources[4] = string.Empty + SeaEmpire3Engine.shipPrices[curShip.type, 2]/2;
+			resources[BaseOrder.resPlates] = string.Empty + SeaEmpire3Engine.shipPrices[curShip.type, 2]/2;
 		
 		// change img of Acceptbutton
 		transform.FindChild("Button-Close").FindChild("img").GetComponent<GUITexture>().texture = imgSellAccept;

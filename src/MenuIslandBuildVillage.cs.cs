@@ -20,20 +20,20 @@ public class MenuIslandBuildVillage : MenuGeneral {
 		// stale one.
 		currentIslandControl.UpdateIslandName();
 		
-		Transform textIslandName = transform.FindChild("Text-IslandName").transform;
+		Transform tr = transform.FindChild("Text-IslandName").transform;
 		string txt;
 		// Left edge of the resource row; each shown entry pushes it right so text and icon sit
 		// side by side.
 		float offsetPos=-0.32f;
 		if(currentIslandControl.hiddenResources){
-			textIslandName.GetComponent<GUIText>().text = SeaEmpire3Strings.stringsMenuIslandInfo[3];
+			tr.GetComponent<GUIText>().text = SeaEmpire3Strings.stringsMenuIslandInfo[3];
 
 			transform.FindChild("Res0Icon").gameObject.SetActive(false);
 			// The variable is reused: from here it holds the first resource text, which stands in
 			// for all hidden resources.
-			textIslandName = transform.FindChild("Res0Text");
-			textIslandName.gameObject.SetActive(true);
-			textIslandName.GetComponent<GUIText>().text = "???";
+			tr = transform.FindChild("Res0Text");
+			tr.gameObject.SetActive(true);
+			tr.GetComponent<GUIText>().text = "???";
 
 			//disable other resources
 			for(int r=1;r<SeaEmpire3Engine.resourcesCount;r++){
@@ -41,26 +41,26 @@ public class MenuIslandBuildVillage : MenuGeneral {
 				transform.FindChild("Res"+r+"Text").gameObject.SetActive(false);
 			}
 		}else{
-			textIslandName.GetComponent<GUIText>().text = currentIslandControl.islandName;
+			tr.GetComponent<GUIText>().text = currentIslandControl.islandName;
 
 			//resources
 			for(int r=0;r<SeaEmpire3Engine.resourcesCount;r++){
 				if(currentIslandControl.resourcesGrow[r]!=0){
-					textIslandName = transform.FindChild("Res"+r+"Text");
-					textIslandName.gameObject.SetActive(true);
+					tr = transform.FindChild("Res"+r+"Text");
+					tr.gameObject.SetActive(true);
 					// Growth is shown times four, e.g. a grow of 1.5 reads "(+6/...)"; the stock
 					// is truncated to a whole number.
-					txt = ""+(int)currentIslandControl.resources[r] + " (+"+(float)currentIslandControl.resourcesGrow[r]*4.0f+"/"+SeaEmpire3Strings.stringsMenuIslandInfo[4]+")";
-					textIslandName.GetComponent<GUIText>().text = txt;
-					textIslandName.localPosition = new Vector3(offsetPos, textIslandName.localPosition.y, textIslandName.localPosition.z);
+					txt = ""+(int)currentIslandControl.resources[r] + " (+"+currentIslandControl.resourcesGrow[r]*4.0f+"/"+SeaEmpire3Strings.stringsMenuIslandInfo[4]+")";
+					tr.GetComponent<GUIText>().text = txt;
+					tr.localPosition = new Vector3(offsetPos, tr.localPosition.y, tr.localPosition.z);
 					Vector2 vRes = font.CalcSize(new GUIContent(txt));
 					// Width is text width over height, scaled by 0.038, plus a 0.03 gap; e.g. a
 					// 100x20 size adds 0.22.
 					offsetPos += ((vRes.x/vRes.y) * 0.038f) + 0.03f;
 					
-					textIslandName = transform.FindChild("Res"+r+"Icon");
-					textIslandName.gameObject.SetActive(true);
-					textIslandName.localPosition = new Vector3(offsetPos, textIslandName.localPosition.y, textIslandName.localPosition.z);
+					tr = transform.FindChild("Res"+r+"Icon");
+					tr.gameObject.SetActive(true);
+					tr.localPosition = new Vector3(offsetPos, tr.localPosition.y, tr.localPosition.z);
 					offsetPos += 0.05f;
 				}else{
 					// Resources without growth are hidden and take no room in the row.
@@ -78,16 +78,16 @@ public class MenuIslandBuildVillage : MenuGeneral {
 		}
 		
 		//check buy building button and resoruces
-		bool resources;
+		bool enoughResources;
 		// Stays true only if the player has enough of each of the first three resources.
-		resources = true;
+		enoughResources = true;
 		
 		//check resources
 		for(int i2=0;i2<3;i2++){
 			// Prices come from row 0 of buildingPrices, the village row used for this button; a
 			// short resource is coloured red.
-			if(SeaEmpire3Engine.currentPlayer.resources[i2]<SeaEmpire3Engine.buildingPrices[0,i2]){
-				resources=false;
+			if(SeaEmpire3Engine.currentPlayer.resources[i2]<SeaEmpire3Engine.buildingPrices[BaseOrder.buildingVillage,i2]){
+				enoughResources=false;
 				transform.FindChild("ResVillage"+i2+"Text").gameObject.GetComponent<GUIText>().material = textRed;
 			}else{
 				transform.FindChild("ResVillage"+i2+"Text").gameObject.GetComponent<GUIText>().material = textBlack;
@@ -96,7 +96,7 @@ public class MenuIslandBuildVillage : MenuGeneral {
 		
 		ShipControl currentShipControl = SeaEmpire3Engine.currentPlayer.shipToFollow;
 		// Building also needs a ship of type 1 and the island allowing building 0.
-		if(currentShipControl!=null && currentShipControl.type==1 && currentIslandControl.buildingsEnabled[0]==true && resources==true){
+		if(currentShipControl!=null && currentShipControl.type==1 && currentIslandControl.buildingsEnabled[BaseOrder.buildingVillage]==true && enoughResources==true){
 			transform.FindChild("Button-BuildVillage").GetComponent<ButtonGeneral>().SetButtonDisabled(false);
 		}else{
 			transform.FindChild("Button-BuildVillage").GetComponent<ButtonGeneral>().SetButtonDisabled(true);

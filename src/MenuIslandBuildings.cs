@@ -21,13 +21,13 @@ public class MenuIslandBuildings : MenuGeneral
 			buildingSelectedId = 0;
 		}
 		
-		IslandControl shCtrl = SeaEmpire3Engine.selectedObject.GetComponent<IslandControl>();
+		IslandControl islandCtrl = SeaEmpire3Engine.selectedObject.GetComponent<IslandControl>();
 		
 		transform.FindChild("Text-BuildingName").GetComponent<GUIText>().text = SeaEmpire3Strings.buildingNames[buildingSelectedId];
 		// Built buildings other than 0 get an extra text appended to their description.
-		if(buildingSelectedId != 0 && shCtrl.buildingsBuilt[buildingSelectedId] > 0)
+		if(buildingSelectedId != BaseOrder.buildingVillage && islandCtrl.buildingsBuilt[buildingSelectedId] > 0)
 		{
-			if(buildingSelectedId != 0)
+			if(buildingSelectedId != BaseOrder.buildingVillage)
 			{
 				transform.FindChild("Text-BuildingDescription").GetComponent<GUIText>().text = SeaEmpire3Strings.buildingDescriptions[buildingSelectedId] + SeaEmpire3Strings.stringsMenuBuildings[1];
 			}
@@ -45,7 +45,7 @@ public class MenuIslandBuildings : MenuGeneral
 			
 			// Built or currently being built: a Destroy button instead of Build. Building 0 can
 			// never be destroyed.
-			if(shCtrl.buildingsBuilt[j] > 0 || shCtrl.buildingInProgress == j)
+			if(islandCtrl.buildingsBuilt[j] > 0 || islandCtrl.buildingInProgress == j)
 			{
 				if(buildingSelectedId == j)
 				{
@@ -53,7 +53,7 @@ public class MenuIslandBuildings : MenuGeneral
 					
 					transform.FindChild("Button-BuildBuilding").gameObject.SetActive(false);
 					transform.FindChild("Button-DestroyBuilding").gameObject.SetActive(true);
-					if(j == 0)
+					if(j == BaseOrder.buildingVillage)
 					{
 						transform.FindChild("Button-DestroyBuilding").GetComponent<ButtonGeneral>().SetButtonDisabled(true);
 					}
@@ -67,7 +67,7 @@ public class MenuIslandBuildings : MenuGeneral
 					t.GetComponent<ImageButtonGeneral>().ChangeNullImage();
 				}
 			}
-			else if(shCtrl.CanBeBuildingBuild(j))
+			else if(islandCtrl.CanBeBuildingBuild(j))
 			{
 				if(buildingSelectedId == j)
 				{
@@ -90,7 +90,7 @@ public class MenuIslandBuildings : MenuGeneral
 					transform.FindChild("Button-BuildBuilding").gameObject.SetActive(true);
 					transform.FindChild("Button-BuildBuilding").GetComponent<ButtonGeneral>().SetButtonDisabled(true);
 					transform.FindChild("Button-DestroyBuilding").gameObject.SetActive(false);
-					if(shCtrl.buildingInProgress != -1)
+					if(islandCtrl.buildingInProgress != -1)
 					{
 						transform.FindChild("Text-ErrorMessage").GetComponent<GUIText>().text = SeaEmpire3Strings.stringsMenuBuildings[3];
 					}
@@ -118,7 +118,7 @@ public class MenuIslandBuildings : MenuGeneral
 				temp.text = string.Empty + SeaEmpire3Engine.buildingPrices[buildingSelectedId,j];
 				// A price is shown in red only when it is unaffordable and the building isn't
 				// built yet.
-				if(SeaEmpire3Engine.buildingPrices[buildingSelectedId,j] <= curPlResources[j] || shCtrl.buildingsBuilt[buildingSelectedId] > 0)
+				if(SeaEmpire3Engine.buildingPrices[buildingSelectedId,j] <= curPlResources[j] || islandCtrl.buildingsBuilt[buildingSelectedId] > 0)
 				{
 					temp.material = timesBlack;
 				}

@@ -13,18 +13,18 @@ public class MenuIslandInfoEmpty : MenuGeneral {
 		//island name
 		IslandControl currentIslandControl = SeaEmpire3Engine.selectedObject.GetComponent<IslandControl>();
 		
-		Transform textIslandName = transform.FindChild("Text-IslandName").transform;
+		Transform tr = transform.FindChild("Text-IslandName").transform;
 		string txt;
 		float offsetPos=-0.32f;
 		// Hidden islands show only a placeholder name and one text line, and offer only the
 		// undiscovered-island send button.
 		if(currentIslandControl.hiddenResources){
-			textIslandName.GetComponent<GUIText>().text = SeaEmpire3Strings.stringsMenuIslandInfo[8];
+			tr.GetComponent<GUIText>().text = SeaEmpire3Strings.stringsMenuIslandInfo[8];
 
 			transform.FindChild("Res0Icon").gameObject.SetActive(false);
-			textIslandName = transform.FindChild("Res0Text");
-			textIslandName.gameObject.SetActive(true);
-			textIslandName.GetComponent<GUIText>().text = SeaEmpire3Strings.stringsMenuIslandInfo[7];
+			tr = transform.FindChild("Res0Text");
+			tr.gameObject.SetActive(true);
+			tr.GetComponent<GUIText>().text = SeaEmpire3Strings.stringsMenuIslandInfo[7];
 
 			//disable other resources
 			for(int r=1;r<SeaEmpire3Engine.resourcesCount;r++){
@@ -44,25 +44,25 @@ public class MenuIslandInfoEmpty : MenuGeneral {
 			// The name is refreshed only when resources are visible; the hidden branch uses a
 			// fixed string.
 			currentIslandControl.UpdateIslandName();
-			textIslandName.GetComponent<GUIText>().text = currentIslandControl.islandName;
+			tr.GetComponent<GUIText>().text = currentIslandControl.islandName;
 
 			//resources
 			for(int r=0;r<SeaEmpire3Engine.resourcesCount;r++){
 				if(currentIslandControl.resourcesGrow[r]!=0){
-					textIslandName = transform.FindChild("Res"+r+"Text");
-					textIslandName.gameObject.SetActive(true);					
+					tr = transform.FindChild("Res"+r+"Text");
+					tr.gameObject.SetActive(true);					
 					// Same layout as the other menus: stock truncated, growth times four per
 					// period string.
 					txt = ""+(int)currentIslandControl.resources[r] + " (+"+currentIslandControl.resourcesGrow[r]*4.0f+"/"+SeaEmpire3Strings.stringsMenuIslandInfo[4]+")";
-					textIslandName.GetComponent<GUIText>().text = txt;
-					textIslandName.localPosition = new Vector3(offsetPos, textIslandName.localPosition.y, textIslandName.localPosition.z);
+					tr.GetComponent<GUIText>().text = txt;
+					tr.localPosition = new Vector3(offsetPos, tr.localPosition.y, tr.localPosition.z);
 					Vector2 vRes = font.CalcSize(new GUIContent(txt));
 					// Advance by scaled text aspect ratio plus a 0.03 gap before placing the icon.
 					offsetPos += ((vRes.x/vRes.y) * 0.038f) + 0.03f;
 					
-					textIslandName = transform.FindChild("Res"+r+"Icon");
-					textIslandName.gameObject.SetActive(true);
-					textIslandName.localPosition = new Vector3(offsetPos, textIslandName.localPosition.y, textIslandName.localPosition.z);
+					tr = transform.FindChild("Res"+r+"Icon");
+					tr.gameObject.SetActive(true);
+					tr.localPosition = new Vector3(offsetPos, tr.localPosition.y, tr.localPosition.z);
 					offsetPos += 0.05f;
 				}else{
 					transform.FindChild("Res"+r+"Icon").gameObject.SetActive(false);
@@ -85,7 +85,7 @@ public class MenuIslandInfoEmpty : MenuGeneral {
 			}
 			
 			// Sending a village needs a ship of type 1 and building 0 allowed on the island.
-			if(currentShipControl!=null && currentShipControl.type==1 && currentIslandControl.buildingsEnabled[0]==true){
+			if(currentShipControl!=null && currentShipControl.type==1 && currentIslandControl.buildingsEnabled[BaseOrder.buildingVillage]==true){
 				transform.FindChild("Button-SendShipVillage").GetComponent<ButtonGeneral>().SetButtonDisabled(false);
 			}else{
 				transform.FindChild("Button-SendShipVillage").GetComponent<ButtonGeneral>().SetButtonDisabled(true);

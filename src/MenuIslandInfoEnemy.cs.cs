@@ -20,8 +20,8 @@ public class MenuIslandInfoEnemy : MenuGeneral {
 		currentIslandControl.UpdateIslandName();
 		
 		//island name
-		Transform textIslandName = transform.FindChild("Text-IslandName").transform;
-		textIslandName.GetComponent<GUIText>().text = currentIslandControl.islandName;
+		Transform tr = transform.FindChild("Text-IslandName").transform;
+		tr.GetComponent<GUIText>().text = currentIslandControl.islandName;
 		// The shield texture is indexed by the owner's id, so texturePlayers needs an entry per
 		// owner id.
 		transform.FindChild("Texture-OwnerShield").GetComponent<GUITexture>().texture = texturePlayers[currentIslandControl.ownerId];
@@ -31,31 +31,31 @@ public class MenuIslandInfoEnemy : MenuGeneral {
 		float offsetPos=-0.32f;
 		// The value is truncated to an int before display.
 		txt = SeaEmpire3Strings.stringsMenuIslandInfo[10]+(int)(currentIslandControl.islandTotalValue);
-		textIslandName = transform.FindChild("Text-Value");
-		textIslandName.GetComponent<GUIText>().text = txt;
+		tr = transform.FindChild("Text-Value");
+		tr.GetComponent<GUIText>().text = txt;
 		Vector2 vText = font.CalcSize(new GUIContent(txt));
 		// The gold icon is placed just after the value text, using the same width formula as the
 		// resource row.
 		offsetPos += ((vText.x/vText.y) * 0.038f) + 0.03f;
-		textIslandName = transform.FindChild("Texture-GoldIcon");
-		textIslandName.localPosition = new Vector3(offsetPos, textIslandName.localPosition.y, textIslandName.localPosition.z);
+		tr = transform.FindChild("Texture-GoldIcon");
+		tr.localPosition = new Vector3(offsetPos, tr.localPosition.y, tr.localPosition.z);
 
 		//resources
 		offsetPos=-0.32f;
 		for(int r=0;r<SeaEmpire3Engine.resourcesCount;r++){
 			if(currentIslandControl.resourcesGrow[r]!=0){
-				textIslandName = transform.FindChild("Res"+r+"Text");
-				textIslandName.gameObject.SetActive(true);
+				tr = transform.FindChild("Res"+r+"Text");
+				tr.gameObject.SetActive(true);
 				// For resource 3, when building 4 exists, a deduction is shown in brackets: 8, or
 				// grow times four if grow is below 2; e.g. grow 1.5 shows "+6 (-6)".
-				if(r==3){
+				if(r==BaseOrder.resIron){
 					txt = "+"+currentIslandControl.resourcesGrow[r]*4;
-					if(currentIslandControl.buildingsBuilt[4]>0){
-						float mal = 8;
-						if(currentIslandControl.resourcesGrow[3]<2){
-							mal = currentIslandControl.resourcesGrow[3]*4;
+					if(currentIslandControl.buildingsBuilt[BaseOrder.buildingFoundry]>0){
+						float foundryIronUse = 8;
+						if(currentIslandControl.resourcesGrow[BaseOrder.resIron]<2){
+							foundryIronUse = currentIslandControl.resourcesGrow[BaseOrder.resIron]*4;
 						}
-						txt += " (-"+mal+")";
+						txt += " (-"+foundryIronUse+")";
 					}
 				}else{
 					// Positive growth gets an explicit plus; negative values already carry their
@@ -66,14 +66,14 @@ public class MenuIslandInfoEnemy : MenuGeneral {
 						txt = ""+currentIslandControl.resourcesGrow[r]*4;
 					}
 				}
-				textIslandName.GetComponent<GUIText>().text = txt;
-				textIslandName.localPosition = new Vector3(offsetPos, textIslandName.localPosition.y, textIslandName.localPosition.z);
+				tr.GetComponent<GUIText>().text = txt;
+				tr.localPosition = new Vector3(offsetPos, tr.localPosition.y, tr.localPosition.z);
 				vText = font.CalcSize(new GUIContent(txt));
 				offsetPos += ((vText.x/vText.y) * 0.038f) + 0.03f; 
 			
-				textIslandName = transform.FindChild("Res"+r+"Icon");
-				textIslandName.gameObject.SetActive(true);
-				textIslandName.localPosition = new Vector3(offsetPos, textIslandName.localPosition.y, textIslandName.localPosition.z);
+				tr = transform.FindChild("Res"+r+"Icon");
+				tr.gameObject.SetActive(true);
+				tr.localPosition = new Vector3(offsetPos, tr.localPosition.y, tr.localPosition.z);
 				offsetPos += 0.05f;
 			}else{
 				transform.FindChild("Res"+r+"Icon").gameObject.SetActive(false);
@@ -95,7 +95,7 @@ public class MenuIslandInfoEnemy : MenuGeneral {
 					buttonDiplomat = true;
 					// Bribing costs the island's total value in resource 0; an exactly equal
 					// amount is enough.
-					if(SeaEmpire3Engine.currentPlayer.resources[0]>=currentIslandControl.islandTotalValue){
+					if(SeaEmpire3Engine.currentPlayer.resources[BaseOrder.resGold]>=currentIslandControl.islandTotalValue){
 						buttonDiplomatCanBribe = true;
 					}
 				}else{

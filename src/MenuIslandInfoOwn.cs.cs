@@ -14,8 +14,8 @@ public class MenuIslandInfoOwn : MenuGeneral {
 		//island name
 		IslandControl currentIslandControl = SeaEmpire3Engine.selectedObject.GetComponent<IslandControl>();
 		currentIslandControl.UpdateIslandName();
-		Transform textIslandName = transform.FindChild("Text-IslandName").transform;
-		textIslandName.GetComponent<GUIText>().text = currentIslandControl.islandName;
+		Transform tr = transform.FindChild("Text-IslandName").transform;
+		tr.GetComponent<GUIText>().text = currentIslandControl.islandName;
 		// An own island always shows the current player's shield.
 		transform.FindChild("Texture-OwnerShield").GetComponent<GUITexture>().texture = texturePlayers[SeaEmpire3Engine.currentPlayerId];
 		
@@ -23,33 +23,33 @@ public class MenuIslandInfoOwn : MenuGeneral {
 		string txt;
 		float offsetPos=-0.32f;
 		txt = SeaEmpire3Strings.stringsMenuIslandInfo[18]+(int)(currentIslandControl.islandTotalValue);
-		textIslandName = transform.FindChild("Text-Value");
-		textIslandName.GetComponent<GUIText>().text = txt;
+		tr = transform.FindChild("Text-Value");
+		tr.GetComponent<GUIText>().text = txt;
 		Vector2 vText = font.CalcSize(new GUIContent(txt));
 		offsetPos += ((vText.x/vText.y) * 0.038f) + 0.03f;
-		textIslandName = transform.FindChild("Texture-GoldIcon");
-		textIslandName.localPosition = new Vector3(offsetPos, textIslandName.localPosition.y, textIslandName.localPosition.z);
+		tr = transform.FindChild("Texture-GoldIcon");
+		tr.localPosition = new Vector3(offsetPos, tr.localPosition.y, tr.localPosition.z);
 		
 		//resources
 		offsetPos=-0.32f;
 		for(int r=0;r<SeaEmpire3Engine.resourcesCount;r++){
 			txt = "";
-			textIslandName = transform.FindChild("Res"+r+"Text");
+			tr = transform.FindChild("Res"+r+"Text");
 			// Resource 3 with no growth still shows "-8" when building 4 exists; the entry is
 			// hidden only if neither applies.
-			if(r==3){
+			if(r==BaseOrder.resIron){
 				if(currentIslandControl.resourcesGrow[r]==0){
-					if(currentIslandControl.buildingsBuilt[4]>0){
+					if(currentIslandControl.buildingsBuilt[BaseOrder.buildingFoundry]>0){
 						txt = "-8";
 					}
 				}else{
 					txt = "+"+currentIslandControl.resourcesGrow[r]*4;
-					if(currentIslandControl.buildingsBuilt[4]>0){
-						float mal = 8;
-						if(currentIslandControl.resourcesGrow[3]<2){
-							mal = currentIslandControl.resourcesGrow[3]*4;
+					if(currentIslandControl.buildingsBuilt[BaseOrder.buildingFoundry]>0){
+						float foundryIronUse = 8;
+						if(currentIslandControl.resourcesGrow[BaseOrder.resIron]<2){
+							foundryIronUse = currentIslandControl.resourcesGrow[BaseOrder.resIron]*4;
 						}
-						txt += " (-"+mal+")";
+						txt += " (-"+foundryIronUse+")";
 					}
 				}
 			}else{
@@ -64,31 +64,31 @@ public class MenuIslandInfoOwn : MenuGeneral {
 			}
 			// An empty text means the entry and its icon are hidden and take no room in the row.
 			if(txt!=""){
-				textIslandName.GetComponent<GUIText>().text = txt;
-				textIslandName.gameObject.SetActive(true);
-				textIslandName.localPosition = new Vector3(offsetPos, textIslandName.localPosition.y, textIslandName.localPosition.z);
+				tr.GetComponent<GUIText>().text = txt;
+				tr.gameObject.SetActive(true);
+				tr.localPosition = new Vector3(offsetPos, tr.localPosition.y, tr.localPosition.z);
 				
 				vText = font.CalcSize(new GUIContent(txt));
 				offsetPos += ((vText.x/vText.y) * 0.038f) + 0.03f; 
 				
-				textIslandName = transform.FindChild("Res"+r+"Icon");
-				textIslandName.gameObject.SetActive(true);
-				textIslandName.localPosition = new Vector3(offsetPos, textIslandName.localPosition.y, textIslandName.localPosition.z);
+				tr = transform.FindChild("Res"+r+"Icon");
+				tr.gameObject.SetActive(true);
+				tr.localPosition = new Vector3(offsetPos, tr.localPosition.y, tr.localPosition.z);
 				offsetPos += 0.05f;
 			}else{
-				textIslandName.gameObject.SetActive(false);
+				tr.gameObject.SetActive(false);
 				transform.FindChild("Res"+r+"Icon").gameObject.SetActive(false);
 			}
 		}
 		
 		transform.FindChild("Button-Buildings").GetComponent<ButtonGeneral>().SetButtonDisabled(false);
 		// The marketplace needs building 1 on the island, the shipyard building 2.
-		if(currentIslandControl.buildingsBuilt[1]>0){
+		if(currentIslandControl.buildingsBuilt[BaseOrder.buildingMarketplace]>0){
 			transform.FindChild("Button-Marketplace").GetComponent<ButtonGeneral>().SetButtonDisabled(false);
 		}else{
 			transform.FindChild("Button-Marketplace").GetComponent<ButtonGeneral>().SetButtonDisabled(true);
 		}
-		if(currentIslandControl.buildingsBuilt[2]>0){
+		if(currentIslandControl.buildingsBuilt[BaseOrder.buildingShipYard]>0){
 			transform.FindChild("Button-Shipyard").GetComponent<ButtonGeneral>().SetButtonDisabled(false);
 		}else{
 			transform.FindChild("Button-Shipyard").GetComponent<ButtonGeneral>().SetButtonDisabled(true);

@@ -15,8 +15,8 @@ public class MenuIslandPirates : MenuGeneral {
 		IslandControl currentIslandControl = SeaEmpire3Engine.selectedObject.GetComponent<IslandControl>();
 		ShipControl currentShipControl = SeaEmpire3Engine.currentPlayer.shipToFollow;
 		
-		Transform textIslandName = transform.FindChild("Text-IslandName").transform;
-		textIslandName.GetComponent<GUIText>().text = currentIslandControl.islandName;
+		Transform tr = transform.FindChild("Text-IslandName").transform;
+		tr.GetComponent<GUIText>().text = currentIslandControl.islandName;
 		
 		//resources
 		string txt;
@@ -25,17 +25,17 @@ public class MenuIslandPirates : MenuGeneral {
 		offsetPos=-0.32f;
 		for(int r=0;r<SeaEmpire3Engine.resourcesCount;r++){
 			if(currentIslandControl.resourcesGrow[r]!=0){
-				textIslandName = transform.FindChild("Res"+r+"Text");
-				textIslandName.gameObject.SetActive(true);
+				tr = transform.FindChild("Res"+r+"Text");
+				tr.gameObject.SetActive(true);
 				txt = ""+(int)currentIslandControl.resources[r] + " (+"+currentIslandControl.resourcesGrow[r]*4.0f+"/"+SeaEmpire3Strings.stringsMenuIslandInfo[4]+")";
-				textIslandName.GetComponent<GUIText>().text = txt;
-				textIslandName.localPosition = new Vector3(offsetPos, textIslandName.localPosition.y, textIslandName.localPosition.z);
+				tr.GetComponent<GUIText>().text = txt;
+				tr.localPosition = new Vector3(offsetPos, tr.localPosition.y, tr.localPosition.z);
 				Vector2 vResource = font.CalcSize(new GUIContent(txt));
 				offsetPos += ((vResource.x/vResource.y) * 0.038f) + 0.03f;
 
-				textIslandName = transform.FindChild("Res"+r+"Icon");
-				textIslandName.gameObject.SetActive(true);
-				textIslandName.localPosition = new Vector3(offsetPos, textIslandName.localPosition.y, textIslandName.localPosition.z);
+				tr = transform.FindChild("Res"+r+"Icon");
+				tr.gameObject.SetActive(true);
+				tr.localPosition = new Vector3(offsetPos, tr.localPosition.y, tr.localPosition.z);
 				offsetPos += 0.05f;
 			}else{
 				transform.FindChild("Res"+r+"Icon").gameObject.SetActive(false);

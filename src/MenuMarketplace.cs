@@ -63,7 +63,7 @@ public class MenuMarketplace:MenuGeneral{
 		}else{
 			// When buying, the cap is how many units the gold pays for, rounded down: 100 gold at
 			// price 30 gives 3.
-			maxRes=(int)(SeaEmpire3Engine.currentPlayer.resources[0]/SeaEmpire3Engine.resourceBuyPrices[resourceSelectedId]);
+			maxRes=(int)(SeaEmpire3Engine.currentPlayer.resources[BaseOrder.resGold]/SeaEmpire3Engine.resourceBuyPrices[resourceSelectedId]);
 		}
 		
 		//set slider
@@ -141,11 +141,11 @@ public class MenuMarketplace:MenuGeneral{
 		SeaEmpire3Engine.Audio.PlaySoundMoney();
 		if(sellResource){
 			// Selling adds count times sell price to gold and removes the goods.
-			SeaEmpire3Engine.currentPlayer.resources[0]+=resCount*SeaEmpire3Engine.resourceSellPrices[resourceSelectedId];
+			SeaEmpire3Engine.currentPlayer.resources[BaseOrder.resGold]+=resCount*SeaEmpire3Engine.resourceSellPrices[resourceSelectedId];
 			SeaEmpire3Engine.currentPlayer.resources[resourceSelectedId]-=resCount;
 		}else{
 			// Buying takes count times buy price from gold and adds the goods.
-			SeaEmpire3Engine.currentPlayer.resources[0]-=resCount*SeaEmpire3Engine.resourceBuyPrices[resourceSelectedId];
+			SeaEmpire3Engine.currentPlayer.resources[BaseOrder.resGold]-=resCount*SeaEmpire3Engine.resourceBuyPrices[resourceSelectedId];
 			SeaEmpire3Engine.currentPlayer.resources[resourceSelectedId]+=resCount;
 		}
 		// reset slider value

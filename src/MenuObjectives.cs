@@ -22,36 +22,34 @@ public class MenuObjectives:MenuGeneral{
 		transform.FindChild("Text-MapDescription").transform.GetComponent< GUIText >().text=text;
 		
 		//number of lines that the text has to calculate where it must start
-		string[] lines=text.Split('\n');
-		int numLines=lines.Length;
-		//left position for the first icon and text
-		float posXini=0.5f;
+		int numLines=text.Split('\n').Length;
+		//top position for the first icon and text
+		float posY=0.5f;
 		// More description lines move the first objective row lower; five or more lines keep 0.5.
 		switch(numLines){
-		case 1:posXini=0.15f;break;
-		case 2:posXini=0.08f;break;
-		case 3:posXini=0.01f;break;
-		case 4:posXini=-0.06f;break;
+		case 1:posY=0.15f;break;
+		case 2:posY=0.08f;break;
+		case 3:posY=0.01f;break;
+		case 4:posY=-0.06f;break;
 		}
 		
 		//which conditions have been won(1) or lost(-1) so far
 		SeaEmpire3Engine.winConditions.CheckWinningConditions();
-		int[] c=SeaEmpire3Engine.winConditions.conditionsDone;
-		string[] s=SeaEmpire3Engine.winConditions.conditionStrings;
+		int[] conditionsDone=SeaEmpire3Engine.winConditions.conditionsDone;
+		string[] conditionStrings=SeaEmpire3Engine.winConditions.conditionStrings;
 		Transform tr;
 		// There are four fixed slots; the ones without a condition are hidden.
 		for(int i=0;i<4;i++){
-			if(i<c.Length){
+			if(i<conditionsDone.Length){
 				//icons
 				tr=transform.FindChild("Objective"+i+"Icon");
 				tr.gameObject.SetActive(true);
-				// The value named posXini is written to the y axis, so rows stack vertically, each
-				// 0.07 lower.
-				tr.localPosition=new Vector3(tr.localPosition.x,posXini,tr.localPosition.z);
+				// Rows stack vertically, each 0.07 lower.
+				tr.localPosition=new Vector3(tr.localPosition.x,posY,tr.localPosition.z);
 				// States: 1 done, -1 failed, anything else pending.
-				if(c[i]==1){
+				if(conditionsDone[i]==1){
 					tr.GetComponent<GUITexture>().texture=imgDone;
-				}else if(c[i]==-1){
+				}else if(conditionsDone[i]==-1){
 					tr.GetComponent<GUITexture>().texture=imgFaild;
 				}else{
 					tr.GetComponent<GUITexture>().texture=imgPending;
@@ -59,9 +57,9 @@ public class MenuObjectives:MenuGeneral{
 				//text
 				tr=transform.FindChild("Objective"+i+"Text");
 				tr.gameObject.SetActive(true);
-				tr.localPosition=new Vector3(tr.localPosition.x,posXini+0.03f,tr.localPosition.z);
-				tr.GetComponent<GUIText>().text=s[i];
-				posXini-=0.07f;
+				tr.localPosition=new Vector3(tr.localPosition.x,posY+0.03f,tr.localPosition.z);
+				tr.GetComponent<GUIText>().text=conditionStrings[i];
+				posY-=0.07f;
 			}else{
 				//if no more conditions exist set them as not visible
 				transform.FindChild("Objective"+i+"Icon").gameObject.SetActive(false);

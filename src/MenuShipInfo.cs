@@ -32,7 +32,7 @@ public class MenuShipInfo:MenuGeneral{
 		transform.FindChild("Button-ScrapShip").GetComponent<ButtonGeneral>().SetButtonDisabled(false);
 		
 		//references
-		Transform posText=transform.FindChild("Text-ShipName").transform; //text
+		Transform tr=transform.FindChild("Text-ShipName").transform; //text
 		string resText;// resource count as text
 		// Left start of the cargo row; it is also used to detect that nothing was placed.
 		float newPos=-0.34f	;// calculate icons and text position 
@@ -54,11 +54,11 @@ public class MenuShipInfo:MenuGeneral{
 			for(int i=0;i<SeaEmpire3Engine.resourcesCount;i++){
 				if (shipC.resourcesLoaded[i]!=0){
 					//text
-					posText=transform.FindChild("Res"+i+"Text");
-					posText.gameObject.SetActive(true);
+					tr=transform.FindChild("Res"+i+"Text");
+					tr.gameObject.SetActive(true);
 					resText=""+(int)shipC.resourcesLoaded[i];
-					posText.transform.GetComponent< GUIText >().text=resText;
-					posText.localPosition=new Vector3(newPos,posText.localPosition.y,posText.localPosition.z);
+					tr.transform.GetComponent< GUIText >().text=resText;
+					tr.localPosition=new Vector3(newPos,tr.localPosition.y,tr.localPosition.z);
 					
 					//calculate text length
 					Vector2 textSize=font.CalcSize(new GUIContent(resText));
@@ -66,9 +66,9 @@ public class MenuShipInfo:MenuGeneral{
 					newPos+=textSize.x/textSize.y*0.038f+0.03f;
 					
 					//icon
-					posText=transform.FindChild("Res"+i+"Icon");
-					posText.gameObject.SetActive(true);
-					posText.localPosition=new Vector3(newPos,posText.localPosition.y,posText.localPosition.z);
+					tr=transform.FindChild("Res"+i+"Icon");
+					tr.gameObject.SetActive(true);
+					tr.localPosition=new Vector3(newPos,tr.localPosition.y,tr.localPosition.z);
 					//calculate space of icon
 					newPos+=0.05f;
 				}else{

@@ -12,7 +12,7 @@ public class MenuShipyard:MenuGeneral{
 	public Texture2D iconWood;
 	public Texture2D iconSteel;
 	private int shipSelectedId;
-	private int shipsMax=3;
+	private int maxShipId=3;
 	
 	// for changing font dinamically
 	public Material timesBlack;
@@ -28,23 +28,23 @@ public class MenuShipyard:MenuGeneral{
 		//prices headline
 		transform.FindChild("Text-InfoPrice").GetComponent< GUIText >().text=SeaEmpire3Strings.stringsMenuShipyard[7];
 		
-		//calculate number of ships we have access to
+		//calculate the highest ship id we have access to
 		if(SeaEmpire3Engine.currentGameId<4){
-			shipsMax=1;
+			maxShipId=1;
 		}else if(SeaEmpire3Engine.currentGameId>4 && SeaEmpire3Engine.currentGameId<=100){
-			shipsMax=3;
+			maxShipId=3;
 		}else{
 			//2nd campaign, no warrior ships
-			shipsMax=2;
+			maxShipId=2;
 		}
 		
 		//security
-		if(shipSelectedId<0 || shipSelectedId>shipsMax){
+		if(shipSelectedId<0 || shipSelectedId>maxShipId){
 			shipSelectedId=0;
 		}
 		
 		//we have resources enough to buy the ship
-		bool resourcesEnoughForTheShip=true;
+		bool canBuyShip=true;
 		//set seleted ship info (cargo,speed and price)
 		transform.FindChild("Text-InfoCargo").GetComponent< GUIText >().text=SeaEmpire3Strings.stringsMenuShipyard[1]+SeaEmpire3Engine.shipCapacities[shipSelectedId]+SeaEmpire3Strings.stringsMenuShipyard[2];
 		transform.FindChild("Text-InfoSpeed").GetComponent< GUIText >().text=SeaEmpire3Strings.stringsMenuShipyard[3]+SeaEmpire3Engine.shipSpeeds[shipSelectedId]+SeaEmpire3Strings.stringsMenuShipyard[4];
@@ -56,7 +56,7 @@ public class MenuShipyard:MenuGeneral{
 		g.text=""+SeaEmpire3Engine.shipPrices[shipSelectedId,0];
 		// Each price is drawn red if unaffordable: gold against resources[0], wood against
 		// resources[1], steel against resources[4].
-		if(SeaEmpire3Engine.shipPrices[shipSelectedId,0]<=res[0]){
+		if(SeaEmpire3Engine.shipPrices[shipSelectedId,0]<=res[BaseOrder.resGold]){
 			g.material=timesBlack;
 		}else{
 			g.material=timesRed;
@@ -64,7 +64,7 @@ public class MenuShipyard:MenuGeneral{
 		//wood
 		g=transform.FindChild("Text-InfoPrice2").GetComponent< GUIText >();
 		g.text=""+SeaEmpire3Engine.shipPrices[shipSelectedId,1];
-		if(SeaEmpire3Engine.shipPrices[shipSelectedId,1]<=res[1]){
+		if(SeaEmpire3Engine.shipPrices[shipSelectedId,1]<=res[BaseOrder.resForests]){
 			g.material=timesBlack;
 		}else{
 			g.material=timesRed;
@@ -72,21 +72,21 @@ public class MenuShipyard:MenuGeneral{
 		//steel
 		g=transform.FindChild("Text-InfoPrice3").GetComponent< GUIText >();
 		g.text=""+SeaEmpire3Engine.shipPrices[shipSelectedId,2];
-		if(SeaEmpire3Engine.shipPrices[shipSelectedId,2]<=res[4]){
+		if(SeaEmpire3Engine.shipPrices[shipSelectedId,2]<=res[BaseOrder.resPlates]){
 			g.material=timesBlack;
 		}else{
 			g.material=timesRed;
 		}
 		
 		//if we don't have enough resources
-		if(SeaEmpire3Engine.currentPlayer.resources[0]<SeaEmpire3Engine.shipPrices[shipSelectedId,0]){
-			resourcesEnoughForTheShip=false;
+		if(SeaEmpire3Engine.currentPlayer.resources[BaseOrder.resGold]<SeaEmpire3Engine.shipPrices[shipSelectedId,0]){
+			canBuyShip=false;
 		}
-		if(SeaEmpire3Engine.currentPlayer.resources[1]<SeaEmpire3Engine.shipPrices[shipSelectedId,1]){
-			resourcesEnoughForTheShip=false;
+		if(SeaEmpire3Engine.currentPlayer.resources[BaseOrder.resForests]<SeaEmpire3Engine.shipPrices[shipSelectedId,1]){
+			canBuyShip=false;
 		}
-		if(SeaEmpire3Engine.currentPlayer.resources[4]<SeaEmpire3Engine.shipPrices[shipSelectedId,2]){
-			resourcesEnoughForTheShip=false;
+		if(SeaEmpire3Engine.currentPlayer.resources[BaseOrder.resPlates]<SeaEmpire3Engine.shipPrices[shipSelectedId,2]){
+			canBuyShip=false;
 		}
 		
 		//ship name
@@ -97,22 +97,22 @@ public class MenuShipyard:MenuGeneral{
 		IslandControl island=SeaEmpire3Engine.selectedObject.GetComponent<IslandControl>();
 		GameObject description=transform.FindChild("Text-NeedsFortress").gameObject;
 		//don't let buy warriors in non fortified cities
-		if(shipSelectedId>1 && island.buildingsBuilt[5]==0){
+		if(shipSelectedId>1 && island.buildingsBuilt[BaseOrder.buildingFortress]==0){
 			description.SetActive(true);
 			description.GetComponent< GUIText >().text=SeaEmpire3Strings.stringsMenuShipyard[5];
-			resourcesEnoughForTheShip=false;
+			canBuyShip=false;
 		}else{
 			description.SetActive(false);	
 		}
 		//don't let buy if another ship is being built
 		if(island.shipInProgress!=-1){
-			resourcesEnoughForTheShip=false;
+			canBuyShip=false;
 			description.GetComponent< GUIText >().text=SeaEmpire3Strings.stringsMenuShipyard[6];
 			description.SetActive(true);
 		}
 		
 		//buy ship button or show not enough resources
-		if(resourcesEnoughForTheShip){
+		if(canBuyShip){
 			//enable ship button
 			transform.FindChild("Button-BuyShip").GetComponent<ButtonGeneral>().SetButtonDisabled(false);
 			//set ship image to current selected
@@ -138,8 +138,8 @@ public class MenuShipyard:MenuGeneral{
 	
 	//change selected ship
 	public void SelectShipNext(){
-		// Wraps from shipsMax back to 0.
-		if(shipSelectedId<shipsMax){
+		// Wraps from maxShipId back to 0.
+		if(shipSelectedId<maxShipId){
 			shipSelectedId++;
 		}else{
 			shipSelectedId=0;
@@ -149,11 +149,11 @@ public class MenuShipyard:MenuGeneral{
 	
 	//change selected ship
 	public void SelectShipPrev(){
-		// Wraps from 0 to shipsMax.
+		// Wraps from 0 to maxShipId.
 		if(shipSelectedId>0){
 			shipSelectedId--;
 		}else{
-			shipSelectedId=shipsMax;
+			shipSelectedId=maxShipId;
 		}
 		InitAfterShow();
 	}

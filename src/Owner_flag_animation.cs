@@ -15,10 +15,9 @@ public class Owner_flag_animation : MonoBehaviour {
 		// Build vertices
 		Vector3[] verts = mesh.vertices;
 		for (int i = 0; i < verts.Length; i++){ 
-			double aa=verts[i].z*2;
 			// x is recomputed from z rather than offset, so the wave never drifts; amplitude is
 			// ±2.
-			verts[i].x=Mathf.Sin(SeaEmpire3Engine.globalGameTime*6+(float)aa)*2;
+			verts[i].x=Mathf.Sin(SeaEmpire3Engine.globalGameTime*6+verts[i].z*2)*2;
 		}
 		mesh.vertices = verts; 
 	}

@@ -27,10 +27,10 @@ public class PlayerControl : MonoBehaviour {
 	public float playerSpeedMultiplier = 1;
 	public bool playerNoMoney = false;
 
-	public void InitPlayer(int i, string n){
+	public void InitPlayer(int playerId, string playerName){
 		
-		id = i;
-		name = n;
+		id = playerId;
+		name = playerName;
 		resources = new float[SeaEmpire3Engine.resourcesCount];
 		shipToFollow = null;
 		shipToBuildVillage = null;
@@ -55,8 +55,8 @@ public class PlayerControl : MonoBehaviour {
 		}
 	}
 	
-	public void AddResource(int id, float count){
-		resources[id] += count;
+	public void AddResource(int resourceId, float count){
+		resources[resourceId] += count;
 	}
 	
 	public void AddIsland(IslandControl isl){
@@ -81,85 +81,85 @@ public class PlayerControl : MonoBehaviour {
 	/// of the 1000 budget.
 	/// </summary>
 	public void GiveSomeResourcesToPirate(GameObject isl){
-		float soldMoney = 1000;
+		float budgetLeft = 1000;
 		int[] resourcesToSell = new int[SeaEmpire3Engine.resourcesCount];
 		int nOfResourcesSold = 0;
-		if (resources[0] >= 4000) {
-			resourcesToSell[0] = 3500;
+		if (resources[BaseOrder.resGold] >= 4000) {
+			resourcesToSell[BaseOrder.resGold] = 3500;
 		} else {
-			resourcesToSell[0] = (int) (resources[0] * 0.9f);
+			resourcesToSell[BaseOrder.resGold] = (int) (resources[BaseOrder.resGold] * 0.9f);
 		}
-		// Integer division, so 3 units give 0 toward the budget. soldMoney can go negative, and
+		// Integer division, so 3 units give 0 toward the budget. budgetLeft can go negative, and
 		// the later resources are then skipped.
-		soldMoney -= resourcesToSell[0] / 4;
-		resources[0] -= resourcesToSell[0];
-		if (resourcesToSell[0] > 0) {
+		budgetLeft -= resourcesToSell[BaseOrder.resGold] / 4;
+		resources[BaseOrder.resGold] -= resourcesToSell[BaseOrder.resGold];
+		if (resourcesToSell[BaseOrder.resGold] > 0) {
 			nOfResourcesSold++;
 		}
-		if (resources[4] >= 100) {
-			resourcesToSell[4] = 90;
+		if (resources[BaseOrder.resPlates] >= 100) {
+			resourcesToSell[BaseOrder.resPlates] = 90;
 		} else {
-			resourcesToSell[4] = (int) (resources[4] * 0.9f);
+			resourcesToSell[BaseOrder.resPlates] = (int) (resources[BaseOrder.resPlates] * 0.9f);
 		}
-		soldMoney -= resourcesToSell[4] * 10;
-		resources[4] -= resourcesToSell[4];
-		if (resourcesToSell[4] > 0) {
+		budgetLeft -= resourcesToSell[BaseOrder.resPlates] * 10;
+		resources[BaseOrder.resPlates] -= resourcesToSell[BaseOrder.resPlates];
+		if (resourcesToSell[BaseOrder.resPlates] > 0) {
 			nOfResourcesSold++;
 		}
-		if (soldMoney > 0) {
-			if (resources[3] >= 200) {
-				resourcesToSell[3] = 170;
+		if (budgetLeft > 0) {
+			if (resources[BaseOrder.resIron] >= 200) {
+				resourcesToSell[BaseOrder.resIron] = 170;
 			} else {
-				resourcesToSell[3] = (int) (resources[3] * 0.9f);
+				resourcesToSell[BaseOrder.resIron] = (int) (resources[BaseOrder.resIron] * 0.9f);
 			}
-			soldMoney -= resourcesToSell[3] * 5;
-			resources[3] -= resourcesToSell[3];
-			if (resourcesToSell[3] > 0) {
+			budgetLeft -= resourcesToSell[BaseOrder.resIron] * 5;
+			resources[BaseOrder.resIron] -= resourcesToSell[BaseOrder.resIron];
+			if (resourcesToSell[BaseOrder.resIron] > 0) {
 				nOfResourcesSold++;
 			}
 		}
-		if (soldMoney > 0) {
-			if (resources[2] >= 500) {
-				resourcesToSell[2] = 450;
+		if (budgetLeft > 0) {
+			if (resources[BaseOrder.resStone] >= 500) {
+				resourcesToSell[BaseOrder.resStone] = 450;
 			} else {
-				resourcesToSell[2] = (int) (resources[2] * 0.9f);
+				resourcesToSell[BaseOrder.resStone] = (int) (resources[BaseOrder.resStone] * 0.9f);
 			}
-			soldMoney -= resourcesToSell[2] * 2;
-			resources[2] -= resourcesToSell[2];
-			if (resourcesToSell[2] > 0) {
+			budgetLeft -= resourcesToSell[BaseOrder.resStone] * 2;
+			resources[BaseOrder.resStone] -= resourcesToSell[BaseOrder.resStone];
+			if (resourcesToSell[BaseOrder.resStone] > 0) {
 				nOfResourcesSold++;
 			}
 		}
 		// Resource 1 is taken only while the budget remains and fewer than four resources have
 		// been taken.
-		if (soldMoney > 0 && nOfResourcesSold < 4) {
-				if (resources[1] >= 1000) {
-						resourcesToSell[1] = 900;
+		if (budgetLeft > 0 && nOfResourcesSold < 4) {
+				if (resources[BaseOrder.resForests] >= 1000) {
+						resourcesToSell[BaseOrder.resForests] = 900;
 				} else {
-						resourcesToSell[1] = (int)(resources[1] * 0.9f);
+						resourcesToSell[BaseOrder.resForests] = (int)(resources[BaseOrder.resForests] * 0.9f);
 				}
-				soldMoney -= resourcesToSell[1] * 10;
-				resources[1] -= resourcesToSell[1];
-				if (resourcesToSell[1] > 0) {
+				budgetLeft -= resourcesToSell[BaseOrder.resForests] * 10;
+				resources[BaseOrder.resForests] -= resourcesToSell[BaseOrder.resForests];
+				if (resourcesToSell[BaseOrder.resForests] > 0) {
 						nOfResourcesSold++;
 				}
 		}
-		IslandControl isl2 = isl.GetComponent<IslandControl> ();
+		IslandControl island = isl.GetComponent<IslandControl> ();
 		int buildingTypeDestroy = 0;
-		int buildingsCountCastDestroy = 0;
+		int destroyableBuildingsCount = 0;
 		// Types 0 and the last type are never counted or picked; type 0, the village, is destroyed
 		// only when none of the others is built.
 		for (int i = 1; i < SeaEmpire3Engine.buildingsCount -1; i++){
-			buildingsCountCastDestroy += isl2.buildingsBuilt[i];
+			destroyableBuildingsCount += island.buildingsBuilt[i];
 		}
 		// The upper bound is exclusive, so the roll is 0..count-1. It picks the n-th building type
 		// that has at least one building, not the n-th building. With no buildings, the type stays
 		// 0.
-		int buildingDestroyPos = Random.Range(0, buildingsCountCastDestroy);
-		if (buildingsCountCastDestroy > 0) {
+		int buildingDestroyPos = Random.Range(0, destroyableBuildingsCount);
+		if (destroyableBuildingsCount > 0) {
 			int a = 0;
 			for (int i = 1; i < SeaEmpire3Engine.buildingsCount -1; i++){
-				if (isl2.buildingsBuilt[i] > 0) {
+				if (island.buildingsBuilt[i] > 0) {
 					if (a == buildingDestroyPos) {
 						buildingTypeDestroy = i;
 					}
@@ -167,7 +167,7 @@ public class PlayerControl : MonoBehaviour {
 				}
 			}
 		}
-		isl2.DestroyBuilding(buildingTypeDestroy);
+		island.DestroyBuilding(buildingTypeDestroy);
 		// The dialog is shown only to the local player. It needs the selected island, the building
 		// type and the amounts taken set before it is queued.
 		if (id == SeaEmpire3Engine.currentPlayerId) {
@@ -209,7 +209,7 @@ public class PlayerControl : MonoBehaviour {
 		for (int i=0; i < SeaEmpire3Engine.shipsCount; i++) {
 			// Ship prices have three columns that map to resources 0, 1 and 4, not to every
 			// resource like building prices.
-			if (resources[0] >= SeaEmpire3Engine.shipPrices[i,0] && resources[1] >= SeaEmpire3Engine.shipPrices[i,1] && resources[4] >= SeaEmpire3Engine.shipPrices[i,2]) {
+			if (resources[BaseOrder.resGold] >= SeaEmpire3Engine.shipPrices[i,0] && resources[BaseOrder.resForests] >= SeaEmpire3Engine.shipPrices[i,1] && resources[BaseOrder.resPlates] >= SeaEmpire3Engine.shipPrices[i,2]) {
 				shipsCanBuild[i] = true;
 			} else {
 				shipsCanBuild[i] = false;
@@ -252,8 +252,8 @@ public class PlayerControl : MonoBehaviour {
 		// This rebuilds from every object tagged "Boat", so ships that were sold or sunk vanish
 		// from the list. Every tagged object must carry a ShipControl.
 		shipsOwn = new List<ShipControl>();
-		GameObject[] tmp = GameObject.FindGameObjectsWithTag("Boat");
-		foreach (GameObject obj in tmp){
+		GameObject[] boats = GameObject.FindGameObjectsWithTag("Boat");
+		foreach (GameObject obj in boats){
 			ShipControl shp = obj.GetComponent<ShipControl>();
 			if (shp.ownerId == this.id) {
 				shipsCount[shp.type]++;
@@ -308,7 +308,7 @@ public class PlayerControl : MonoBehaviour {
 					shipsOwn[i].SetResourceIsland(GetNextIslandForResources(shipsOwn[i]).gameObject);
 				}
 			} if (shipsOwn[i].type == 1) {
-				if (shipToBuildVillage == null && buildingsCanBuild[0] && SeaEmpire3Engine.islandsToSettle.Count > 0) {
+				if (shipToBuildVillage == null && buildingsCanBuild[BaseOrder.buildingVillage] && SeaEmpire3Engine.islandsToSettle.Count > 0) {
 					//no boat to settle and can - we need one!
 					IslandControl savedIslandToSettle = SeaEmpire3Engine.FindBestIslandToSettle(resourceVillagePosition);
 					shipsOwn[i].islandResource = null;
@@ -343,7 +343,7 @@ public class PlayerControl : MonoBehaviour {
 		}
 
 		// basic decisions when to build some ships/buildings
-		if (buildingsCount[2] == 1) {
+		if (buildingsCount[BaseOrder.buildingShipYard] == 1) {
 			// have only 1 building, and this is boat part
 			// that means that we are in first step of game (initial 500 resource, need much resources and one small boat)
 			// we will do:
@@ -377,15 +377,15 @@ public class PlayerControl : MonoBehaviour {
 					}
 				}
 			}
-		} else if (buildingsCount[2] > 1) {
-			bool oneIslandLeft = false;
+		} else if (buildingsCount[BaseOrder.buildingShipYard] > 1) {
+			bool shipyardRemoved = false;
 			//we have civil part already, need to destroy it!
 			for (int i=0; i < islandsOwn.Count; i++) {
-				// Only one extra port is removed per tick, and only on an island with no ship
-				// being built. Ports are removed until one is left.
-				if (!oneIslandLeft && islandsOwn[i].buildingsBuilt[2] > 0 && islandsOwn[i].shipInProgress == -1) {
-					islandsOwn[i].DestroyBuilding(2);
-					oneIslandLeft = true;
+				// Only one extra shipyard is removed per tick, and only on an island with no ship
+				// being built. Shipyards are removed until one is left.
+				if (!shipyardRemoved && islandsOwn[i].buildingsBuilt[BaseOrder.buildingShipYard] > 0 && islandsOwn[i].shipInProgress == -1) {
+					islandsOwn[i].DestroyBuilding(BaseOrder.buildingShipYard);
+					shipyardRemoved = true;
 				}
 			}
 
@@ -402,7 +402,7 @@ public class PlayerControl : MonoBehaviour {
 		// With no islands yet and settling possible, ships are sold only while gold, wood or iron
 		// is below 200, to pay for a village. Settle ships (type 1) go last.
 		if (islandsOwn.Count == 0 && SeaEmpire3Engine.islandsToSettle.Count > 0) {
-			if (resources[0] < 200 || resources[1] < 200 || resources[2] < 200) {
+			if (resources[BaseOrder.resGold] < 200 || resources[BaseOrder.resForests] < 200 || resources[BaseOrder.resStone] < 200) {
 				if (shipsCount[0] > 0) {
 					shipTypeToRemove = 0;
 				} else if (shipsCount[2] > 0) {
@@ -439,89 +439,89 @@ public class PlayerControl : MonoBehaviour {
 				shp.SellShipSelf ();
 			}
 		}
-		// should upgrade to ship repair
-		if (buildingsCount[1] < islandsOwn.Count && buildingsCanBuild[1]) {
-			//need ship repair and got no one
+		// should upgrade to marketplace
+		if (buildingsCount[BaseOrder.buildingMarketplace] < islandsOwn.Count && buildingsCanBuild[BaseOrder.buildingMarketplace]) {
+			//need marketplace and got no one
 			for (int i=0; i < islandsOwn.Count; i++) {
-				if (islandsOwn[i].buildingsBuilt[1] == 0 && islandsOwn[i].CanBeBuildingBuild(1)){
-					islandsOwn[i].InitBuildingConstruction(1);
+				if (islandsOwn[i].buildingsBuilt[BaseOrder.buildingMarketplace] == 0 && islandsOwn[i].CanBeBuildingBuild(BaseOrder.buildingMarketplace)){
+					islandsOwn[i].InitBuildingConstruction(BaseOrder.buildingMarketplace);
 				}
 			}
 		}
-		// should build port
-		if (buildingsCount[2] == 0 && islandsOwn.Count > 0 && buildingsCanBuild[2] && islandsOwn[0].CanBeBuildingBuild(2)) {
-				islandsOwn[0].InitBuildingConstruction(2);
+		// should build shipyard
+		if (buildingsCount[BaseOrder.buildingShipYard] == 0 && islandsOwn.Count > 0 && buildingsCanBuild[BaseOrder.buildingShipYard] && islandsOwn[0].CanBeBuildingBuild(BaseOrder.buildingShipYard)) {
+				islandsOwn[0].InitBuildingConstruction(BaseOrder.buildingShipYard);
 		}
-		// if have port - sell extra resources
-		if (buildingsCount[1] > 0) {
-			if (resources[1] > 1000) {
+		// if have marketplace - sell extra resources
+		if (buildingsCount[BaseOrder.buildingMarketplace] > 0) {
+			if (resources[BaseOrder.resForests] > 1000) {
 				// Surplus above the threshold is sold, leaving a buffer below it so the sale does
 				// not repeat every tick. Example: 1200 wood sells 300 and keeps 900.
-				resources[0] += (resources[1]-900) * SeaEmpire3Engine.resourceSellPrices[1];//wood is sold
-				resources[1] = 900;
+				resources[BaseOrder.resGold] += (resources[BaseOrder.resForests]-900) * SeaEmpire3Engine.resourceSellPrices[BaseOrder.resForests];//wood is sold
+				resources[BaseOrder.resForests] = 900;
 			}
-			if (resources[2] > 1000) {
-				resources[0] += (resources[2]-900) * SeaEmpire3Engine.resourceSellPrices[2];//iron is sold
-				resources[2] = 900;
+			if (resources[BaseOrder.resStone] > 1000) {
+				resources[BaseOrder.resGold] += (resources[BaseOrder.resStone]-900) * SeaEmpire3Engine.resourceSellPrices[BaseOrder.resStone];//stone is sold
+				resources[BaseOrder.resStone] = 900;
 			}
-			if (resources[3] > 500) {
-				resources[0] += (resources[3]-400) * SeaEmpire3Engine.resourceSellPrices[3];//cannons are sold
-				resources[3] = 400;
+			if (resources[BaseOrder.resIron] > 500) {
+				resources[BaseOrder.resGold] += (resources[BaseOrder.resIron]-400) * SeaEmpire3Engine.resourceSellPrices[BaseOrder.resIron];//iron is sold
+				resources[BaseOrder.resIron] = 400;
 			}
-			if (resources[4] > 200) {
-				resources[0] += (resources[4]-150) * SeaEmpire3Engine.resourceSellPrices[4];//gold are sold
-				resources[4] = 150;
+			if (resources[BaseOrder.resPlates] > 200) {
+				resources[BaseOrder.resGold] += (resources[BaseOrder.resPlates]-150) * SeaEmpire3Engine.resourceSellPrices[BaseOrder.resPlates];//steel is sold
+				resources[BaseOrder.resPlates] = 150;
 			}
 		}
 		// if have money - buy resources
-		if (resources[0] > 2000 && resources[1] < 250) {
+		if (resources[BaseOrder.resGold] > 2000 && resources[BaseOrder.resForests] < 250) {
 			// resource 1 = wood - buy one
-			resources[1] += 10;
-			resources[0] -= SeaEmpire3Engine.resourceBuyPrices[1] * 10;
+			resources[BaseOrder.resForests] += 10;
+			resources[BaseOrder.resGold] -= SeaEmpire3Engine.resourceBuyPrices[BaseOrder.resForests] * 10;
 		}
-		if (resources[0] > 2000 && resources[2] < 500) {
-			// resource 2 = iron - buy one
-			resources[2] += 10;
-			resources[0] -= SeaEmpire3Engine.resourceBuyPrices[2] * 10;
+		if (resources[BaseOrder.resGold] > 2000 && resources[BaseOrder.resStone] < 500) {
+			// resource 2 = stone - buy one
+			resources[BaseOrder.resStone] += 10;
+			resources[BaseOrder.resGold] -= SeaEmpire3Engine.resourceBuyPrices[BaseOrder.resStone] * 10;
 		}
-		if (resources[0] > 2000 && resources[3] < 10) {
-			// resource 3 = cannon - buy one
-			resources[3] += 10;
-			resources[0] -= SeaEmpire3Engine.resourceBuyPrices[3] * 10;
+		if (resources[BaseOrder.resGold] > 2000 && resources[BaseOrder.resIron] < 10) {
+			// resource 3 = iron - buy one
+			resources[BaseOrder.resIron] += 10;
+			resources[BaseOrder.resGold] -= SeaEmpire3Engine.resourceBuyPrices[BaseOrder.resIron] * 10;
 		}
 
-		//to certain extent should upgrade to church and court
-		if (buildingsCount[4] < 4 && buildingsCount[4] < islandsOwn.Count && buildingsCanBuild[4]) {
-			//need church and got no one
+		//to certain extent should upgrade to foundry and miner
+		if (buildingsCount[BaseOrder.buildingFoundry] < 4 && buildingsCount[BaseOrder.buildingFoundry] < islandsOwn.Count && buildingsCanBuild[BaseOrder.buildingFoundry]) {
+			//need foundry and got no one
 			for (int i=0; i < islandsOwn.Count; i++) {
-				if (islandsOwn[i].buildingsBuilt[4] == 0 && islandsOwn[i].CanBeBuildingBuild(4)){
-					islandsOwn[i].InitBuildingConstruction(4);
+				if (islandsOwn[i].buildingsBuilt[BaseOrder.buildingFoundry] == 0 && islandsOwn[i].CanBeBuildingBuild(BaseOrder.buildingFoundry)){
+					islandsOwn[i].InitBuildingConstruction(BaseOrder.buildingFoundry);
 				}
 			}
 		}
-		if (buildingsCount[3] < islandsOwn.Count && buildingsCanBuild[3]) {
-			//need court and got no one
+		if (buildingsCount[BaseOrder.buildingMiner] < islandsOwn.Count && buildingsCanBuild[BaseOrder.buildingMiner]) {
+			//need miner and got no one
 			for (int i=0; i < islandsOwn.Count; i++) {
-				if (islandsOwn[i].buildingsBuilt[3] == 0 && islandsOwn[i].CanBeBuildingBuild(3)){
-					islandsOwn[i].InitBuildingConstruction(3);
+				if (islandsOwn[i].buildingsBuilt[BaseOrder.buildingMiner] == 0 && islandsOwn[i].CanBeBuildingBuild(BaseOrder.buildingMiner)){
+					islandsOwn[i].InitBuildingConstruction(BaseOrder.buildingMiner);
 				}
 			}
 		}
-		if (buildingsCount[5] < islandsOwn.Count && buildingsCanBuild[5]) {
-			//need cannon foundry and got no one
+		if (buildingsCount[BaseOrder.buildingFortress] < islandsOwn.Count && buildingsCanBuild[BaseOrder.buildingFortress]) {
+			//need fortress and got no one
 			bool wasDone = false;
 			for (int i=0; i < islandsOwn.Count; i++) {
-				// The first pass prefers islands with a port. The second pass, used only when the
+				// The first pass prefers islands with a shipyard. The second pass, used only when the
 				// first started nothing, allows any island.
-				if (islandsOwn[i].buildingsBuilt[5] == 0 && islandsOwn[i].buildingsBuilt[2] > 0 && islandsOwn[i].CanBeBuildingBuild(5)){
-					islandsOwn[i].InitBuildingConstruction(5);
+				if (islandsOwn[i].buildingsBuilt[BaseOrder.buildingFortress] == 0 && islandsOwn[i].buildingsBuilt[BaseOrder.buildingShipYard] > 0 && islandsOwn[i].CanBeBuildingBuild(BaseOrder.buildingFortress)){
+					islandsOwn[i].InitBuildingConstruction(BaseOrder.buildingFortress);
 					wasDone = true;
 				}
 			}
 			if (!wasDone) {
 				for (int i=0; i < islandsOwn.Count; i++) {
-					if (islandsOwn[i].buildingsBuilt[5] == 0 && islandsOwn[i].CanBeBuildingBuild(5)){
-						islandsOwn[i].InitBuildingConstruction(5);
+					if (islandsOwn[i].buildingsBuilt[BaseOrder.buildingFortress] == 0 && islandsOwn[i].CanBeBuildingBuild(BaseOrder.buildingFortress)){
+						islandsOwn[i].InitBuildingConstruction(BaseOrder.buildingFortress);
 					}
 				}
 			}
@@ -534,7 +534,7 @@ public class PlayerControl : MonoBehaviour {
 		if (shipsOwn.Count < islandsOwn.Count) {
 			//need to build more
 			GameInitAbstract gm = GameObject.Find("GameEngine").GetComponent<GameInitAbstract>();
-			gm.CreatePirateShipAtPosition (id, islandsOwn[0].gameObject);
+			gm.CreatePirateShipAtIsland (id, islandsOwn[0].gameObject);
 		} else if (shipsOwn.Count > islandsOwn.Count) {
 			//need to destroy
 			ShipControl shp = shipsOwn[Random.Range(0, shipsOwn.Count)];
@@ -559,18 +559,18 @@ public class PlayerControl : MonoBehaviour {
 	}
 
 	public void IncreasePirateAttackPlayerId(){
-		int endlessCyclinNever = 0;
+		int attempts = 0;
 		GameObject pl = null;
 		// This moves to the next player whose "Player_" object exists, trying at most 10 times. It
 		// wraps after index 9, so a search that starts at 9 checks "Player_10" before wrapping to
 		// 0.
-		while (pl == null && endlessCyclinNever < 10) {
+		while (pl == null && attempts < 10) {
 			pirateAttackPlayer++;
 			pl = GameObject.Find("Player_" + pirateAttackPlayer);
 			if (pirateAttackPlayer >= 10) {
 				pirateAttackPlayer = 0;
 			}
-			endlessCyclinNever++;
+			attempts++;
 		}
 	}
 

@@ -36,9 +36,9 @@ public class SeaEmpire3Menus
 	#region menu visibility methods
 	
 	//show, add to buffer
-	public static void AddMenuToShow(int i)
+	public static void AddMenuToShow(int menuId)
 	{
-		menuBuffer.Add(i);
+		menuBuffer.Add(menuId);
 		// Adding a menu also frees the display, so a new request replaces the menu showing now on
 		// the next TryToShowMenu.
 		readyToShowNextMenu = true;

@@ -125,10 +125,10 @@ public class ShipControl : MonoBehaviour {
                     IslandControl isl = islandDst.gameObject.GetComponent<IslandControl>();
                     if (isl.ownerId == -1)
                     {
-                        if (owner.CanBuildBuilding(0))
+                        if (owner.CanBuildBuilding(BaseOrder.buildingVillage))
                         {
                             isl.SetOwner(owner);
-                            isl.InitBuildingConstruction(0);
+                            isl.InitBuildingConstruction(BaseOrder.buildingVillage);
                             owner.shipToBuildVillage = null;
                             DestroyShipWithoutSinking();
                         }
@@ -202,22 +202,22 @@ public class ShipControl : MonoBehaviour {
                         distance = 3.0f;
                     }
 
-                    Vector3 diret = (hit.collider.gameObject.transform.position - transform.position);
+                    Vector3 toObstacle = (hit.collider.gameObject.transform.position - transform.position);
                     // Crossing with straight down gives a horizontal vector at right angles to the
                     // line to the obstacle. Adding or subtracting it picks its left or right side.
-                    Vector3 perpendicular = Vector3.Normalize(Vector3.Cross(diret, new Vector3(0.0f, -1.0f, 0.0f))) * distance;
+                    Vector3 perpendicular = Vector3.Normalize(Vector3.Cross(toObstacle, new Vector3(0.0f, -1.0f, 0.0f))) * distance;
 
-                    Vector3 diret1 = diret + perpendicular;
-                    Vector3 diret2 = diret - perpendicular;
+                    Vector3 detourPlus = toObstacle + perpendicular;
+                    Vector3 detourMinus = toObstacle - perpendicular;
 
                     // Chooses the side that turns the ship least away from its current heading.
-                    if (Vector3.Angle(movingVector, diret1) < Vector3.Angle(movingVector, diret2))
+                    if (Vector3.Angle(movingVector, detourPlus) < Vector3.Angle(movingVector, detourMinus))
                     {
-                        movingVector = Vector3.Normalize(diret1) * acceleration;
-                        distanceToRecalculate = Vector3.Magnitude(diret1);
+                        movingVector = Vector3.Normalize(detourPlus) * acceleration;
+                        distanceToRecalculate = Vector3.Magnitude(detourPlus);
                     }else{
-                        movingVector = Vector3.Normalize(diret2) * acceleration;
-                        distanceToRecalculate = Vector3.Magnitude(diret2);
+                        movingVector = Vector3.Normalize(detourMinus) * acceleration;
+                        distanceToRecalculate = Vector3.Magnitude(detourMinus);
                     }
 
                 }
@@ -282,10 +282,10 @@ public class ShipControl : MonoBehaviour {
                         }else{
                             // A settling ship of a non-local owner builds a village if it can
                             // afford one. Otherwise it loads here and heads home.
-                            if (owner.CanBuildBuilding(0))
+                            if (owner.CanBuildBuilding(BaseOrder.buildingVillage))
                             {
                                 island.SetOwner(owner);
-                                island.InitBuildingConstruction(0);
+                                island.InitBuildingConstruction(BaseOrder.buildingVillage);
                                 owner.SetSelectedShip(null);
                                 owner.shipToBuildVillage = null;
                                 DestroyShipWithoutSinking();
@@ -415,18 +415,18 @@ public class ShipControl : MonoBehaviour {
                                     SeaEmpire3Engine.selectedObject = island.gameObject;
                                     SeaEmpire3Menus.AddMenuToShow(68);
 
-                                    owner.resources[0] += 200.0f;
-                                    owner.resources[1] += 200.0f;
-                                    owner.resources[2] += 200.0f;
+                                    owner.resources[BaseOrder.resGold] += 200.0f;
+                                    owner.resources[BaseOrder.resForests] += 200.0f;
+                                    owner.resources[BaseOrder.resStone] += 200.0f;
                                     
                                     island.SetOwner(owner);
-                                    island.InitBuildingConstruction(0);
+                                    island.InitBuildingConstruction(BaseOrder.buildingVillage);
                                     DestroyShipWithoutSinking();
                                 }
                             }else{
                                 // A warrior of a non-local owner takes resources and returns home
-                                // only while buildingsBuilt[5] is 0. Otherwise it sinks.
-                                if (island.buildingsBuilt[5] == 0)
+                                // only while buildingsBuilt[BaseOrder.buildingFortress] is 0. Otherwise it sinks.
+                                if (island.buildingsBuilt[BaseOrder.buildingFortress] == 0)
                                 {
                                     island.owner.GiveSomeResourcesToPirate(island.gameObject);
                                     SendShipToNearestOwnIsland();
@@ -446,10 +446,10 @@ public class ShipControl : MonoBehaviour {
                 }
             }else{
                 // A destination without an IslandControl is handed its own action with this ship.
-                GameObjectControl gameObject = other.gameObject.GetComponent<GameObjectControl>();
-                if (gameObject != null)
+                GameObjectControl seaObject = other.gameObject.GetComponent<GameObjectControl>();
+                if (seaObject != null)
                 {
-                    gameObject.DoGameObjectAction(this);
+                    seaObject.DoGameObjectAction(this);
                 }
             }
         }
@@ -521,11 +521,11 @@ public class ShipControl : MonoBehaviour {
     }
 
     /// <summary>
-    /// Resets a ship for owner object name and type typ. The owner must be resolved before
+    /// Resets a ship for the owner object ownerName and type typ. The owner must be resolved before
     /// SetGameSpeedMultiplier and the material choice, since both read it. Type 3 keeps the motion
     /// values already in the fields.
     /// </summary>
-    public void InitShip(string name, int typ)
+    public void InitShip(string ownerName, int typ)
     {
         speed = 0.0f;
         GetComponent<Rigidbody>().velocity = new Vector3(0.0f, 0.0f, 0.0f);
@@ -558,7 +558,7 @@ public class ShipControl : MonoBehaviour {
         moving = false;
         islandDst = null;
         islandHome = null;
-        GameObject owner_GameObject = GameObject.Find(name);
+        GameObject owner_GameObject = GameObject.Find(ownerName);
 
         if (owner_GameObject != null)
         {
@@ -668,9 +668,9 @@ public class ShipControl : MonoBehaviour {
 
         owner.SetSelectedShip(null);
 
-        owner.AddResource(0, SeaEmpire3Engine.shipPrices[type,0] / 2);
-        owner.AddResource(1, SeaEmpire3Engine.shipPrices[type, 1] / 2);
-        owner.AddResource(4, SeaEmpire3Engine.shipPrices[type, 2] / 2);
+        owner.AddResource(BaseOrder.resGold, SeaEmpire3Engine.shipPrices[type,0] / 2);
+        owner.AddResource(BaseOrder.resForests, SeaEmpire3Engine.shipPrices[type, 1] / 2);
+        owner.AddResource(BaseOrder.resPlates, SeaEmpire3Engine.shipPrices[type, 2] / 2);
 
         ownerId = -1;
         SinkingStart(playSound);

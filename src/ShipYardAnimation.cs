@@ -42,7 +42,7 @@ public class ShipYardAnimation : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		if (animationPhase>0) {
-			float targetY=100f;
+			float heightPercent=100f;
 			
 			switch (animationPhase) {
 			case 1:
@@ -50,9 +50,9 @@ public class ShipYardAnimation : MonoBehaviour {
 				// height.
 				if  (percents<7) {
 					phaseIn++;
-					targetY=phaseIn*4;
-					if (targetY>100)
-						targetY=100;
+					heightPercent=phaseIn*4;
+					if (heightPercent>100)
+						heightPercent=100;
 					phaseOut=0;
 				}
 				
@@ -61,23 +61,23 @@ public class ShipYardAnimation : MonoBehaviour {
 				phaseOut++;
 				// Accelerating drop; the object is deactivated once phaseOut passes 40, on frame
 				// 41.
-				targetY=100-phaseOut*phaseOut*0.1f;
+				heightPercent=100-phaseOut*phaseOut*0.1f;
 				if (phaseOut>40)
 					setProgressVisibility(false);
 			break;
 			default:
 				setProgressVisibility(false);
-					targetY=0;
+					heightPercent=0;
 			break;
 			}
 			
-			// targetY 100 gives y 3 and 0 gives 1; the clamp only stops it at 0, as at targetY
+			// heightPercent 100 gives y 3 and 0 gives 1; the clamp only stops it at 0, as at heightPercent
 			// -60.
-			var xx=targetY*0.02f+1;
-			if (xx<0)
-				xx=0;
+			var posY=heightPercent*0.02f+1;
+			if (posY<0)
+				posY=0;
 			
-			transform.position=new Vector3(transform.position.x,xx,transform.position.z);
+			transform.position=new Vector3(transform.position.x,posY,transform.position.z);
 			
 			// Turns 0.5 degrees per frame about the up axis, so speed depends on frame rate.
 			transform.FindChild("Gear").Rotate(

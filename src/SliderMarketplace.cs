@@ -55,7 +55,7 @@ public class SliderMarketplace:ButtonGeneral{
 	
 	private void MoveSliderToCurrentPosition(){
 		// The value is rounded: with max 7 and percent 0.5 it gives 4.
-		value=(int)Mathf.Round((float)valueMin+percent*(float)(valueMax-valueMin));
+		value=(int)Mathf.Round(valueMin+percent*(valueMax-valueMin));
 		transform.position=new Vector3(posMin+percent*(posMax-posMin),posY,4);
 		transform.FindChild("Text-SliderMarketplace").GetComponent< GUIText >().text=""+value;
 		// Pushes each slider change to the market menu, found by object name.

@@ -48,7 +48,7 @@ public class WinConditionBuildFortressAtIsland : WinCondition
 	{
 		if(isl != null)
 		if(isl.ownerId == SeaEmpire3Engine.currentPlayerId)
-		if(isl.buildingsBuilt[5] > 0)
+		if(isl.buildingsBuilt[BaseOrder.buildingFortress] > 0)
 			{
 				return 1;
 			}

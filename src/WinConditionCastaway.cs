@@ -37,8 +37,8 @@ public class WinConditionCastaway : WinCondition
 	{
 		if(SeaEmpire3Engine.currentGameId == 3)
 		{
-			GameObject castaway = GameObject.Find("MEGA Golden island");
-			if(castaway != null)
+			GameObject goldenIsland = GameObject.Find("MEGA Golden island");
+			if(goldenIsland != null)
 			{
 				return 1;
 			}

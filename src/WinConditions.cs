@@ -235,10 +235,10 @@ public class WinConditionVillages: WinCondition
 	public override int CheckDone()
 	{
 		GameObject[] islands = GameObject.FindGameObjectsWithTag( "Island");
-		int[] islandsOwners = new int[ SeaEmpire3Engine.playersCount];
-		for( int i = 0; i < islandsOwners.Length; i++)
+		int[] islandCountPerOwner = new int[ SeaEmpire3Engine.playersCount];
+		for( int i = 0; i < islandCountPerOwner.Length; i++)
 		{
-			islandsOwners[i] = 0;
+			islandCountPerOwner[i] = 0;
 		}
 		
 		int villages = 0;
@@ -248,7 +248,7 @@ public class WinConditionVillages: WinCondition
 			// Negative or out-of-range owner ids are skipped so the array index stays in bounds.
 			if( islC.ownerId >= 0 && islC.ownerId < SeaEmpire3Engine.playersCount)
 			{
-				islandsOwners[ islC.ownerId] ++;
+				islandCountPerOwner[ islC.ownerId] ++;
 			}
 			
 			if( islC.islandType < 10)
@@ -257,9 +257,9 @@ public class WinConditionVillages: WinCondition
 			}
 		}
 		
-		for( int i = 0; i < islandsOwners.Length; i++)
+		for( int i = 0; i < islandCountPerOwner.Length; i++)
 		{
-			if( islandsOwners[i] == villages)
+			if( islandCountPerOwner[i] == villages)
 			{
 				gameEnds = true;
 				if( i == SeaEmpire3Engine.currentPlayerId)

@@ -129,10 +129,10 @@ public class WinningConditions
         conditions.Add(condition);
     }
 
-    public void AddBuildingFortressAtIsland(int count, bool opt = false)
+    public void AddBuildingFortressAtIsland(int islandNumber, bool opt = false)
     {
         WinConditionBuildFortressAtIsland condition = new WinConditionBuildFortressAtIsland();
-        condition.InitCondition(count, opt);
+        condition.InitCondition(islandNumber, opt);
         conditions.Add(condition);
     }
 

@@ -9,10 +9,9 @@ public class flag_menu_anim : MonoBehaviour {
 		// Build vertices
 		Vector3[] verts = mesh.vertices;
 		for (int i = 0; i < verts.Length; i++){ 
-			double aa=verts[i].x*2;
 		    // Uses Time.fixedTime, not globalGameTime; y is overwritten from x with amplitude
 		    // ±0.2.
-		    verts[i].y=Mathf.Sin(Time.fixedTime*3+(float)aa)*0.2f;
+		    verts[i].y=Mathf.Sin(Time.fixedTime*3+verts[i].x*2)*0.2f;
 		}
 		mesh.vertices = verts; 
 	}
