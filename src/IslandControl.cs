@@ -162,7 +162,6 @@ public class IslandControl : MonoBehaviour
 				hiddenResources = true;
 			}
 			break;
-		//I3 islands
 		default:
 			resourceCapacityMax = 100;
 			break;
@@ -420,7 +419,7 @@ public class IslandControl : MonoBehaviour
 					break;
 			}
 		}
-		// I3: Gold is now used to pay the buildings every day.
+		// Gold pays for the buildings every day.
 		for (int i = 0; i < SeaEmpire3Engine.buildingsCount; i++)
 			resourcesGrow[BaseOrder.resGold] += SeaEmpire3Engine.buildingOperatingPrices[i] * buildingsBuilt[i];
 	}
@@ -995,7 +994,7 @@ public class IslandControl : MonoBehaviour
 			canTake -= shp.resourcesLoaded[i];
 		}
 		
-		// I3: Load the ship with 10x resources for base and gold mines.
+		// Load the ship with 10x resources for base and gold mines.
 		if (islandType == 0 || islandType == 100)
 		{
 			// Base and gold islands count ten times the free space.
