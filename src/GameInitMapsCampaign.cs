@@ -282,10 +282,10 @@ public class GameInitMapsCampaign : GameInitAbstract
 		
 		islScr = CreateIsland(12, 0f, 0f, 320f).GetComponent<IslandControl>();
 		islScr.SetVisibleName( "Ilha Esquecida" );
-		islScr.SetResourceGrowBase(2, 2.5f);
+		islScr.SetResourceGrowBase(BaseOrder.resStone, 2.5f);
 		
 		islScr = CreateIsland(13, 14f, 2f, 90f).GetComponent<IslandControl>();
-		islScr.SetResourceGrowBase(3, 2f);
+		islScr.SetResourceGrowBase(BaseOrder.resIron, 2f);
 		
 		CreateShipAtPosition(1, 0, -5f, 0f, 90f);
 		
@@ -311,29 +311,29 @@ public class GameInitMapsCampaign : GameInitAbstract
 		//init isl
 		islScr = CreateIsland(2, 0f, 0f, 320f).GetComponent<IslandControl>();
 		islScr.SetVisibleName( "Ilha Esquecida" );
-		islScr.SetResourceGrowBase(2, 2.5f);
+		islScr.SetResourceGrowBase(BaseOrder.resStone, 2.5f);
 		// Ownership is set before BuildBuilding, which is the order every map in this file
 		// follows.
 		islScr.SetOwner( curPl.GetComponent<PlayerControl>() );		
 		// The island comes progressively with each building we bring
-		islScr.BuildBuilding( 0 );
-		islScr.BuildBuilding( 1 );
-		islScr.BuildBuilding( 2 );
-		islScr.BuildBuilding( 3 );
+		islScr.BuildBuilding( BaseOrder.buildingVillage );
+		islScr.BuildBuilding( BaseOrder.buildingMarketplace );
+		islScr.BuildBuilding( BaseOrder.buildingShipYard );
+		islScr.BuildBuilding( BaseOrder.buildingMiner );
 								
 		islScr = CreateIsland(111, 3f, 9f, 10f).GetComponent<IslandControl>();
-		islScr.SetResourceGrowBase(1, 7.5f);
+		islScr.SetResourceGrowBase(BaseOrder.resForests, 7.5f);
 		islScr = CreateIsland(111, 10f, -8f, 110f).GetComponent<IslandControl>();
-		islScr.SetResourceGrowBase(1, 7.5f);
+		islScr.SetResourceGrowBase(BaseOrder.resForests, 7.5f);
 		
 						
 		// Wood island
 		islScr = CreateIsland(3, 14f, 2f, 90f).GetComponent<IslandControl>();
-		islScr.SetResourceGrowBase(3, 2f);
+		islScr.SetResourceGrowBase(BaseOrder.resIron, 2f);
 		islScr.SetOwner( curPl.GetComponent<PlayerControl>() );		
 		// The island comes progressively with each building we bring
-		islScr.BuildBuilding( 0 );		
-		islScr.BuildBuilding( 1 );		
+		islScr.BuildBuilding( BaseOrder.buildingVillage );		
+		islScr.BuildBuilding( BaseOrder.buildingMarketplace );		
 
 		SeaEmpire3Engine.SetCurrentPlayer( curPl );
 
@@ -357,26 +357,26 @@ public class GameInitMapsCampaign : GameInitAbstract
 		curPl = CreatePlayer("Player_0", 0, 0, new float[] { 200, 50, 50, 10, 0 });
 		
 		islScr = CreateIsland(2, 0f, 0f, 320f).GetComponent<IslandControl>();	
-		islScr.SetResourceGrowBase(2, 2.5f);
+		islScr.SetResourceGrowBase(BaseOrder.resStone, 2.5f);
 		islScr.SetOwner( curPl.GetComponent<PlayerControl>() );		
 		// The island comes progressively with each building we bring
-		islScr.BuildBuilding( 0 );
-		islScr.BuildBuilding( 1 );
-		islScr.BuildBuilding( 2 );
+		islScr.BuildBuilding( BaseOrder.buildingVillage );
+		islScr.BuildBuilding( BaseOrder.buildingMarketplace );
+		islScr.BuildBuilding( BaseOrder.buildingShipYard );
 		islScr.SetVisibleName( "Ilha Esquecida" );
 								
 		islScr = CreateIsland(101, 3f, 9f, 10f).GetComponent<IslandControl>();
-		islScr.SetResourceGrowBase(1, 7.5f);
+		islScr.SetResourceGrowBase(BaseOrder.resForests, 7.5f);
 		islScr = CreateIsland(101, 10f, -8f, 110f).GetComponent<IslandControl>();
-		islScr.SetResourceGrowBase(1, 7.5f);
+		islScr.SetResourceGrowBase(BaseOrder.resForests, 7.5f);
 		
 		islScr = CreateIsland(3, 14f, 2f, 90f).GetComponent<IslandControl>();
-		islScr.SetResourceGrowBase(3, 2f);
+		islScr.SetResourceGrowBase(BaseOrder.resIron, 2f);
 		islScr.SetOwner( curPl.GetComponent<PlayerControl>() );
 		// The island comes progressively with each building we bring
-		islScr.BuildBuilding( 0 );
-		islScr.BuildBuilding( 1 );
-		islScr.BuildBuilding( 4 );
+		islScr.BuildBuilding( BaseOrder.buildingVillage );
+		islScr.BuildBuilding( BaseOrder.buildingMarketplace );
+		islScr.BuildBuilding( BaseOrder.buildingFoundry );
 		islScr = CreateIsland(11, -14f, 2f, 220f).GetComponent<IslandControl>();
 		islScr = CreateIsland(12, -12f, 12f, 90f).GetComponent<IslandControl>();
 		//natives
@@ -399,19 +399,19 @@ public class GameInitMapsCampaign : GameInitAbstract
 		
 		//initialization of enemy islands
 		islScr = CreateIsland(101, -10f, 3f, 110f).GetComponent<IslandControl>();
-		islScr.SetResourceGrowBase(1, 7.5f);
+		islScr.SetResourceGrowBase(BaseOrder.resForests, 7.5f);
 
 		// player island
 		IslandControl playerIsl = CreateIsland(3, -6f, 13f, 90f).GetComponent<IslandControl>();
 		// Writes the grow base straight into the array instead of calling SetResourceGrowBase, as
 		// other maps do.
-		playerIsl.resourcesGrowBase[3] = 2f;
+		playerIsl.resourcesGrowBase[BaseOrder.resIron] = 2f;
 		playerIsl.SetOwner( curPl.GetComponent<PlayerControl>() );		
 		// The island comes progressively with each building we bring
-		playerIsl.BuildBuilding( 0 );
-		playerIsl.BuildBuilding( 1 );
-		playerIsl.BuildBuilding( 2 );
-		playerIsl.BuildBuilding( 4 );
+		playerIsl.BuildBuilding( BaseOrder.buildingVillage );
+		playerIsl.BuildBuilding( BaseOrder.buildingMarketplace );
+		playerIsl.BuildBuilding( BaseOrder.buildingShipYard );
+		playerIsl.BuildBuilding( BaseOrder.buildingFoundry );
 
 
 		/// Natives islands
@@ -461,12 +461,12 @@ public class GameInitMapsCampaign : GameInitAbstract
 		
 		islScr = CreateIsland(1, 13f, -11f, 212f).GetComponent<IslandControl>();
 		islScr.SetVisibleName( "Riccaron" );
-		islScr.resourcesGrowBase[1] = 2.5f;
+		islScr.resourcesGrowBase[BaseOrder.resForests] = 2.5f;
 		islScr.SetOwner( enem1.GetComponent<PlayerControl>() );		
 		// The island comes progressively with each building we bring
-		islScr.BuildBuilding( 0 );
-		islScr.BuildBuilding( 1 );
-		islScr.BuildBuilding( 2 );
+		islScr.BuildBuilding( BaseOrder.buildingVillage );
+		islScr.BuildBuilding( BaseOrder.buildingMarketplace );
+		islScr.BuildBuilding( BaseOrder.buildingShipYard );
 	
 
 		//Add a speed-boat to deliver resources
@@ -501,7 +501,7 @@ public class GameInitMapsCampaign : GameInitAbstract
 		
 		//small islands
 		islScr = CreateIsland(1, -9f, 8f, Random.Range(0, 360)).GetComponent<IslandControl>();
-		islScr.SetResourceGrowBase(1, 6.5f);
+		islScr.SetResourceGrowBase(BaseOrder.resForests, 6.5f);
 		islScr = CreateIsland(1, -7f, -2f, Random.Range(0, 360)).GetComponent<IslandControl>();
 		islScr = CreateIsland(1, 12f, -3f, Random.Range(0, 360)).GetComponent<IslandControl>();
 		islScr = CreateIsland(1, 8f, 14f, Random.Range(0, 360)).GetComponent<IslandControl>();
@@ -509,9 +509,9 @@ public class GameInitMapsCampaign : GameInitAbstract
 		islScr = CreateIsland(12, 21f, -15f, 220f).GetComponent<IslandControl>();
 		islScr.SetOwner( enem1.GetComponent<PlayerControl>() );		
 		// The island comes progressively with each building we bring
-		islScr.BuildBuilding( 0 );
-		islScr.BuildBuilding( 1 );
-		islScr.BuildBuilding( 2 );
+		islScr.BuildBuilding( BaseOrder.buildingVillage );
+		islScr.BuildBuilding( BaseOrder.buildingMarketplace );
+		islScr.BuildBuilding( BaseOrder.buildingShipYard );
 		//pirates
 		islScr = CreateIsland(103, 4f, 5f, Random.Range(0, 360)).GetComponent<IslandControl>();
 		islScr = CreateIsland(502, 20f, 10f, Random.Range(0, 360)).GetComponent<IslandControl>();
@@ -535,61 +535,61 @@ public class GameInitMapsCampaign : GameInitAbstract
 		pirates = CreatePlayer("Player_10", 10, 10, new float[] { 0, 0, 0 });
 		
 		islScr = CreateIsland(1, 20f, 14f, Random.Range(0, 360)).GetComponent<IslandControl>();
-		islScr.SetResourceGrowBase(1, 1.5f);
+		islScr.SetResourceGrowBase(BaseOrder.resForests, 1.5f);
 		islScr.SetVisibleName( "Moon Island" );
 		islScr.SetOwner( curPl.GetComponent<PlayerControl>() );
 		// The island comes progressively with each building we bring
-		islScr.BuildBuilding( 0 );
-		islScr.BuildBuilding( 1 );
+		islScr.BuildBuilding( BaseOrder.buildingVillage );
+		islScr.BuildBuilding( BaseOrder.buildingMarketplace );
 		
 		islScr = CreateIsland(3, 24f, 2f, Random.Range(0, 360)).GetComponent<IslandControl>();
-		islScr.SetResourceGrowBase(3, 3.5f);
+		islScr.SetResourceGrowBase(BaseOrder.resIron, 3.5f);
 		islScr.SetVisibleName( "Shine" );
 		islScr.SetOwner( curPl.GetComponent<PlayerControl>() );
 		// The island comes progressively with each building we bring
-		islScr.BuildBuilding( 0 );
-		islScr.BuildBuilding( 1 );
+		islScr.BuildBuilding( BaseOrder.buildingVillage );
+		islScr.BuildBuilding( BaseOrder.buildingMarketplace );
 				
 		// go is kept after islScr moves on, so the pirate ships below can all target this island.
 		GameObject go = CreateIsland(2, 12f, 4f, Random.Range(0, 360));
 		islScr = go.GetComponent<IslandControl>();
-		islScr.SetResourceGrowBase(2, 2.5f);
+		islScr.SetResourceGrowBase(BaseOrder.resStone, 2.5f);
 		islScr.SetVisibleName( "Silver Song" );
 		islScr.SetOwner( curPl.GetComponent<PlayerControl>() );
 		// The island comes progressively with each building we bring
-		islScr.BuildBuilding( 0 );
-		islScr.BuildBuilding( 1 );				
-		islScr.BuildBuilding( 2 );
-		islScr.BuildBuilding( 3 );
-		islScr.BuildBuilding( 4 );
+		islScr.BuildBuilding( BaseOrder.buildingVillage );
+		islScr.BuildBuilding( BaseOrder.buildingMarketplace );				
+		islScr.BuildBuilding( BaseOrder.buildingShipYard );
+		islScr.BuildBuilding( BaseOrder.buildingMiner );
+		islScr.BuildBuilding( BaseOrder.buildingFoundry );
 		
 		islScr = CreateIsland(3, 6f, 14f, Random.Range(0, 360)).GetComponent<IslandControl>();
-		islScr.SetResourceGrowBase(3, 3.5f);
+		islScr.SetResourceGrowBase(BaseOrder.resIron, 3.5f);
 		islScr.SetVisibleName( "Night Town" );
 		islScr.SetOwner( curPl.GetComponent<PlayerControl>() );
 		// The island comes progressively with each building we bring
-		islScr.BuildBuilding( 0 );
-		islScr.BuildBuilding( 1 );
+		islScr.BuildBuilding( BaseOrder.buildingVillage );
+		islScr.BuildBuilding( BaseOrder.buildingMarketplace );
 		// The count is set by hand to 4, matching the four islands given to the player above. It
 		// has to be changed if islands are added or removed.
 		curPl.GetComponent<PlayerControl>().islandsSettled = 4;
 		
 		//Populate the map
 		islScr = CreateIsland(113, 17f, -11f, Random.Range(0, 360)).GetComponent<IslandControl>();
-		islScr.SetResourceGrowBase(3, 6.5f);
+		islScr.SetResourceGrowBase(BaseOrder.resIron, 6.5f);
 		islScr = CreateIsland(111, -10f, 17f, Random.Range(0, 360)).GetComponent<IslandControl>();
-		islScr.SetResourceGrowBase(1, 6.5f);
+		islScr.SetResourceGrowBase(BaseOrder.resForests, 6.5f);
 		islScr = CreateIsland(112, -14f, 7f, Random.Range(0, 360)).GetComponent<IslandControl>();
-		islScr.SetResourceGrowBase(2, 6.5f);
+		islScr.SetResourceGrowBase(BaseOrder.resStone, 6.5f);
 		
 		islScr = CreateIsland(502, -10f, -10f, Random.Range(0, 360)).GetComponent<IslandControl>();
-		islScr.SetResourceGrowBase(2, 5.5f);
+		islScr.SetResourceGrowBase(BaseOrder.resStone, 5.5f);
 		islScr.SetOwner( pirates.GetComponent<PlayerControl>() );
 		islScr = CreateIsland(501, -16f, -2f, Random.Range(0, 360)).GetComponent<IslandControl>();
-		islScr.SetResourceGrowBase(1, 4.5f);
+		islScr.SetResourceGrowBase(BaseOrder.resForests, 4.5f);
 		islScr.SetOwner( pirates.GetComponent<PlayerControl>() );
 		islScr = CreateIsland(503, 0f, -14f, Random.Range(0, 360)).GetComponent<IslandControl>();
-		islScr.SetResourceGrowBase(3, 3.5f);
+		islScr.SetResourceGrowBase(BaseOrder.resIron, 3.5f);
 		islScr.SetOwner( pirates.GetComponent<PlayerControl>() );
 		
 		
@@ -626,59 +626,59 @@ public class GameInitMapsCampaign : GameInitAbstract
 		// go keeps this island as the destination for the pirate ships at the end of the method.
 		GameObject go = CreateIsland(2, 12f, 4f, Random.Range(0, 360));
 		islScr = go.GetComponent<IslandControl>();
-		islScr.SetResourceGrowBase(2, 2.5f);
+		islScr.SetResourceGrowBase(BaseOrder.resStone, 2.5f);
 		islScr.SetVisibleName( "Silver Song" );
 		islScr.SetOwner( curPl.GetComponent<PlayerControl>() );
 		// The island comes progressively with each building we bring
-		islScr.BuildBuilding( 0 );
-		islScr.BuildBuilding( 1 );				
+		islScr.BuildBuilding( BaseOrder.buildingVillage );
+		islScr.BuildBuilding( BaseOrder.buildingMarketplace );				
 		
 		islScr = CreateIsland(1, 10f, 14f, Random.Range(0, 360)).GetComponent<IslandControl>();
-		islScr.SetResourceGrowBase(1, 1.5f);
+		islScr.SetResourceGrowBase(BaseOrder.resForests, 1.5f);
 		islScr.SetOwner( curPl.GetComponent<PlayerControl>() );
 		// The island comes progressively with each building we bring
-		islScr.BuildBuilding( 0 );
-		islScr.BuildBuilding( 1 );
-		islScr.BuildBuilding( 2 );
-		islScr.BuildBuilding( 3 );
-		islScr.BuildBuilding( 4 );
+		islScr.BuildBuilding( BaseOrder.buildingVillage );
+		islScr.BuildBuilding( BaseOrder.buildingMarketplace );
+		islScr.BuildBuilding( BaseOrder.buildingShipYard );
+		islScr.BuildBuilding( BaseOrder.buildingMiner );
+		islScr.BuildBuilding( BaseOrder.buildingFoundry );
 
 		islScr = CreateIsland(1, 23f, 4f, Random.Range(0, 360)).GetComponent<IslandControl>();
-		islScr.SetResourceGrowBase(1, 1.5f);
+		islScr.SetResourceGrowBase(BaseOrder.resForests, 1.5f);
 		islScr.SetOwner( curPl.GetComponent<PlayerControl>() );
 		// The island comes progressively with each building we bring
-		islScr.BuildBuilding( 0 );
-		islScr.BuildBuilding( 1 );
-		islScr.BuildBuilding( 2 );
-		islScr.BuildBuilding( 3 );
-		islScr.BuildBuilding( 4 );
+		islScr.BuildBuilding( BaseOrder.buildingVillage );
+		islScr.BuildBuilding( BaseOrder.buildingMarketplace );
+		islScr.BuildBuilding( BaseOrder.buildingShipYard );
+		islScr.BuildBuilding( BaseOrder.buildingMiner );
+		islScr.BuildBuilding( BaseOrder.buildingFoundry );
 	
 		islScr = CreateIsland(3, -2f, 21f, Random.Range(0, 360)).GetComponent<IslandControl>();
-		islScr.SetResourceGrowBase(3, 1.5f);
+		islScr.SetResourceGrowBase(BaseOrder.resIron, 1.5f);
 		islScr.SetOwner( enem1.GetComponent<PlayerControl>() );
 		// The island comes progressively with each building we bring
-		islScr.BuildBuilding( 0 );
-		islScr.BuildBuilding( 1 );
+		islScr.BuildBuilding( BaseOrder.buildingVillage );
+		islScr.BuildBuilding( BaseOrder.buildingMarketplace );
 
 		islScr = CreateIsland(2, -11f, 18f, Random.Range(0, 360)).GetComponent<IslandControl>();
-		islScr.SetResourceGrowBase(2, 1.5f);
+		islScr.SetResourceGrowBase(BaseOrder.resStone, 1.5f);
 		islScr.SetOwner( enem1.GetComponent<PlayerControl>() );
 		// The island comes progressively with each building we bring
-		islScr.BuildBuilding( 0 );
-		islScr.BuildBuilding( 1 );
+		islScr.BuildBuilding( BaseOrder.buildingVillage );
+		islScr.BuildBuilding( BaseOrder.buildingMarketplace );
 
 		islScr = CreateIsland(103, 24f, -7f, Random.Range(0, 360)).GetComponent<IslandControl>();
-		islScr.SetResourceGrowBase(3, 6.5f);
+		islScr.SetResourceGrowBase(BaseOrder.resIron, 6.5f);
 		islScr = CreateIsland(101, 27f, 20f, Random.Range(0, 360)).GetComponent<IslandControl>();
-		islScr.SetResourceGrowBase(1, 6.5f);
+		islScr.SetResourceGrowBase(BaseOrder.resForests, 6.5f);
 		islScr = CreateIsland(102, -3f, 10f, Random.Range(0, 360)).GetComponent<IslandControl>();
-		islScr.SetResourceGrowBase(2, 6.5f);
+		islScr.SetResourceGrowBase(BaseOrder.resStone, 6.5f);
 
 		islScr = CreateIsland(501, -10f, -10f, Random.Range(0, 360)).GetComponent<IslandControl>();
-		islScr.SetResourceGrowBase(1, 4.5f);
+		islScr.SetResourceGrowBase(BaseOrder.resForests, 4.5f);
 		islScr.SetOwner( pirates.GetComponent<PlayerControl>() );
 		islScr = CreateIsland(503, 4f, -16f, Random.Range(0, 360)).GetComponent<IslandControl>();
-		islScr.SetResourceGrowBase(3, 3.5f);
+		islScr.SetResourceGrowBase(BaseOrder.resIron, 3.5f);
 		islScr.SetOwner( pirates.GetComponent<PlayerControl>() );
 						
 		CreateShipAtPosition(0, 0, 17f, 10f, 210f );
@@ -704,58 +704,58 @@ public class GameInitMapsCampaign : GameInitAbstract
 		pirates = CreatePlayer("Player_10", 10, 10, new float[] { 0 });
 		
 		islScr = CreateIsland(1, 10f, 19f, Random.Range(0, 360)).GetComponent<IslandControl>();
-		islScr.SetResourceGrowBase(1, 3.5f);
+		islScr.SetResourceGrowBase(BaseOrder.resForests, 3.5f);
 		islScr.SetOwner( curPl.GetComponent<PlayerControl>() );
 		// The island comes progressively with each building we bring
-		islScr.BuildBuilding( 0 );
-		islScr.BuildBuilding( 1 );
-		islScr.BuildBuilding( 2 );
+		islScr.BuildBuilding( BaseOrder.buildingVillage );
+		islScr.BuildBuilding( BaseOrder.buildingMarketplace );
+		islScr.BuildBuilding( BaseOrder.buildingShipYard );
 		
 		islScr = CreateIsland(1, 23f, 18f, Random.Range(0, 360)).GetComponent<IslandControl>();
-		islScr.SetResourceGrowBase(1, 4f);
+		islScr.SetResourceGrowBase(BaseOrder.resForests, 4f);
 		islScr.SetOwner( curPl.GetComponent<PlayerControl>() );
 		// The island comes progressively with each building we bring
-		islScr.BuildBuilding( 0 );
-		islScr.BuildBuilding( 1 );
-		islScr.BuildBuilding( 3 );
+		islScr.BuildBuilding( BaseOrder.buildingVillage );
+		islScr.BuildBuilding( BaseOrder.buildingMarketplace );
+		islScr.BuildBuilding( BaseOrder.buildingMiner );
 
 		
 		// go keeps this enemy island so the pirate ship below can be sent to it.
 		GameObject go = CreateIsland(3, 10f, -17f, Random.Range(0, 360));
 		islScr = go.GetComponent<IslandControl>();
 		islScr.SetVisibleName( "Norte Ponta" );
-		islScr.SetResourceGrowBase(3, 3.5f);
+		islScr.SetResourceGrowBase(BaseOrder.resIron, 3.5f);
 		islScr.SetOwner( enem1.GetComponent<PlayerControl>() );
 		// The island comes progressively with each building we bring
-		islScr.BuildBuilding( 0 );
-		islScr.BuildBuilding( 1 );
-		islScr.BuildBuilding( 2 );
-		islScr.BuildBuilding( 3 );
-		islScr.BuildBuilding( 4 );
+		islScr.BuildBuilding( BaseOrder.buildingVillage );
+		islScr.BuildBuilding( BaseOrder.buildingMarketplace );
+		islScr.BuildBuilding( BaseOrder.buildingShipYard );
+		islScr.BuildBuilding( BaseOrder.buildingMiner );
+		islScr.BuildBuilding( BaseOrder.buildingFoundry );
 		// islandTotalValue is set after the buildings are placed here. Other maps set it before,
 		// so the order varies across the file.
 		islScr.islandTotalValue = 2000f;
 		
 		islScr = CreateIsland(2, 22f, -10f, Random.Range(0, 360)).GetComponent<IslandControl>();
-		islScr.SetResourceGrowBase(2, 5.5f);
+		islScr.SetResourceGrowBase(BaseOrder.resStone, 5.5f);
 		islScr.SetOwner( enem1.GetComponent<PlayerControl>() );
 		// The island comes progressively with each building we bring
-		islScr.BuildBuilding( 0 );
-		islScr.BuildBuilding( 1 );
-		islScr.BuildBuilding( 3 );
+		islScr.BuildBuilding( BaseOrder.buildingVillage );
+		islScr.BuildBuilding( BaseOrder.buildingMarketplace );
+		islScr.BuildBuilding( BaseOrder.buildingMiner );
 		islScr = CreateIsland(12, 5f, 4f, Random.Range(0, 360)).GetComponent<IslandControl>();
-		islScr.SetResourceGrowBase(2, 4f);
+		islScr.SetResourceGrowBase(BaseOrder.resStone, 4f);
 		islScr = CreateIsland(12, 22f, 3f, Random.Range(0, 360)).GetComponent<IslandControl>();
-		islScr.SetResourceGrowBase(2, 4f);
+		islScr.SetResourceGrowBase(BaseOrder.resStone, 4f);
 		islScr = CreateIsland(12, 14f, -2f, Random.Range(0, 360)).GetComponent<IslandControl>();
-		islScr.SetResourceGrowBase(2, 4f);
+		islScr.SetResourceGrowBase(BaseOrder.resStone, 4f);
 			
 		islScr = CreateIsland(113, -3f, -10f, Random.Range(0, 360)).GetComponent<IslandControl>();
-		islScr.SetResourceGrowBase(3, 7.5f);
+		islScr.SetResourceGrowBase(BaseOrder.resIron, 7.5f);
 		islScr = CreateIsland(111, -2f, 15f, Random.Range(0, 360)).GetComponent<IslandControl>();
-		islScr.SetResourceGrowBase(1, 6.5f);
+		islScr.SetResourceGrowBase(BaseOrder.resForests, 6.5f);
 		islScr = CreateIsland(503, -10f, 3f, Random.Range(0, 360)).GetComponent<IslandControl>();
-		islScr.SetResourceGrowBase(3, 3.5f);
+		islScr.SetResourceGrowBase(BaseOrder.resIron, 3.5f);
 		islScr.SetOwner( pirates.GetComponent<PlayerControl>() );
 				
 		CreateShipAtPosition(0, 0, 9f, 15f, 200f );
@@ -778,66 +778,66 @@ public class GameInitMapsCampaign : GameInitAbstract
 		
 		//player's islands
 		islScr = CreateIsland(3, 18f, 14f, Random.Range(0, 360)).GetComponent<IslandControl>();
-		islScr.SetResourceGrowBase(3, 4.5f);
+		islScr.SetResourceGrowBase(BaseOrder.resIron, 4.5f);
 		islScr.SetVisibleName( "Espora" );
 		islScr.islandTotalValue = 20000f;
 		islScr.SetOwner( curPl.GetComponent<PlayerControl>() );
 		// The island comes progressively with each building we bring
-		islScr.BuildBuilding( 0 );
-		islScr.BuildBuilding( 1 );
-		islScr.BuildBuilding( 2 );
-		islScr.BuildBuilding( 3 );
-		islScr.BuildBuilding( 4 );
-		islScr.BuildBuilding( 5 );
+		islScr.BuildBuilding( BaseOrder.buildingVillage );
+		islScr.BuildBuilding( BaseOrder.buildingMarketplace );
+		islScr.BuildBuilding( BaseOrder.buildingShipYard );
+		islScr.BuildBuilding( BaseOrder.buildingMiner );
+		islScr.BuildBuilding( BaseOrder.buildingFoundry );
+		islScr.BuildBuilding( BaseOrder.buildingFortress );
 		
 		// go and go1 are kept so the two enemy ships below can be sent to these islands.
 		GameObject go = CreateIsland(1, 8f, 8f, Random.Range(0, 360));
 		islScr = go.GetComponent<IslandControl>();
-		islScr.SetResourceGrowBase(1, 2.5f);
+		islScr.SetResourceGrowBase(BaseOrder.resForests, 2.5f);
 		islScr.SetVisibleName( "Norte Ponta" );
 		islScr.SetOwner( curPl.GetComponent<PlayerControl>() );
 		// The island comes progressively with each building we bring
-		islScr.BuildBuilding( 0 );
-		islScr.BuildBuilding( 1 );
-		islScr.BuildBuilding( 2 );
-		islScr.BuildBuilding( 3 );
-		islScr.BuildBuilding( 4 );
+		islScr.BuildBuilding( BaseOrder.buildingVillage );
+		islScr.BuildBuilding( BaseOrder.buildingMarketplace );
+		islScr.BuildBuilding( BaseOrder.buildingShipYard );
+		islScr.BuildBuilding( BaseOrder.buildingMiner );
+		islScr.BuildBuilding( BaseOrder.buildingFoundry );
 		
 		GameObject go1 = CreateIsland(2, 28f, 5f, Random.Range(0, 360));
 		islScr = go1.GetComponent<IslandControl>();
-		islScr.SetResourceGrowBase(2, 3f);
+		islScr.SetResourceGrowBase(BaseOrder.resStone, 3f);
 		islScr.SetVisibleName( "Calia" );
 		islScr.SetOwner( curPl.GetComponent<PlayerControl>() );
 		// The island comes progressively with each building we bring
-		islScr.BuildBuilding( 0 );
-		islScr.BuildBuilding( 1 );
-		islScr.BuildBuilding( 2 );
-		islScr.BuildBuilding( 3 );
-		islScr.BuildBuilding( 4 );
+		islScr.BuildBuilding( BaseOrder.buildingVillage );
+		islScr.BuildBuilding( BaseOrder.buildingMarketplace );
+		islScr.BuildBuilding( BaseOrder.buildingShipYard );
+		islScr.BuildBuilding( BaseOrder.buildingMiner );
+		islScr.BuildBuilding( BaseOrder.buildingFoundry );
 		
 		islScr = CreateIsland(3, 17f, 1f, Random.Range(0, 360)).GetComponent<IslandControl>();
-		islScr.SetResourceGrowBase(3, 1.5f);
+		islScr.SetResourceGrowBase(BaseOrder.resIron, 1.5f);
 		islScr.SetOwner( enem1.GetComponent<PlayerControl>() );
 		// The island comes progressively with each building we bring
-		islScr.BuildBuilding( 0 );
-		islScr.BuildBuilding( 1 );
-		islScr.BuildBuilding( 2 );
-		islScr.BuildBuilding( 3 );
-		islScr.BuildBuilding( 4 );
-		islScr.BuildBuilding( 5 );
+		islScr.BuildBuilding( BaseOrder.buildingVillage );
+		islScr.BuildBuilding( BaseOrder.buildingMarketplace );
+		islScr.BuildBuilding( BaseOrder.buildingShipYard );
+		islScr.BuildBuilding( BaseOrder.buildingMiner );
+		islScr.BuildBuilding( BaseOrder.buildingFoundry );
+		islScr.BuildBuilding( BaseOrder.buildingFortress );
 		
 		islScr = CreateIsland(12, 11f, -15f, Random.Range(0, 360)).GetComponent<IslandControl>();
-		islScr.SetResourceGrowBase(2, 4f);
+		islScr.SetResourceGrowBase(BaseOrder.resStone, 4f);
 		islScr = CreateIsland(12, 23f, -10f, Random.Range(0, 360)).GetComponent<IslandControl>();
-		islScr.SetResourceGrowBase(2, 4f);
+		islScr.SetResourceGrowBase(BaseOrder.resStone, 4f);
 		islScr = CreateIsland(13, 1f, -5f, Random.Range(0, 360)).GetComponent<IslandControl>();
-		islScr.SetResourceGrowBase(3, 3f);
+		islScr.SetResourceGrowBase(BaseOrder.resIron, 3f);
 		islScr = CreateIsland(11, 28f, -23f, Random.Range(0, 360)).GetComponent<IslandControl>();
-		islScr.SetResourceGrowBase(1, 5f);
+		islScr.SetResourceGrowBase(BaseOrder.resForests, 5f);
 		islScr = CreateIsland(113, 4f, -23f, Random.Range(0, 360)).GetComponent<IslandControl>();
-		islScr.SetResourceGrowBase(3, 6.5f);
+		islScr.SetResourceGrowBase(BaseOrder.resIron, 6.5f);
 		islScr = CreateIsland(501, -11f, -19f, Random.Range(0, 360)).GetComponent<IslandControl>();
-		islScr.SetResourceGrowBase(1, 4.5f);
+		islScr.SetResourceGrowBase(BaseOrder.resForests, 4.5f);
 		islScr.SetOwner( pirates.GetComponent<PlayerControl>() );
 				
 		CreateShipAtPosition(0, 0, 15f, 10f, 210f );
@@ -889,21 +889,21 @@ public class GameInitMapsCampaign : GameInitAbstract
 		
 		GameObject go = CreateIsland(2, 16f, -6f, Random.Range(0, 360));
 		islScr = go.GetComponent<IslandControl>();
-		islScr.SetResourceGrowBase(2, 3f);
+		islScr.SetResourceGrowBase(BaseOrder.resStone, 3f);
 		islScr.SetOwner( enem1.GetComponent<PlayerControl>() );
 		// The island comes progressively with each building we bring
-		islScr.BuildBuilding( 0 );
-		islScr.BuildBuilding( 1 );
-		islScr.BuildBuilding( 2 );
-		islScr.BuildBuilding( 4 );
+		islScr.BuildBuilding( BaseOrder.buildingVillage );
+		islScr.BuildBuilding( BaseOrder.buildingMarketplace );
+		islScr.BuildBuilding( BaseOrder.buildingShipYard );
+		islScr.BuildBuilding( BaseOrder.buildingFoundry );
 		islScr = CreateIsland(3, -7f, -10f, Random.Range(0, 360)).GetComponent<IslandControl>();
-		islScr.SetResourceGrowBase(3, 2.5f);
+		islScr.SetResourceGrowBase(BaseOrder.resIron, 2.5f);
 		islScr.SetOwner( enem1.GetComponent<PlayerControl>() );
 		// The island comes progressively with each building we bring
-		islScr.BuildBuilding( 0 );
-		islScr.BuildBuilding( 1 );
-		islScr.BuildBuilding( 2 );
-		islScr.BuildBuilding( 3 );
+		islScr.BuildBuilding( BaseOrder.buildingVillage );
+		islScr.BuildBuilding( BaseOrder.buildingMarketplace );
+		islScr.BuildBuilding( BaseOrder.buildingShipYard );
+		islScr.BuildBuilding( BaseOrder.buildingMiner );
 
 		gmObjScr = CreateGameObject(2, -2f, 14f, 330f).GetComponent<GameObjectControl>();
 		gmObjScr.actionType = 3;
@@ -952,12 +952,12 @@ public class GameInitMapsCampaign : GameInitAbstract
 		enem1 = CreatePlayer("Player_2", 2, 1, new float[] { 500, 100, 100});
 		
 		islScr = CreateIsland(1, 3.5f, 19f, 333f).GetComponent<IslandControl>();
-		islScr.SetResourceGrowBase(1, 4.5f);
+		islScr.SetResourceGrowBase(BaseOrder.resForests, 4.5f);
 		islScr.SetOwner( curPl.GetComponent<PlayerControl>() );		
 		// The island comes progressively with each building we bring
-		islScr.BuildBuilding( 0 );
-		islScr.BuildBuilding( 1 );
-		islScr.BuildBuilding( 2 );
+		islScr.BuildBuilding( BaseOrder.buildingVillage );
+		islScr.BuildBuilding( BaseOrder.buildingMarketplace );
+		islScr.BuildBuilding( BaseOrder.buildingShipYard );
 		
 		//natives
 		int[] iid = new int[]{ 11, 11, 12, 12, 13, 111, 112, 113 };
@@ -978,21 +978,21 @@ public class GameInitMapsCampaign : GameInitAbstract
 		
 		GameObject go = CreateIsland(1, 16f, -6f, Random.Range(0, 360));
 		islScr = go.GetComponent<IslandControl>();
-		islScr.SetResourceGrowBase(1, 3f);
+		islScr.SetResourceGrowBase(BaseOrder.resForests, 3f);
 		islScr.SetOwner( enem1.GetComponent<PlayerControl>() );
 		// The island comes progressively with each building we bring
-		islScr.BuildBuilding( 0 );
-		islScr.BuildBuilding( 1 );
-		islScr.BuildBuilding( 2 );
-		islScr.BuildBuilding( 4 );
+		islScr.BuildBuilding( BaseOrder.buildingVillage );
+		islScr.BuildBuilding( BaseOrder.buildingMarketplace );
+		islScr.BuildBuilding( BaseOrder.buildingShipYard );
+		islScr.BuildBuilding( BaseOrder.buildingFoundry );
 		islScr = CreateIsland(3, -12f, -7f, Random.Range(0, 360)).GetComponent<IslandControl>();
-		islScr.SetResourceGrowBase(3, 2.5f);
+		islScr.SetResourceGrowBase(BaseOrder.resIron, 2.5f);
 		islScr.SetOwner( enem1.GetComponent<PlayerControl>() );
 		// The island comes progressively with each building we bring
-		islScr.BuildBuilding( 0 );
-		islScr.BuildBuilding( 1 );
-		islScr.BuildBuilding( 2 );
-		islScr.BuildBuilding( 3 );
+		islScr.BuildBuilding( BaseOrder.buildingVillage );
+		islScr.BuildBuilding( BaseOrder.buildingMarketplace );
+		islScr.BuildBuilding( BaseOrder.buildingShipYard );
+		islScr.BuildBuilding( BaseOrder.buildingMiner );
 
 		gmObjScr = CreateGameObject(2, 30f, 8f, 330f).GetComponent<GameObjectControl>();
 		gmObjScr.actionType = 5;
@@ -1010,15 +1010,15 @@ public class GameInitMapsCampaign : GameInitAbstract
 		pirates = CreatePlayer("Player_10", 10, 10, new float[] { 0 });
 		
 		islScr = CreateIsland(1, 9f, 30f, 333f).GetComponent<IslandControl>();
-		islScr.SetResourceGrowBase(1, 4.5f);
+		islScr.SetResourceGrowBase(BaseOrder.resForests, 4.5f);
 		islScr.SetOwner( curPl.GetComponent<PlayerControl>() );		
 		// The island comes progressively with each building we bring
-		islScr.BuildBuilding( 0 );
-		islScr.BuildBuilding( 1 );
-		islScr.BuildBuilding( 2 );
-		islScr.BuildBuilding( 3 );
-		islScr.BuildBuilding( 4 );
-		islScr.BuildBuilding( 5 );
+		islScr.BuildBuilding( BaseOrder.buildingVillage );
+		islScr.BuildBuilding( BaseOrder.buildingMarketplace );
+		islScr.BuildBuilding( BaseOrder.buildingShipYard );
+		islScr.BuildBuilding( BaseOrder.buildingMiner );
+		islScr.BuildBuilding( BaseOrder.buildingFoundry );
+		islScr.BuildBuilding( BaseOrder.buildingFortress );
 		
 		//natives
 		int[] iid = new int[]{ 11, 11, 12, 12, 512, 13, 13, 513 };
@@ -1048,7 +1048,7 @@ public class GameInitMapsCampaign : GameInitAbstract
 		}	
 		
 		islScr = CreateIsland(501, -14f, -4f, 100f).GetComponent<IslandControl>();
-		islScr.SetResourceGrowBase(1, 4.5f);
+		islScr.SetResourceGrowBase(BaseOrder.resForests, 4.5f);
 		islScr.SetOwner( pirates.GetComponent<PlayerControl>() );		
 
 		
@@ -1084,12 +1084,12 @@ public class GameInitMapsCampaign : GameInitAbstract
 		}
 		
 		islScr = CreateIsland(1, -28f, -6f, Random.Range(0, 360)).GetComponent<IslandControl>();
-		islScr.SetResourceGrowBase(1, 4.5f);
+		islScr.SetResourceGrowBase(BaseOrder.resForests, 4.5f);
 		islScr.SetOwner( enem1.GetComponent<PlayerControl>() );
 		// The island comes progressively with each building we bring
-		islScr.BuildBuilding( 0 );
-		islScr.BuildBuilding( 1 );
-		islScr.BuildBuilding( 2 );
+		islScr.BuildBuilding( BaseOrder.buildingVillage );
+		islScr.BuildBuilding( BaseOrder.buildingMarketplace );
+		islScr.BuildBuilding( BaseOrder.buildingShipYard );
 		
 		// pos is reused for the five objects with actionType 6. The loop bound of 5 matches the
 		// five pairs.
@@ -1169,21 +1169,21 @@ public class GameInitMapsCampaign : GameInitAbstract
 		}		
 		
 		islScr = CreateIsland(1, -28f, 20f, UnityEngine.Random.Range(0, 360)).GetComponent<IslandControl>();
-		islScr.SetResourceGrowBase(1, 4.5f);
+		islScr.SetResourceGrowBase(BaseOrder.resForests, 4.5f);
 		islScr.SetOwner( enem1.GetComponent<PlayerControl>() );
 		// The island comes progressively with each building we bring
-		islScr.BuildBuilding( 0 );
-		islScr.BuildBuilding( 1 );
-		islScr.BuildBuilding( 2 );
+		islScr.BuildBuilding( BaseOrder.buildingVillage );
+		islScr.BuildBuilding( BaseOrder.buildingMarketplace );
+		islScr.BuildBuilding( BaseOrder.buildingShipYard );
 		
 		islScr = CreateIsland(2, -22f, 0f, UnityEngine.Random.Range(0, 360)).GetComponent<IslandControl>();
-		islScr.SetResourceGrowBase(2, 4.5f);
+		islScr.SetResourceGrowBase(BaseOrder.resStone, 4.5f);
 		islScr.SetOwner( enem1.GetComponent<PlayerControl>() );
 		// The island comes progressively with each building we bring
-		islScr.BuildBuilding( 0 );
-		islScr.BuildBuilding( 1 );		
-		islScr.BuildBuilding( 2 );		
-		islScr.BuildBuilding( 3 );		
+		islScr.BuildBuilding( BaseOrder.buildingVillage );
+		islScr.BuildBuilding( BaseOrder.buildingMarketplace );		
+		islScr.BuildBuilding( BaseOrder.buildingShipYard );		
+		islScr.BuildBuilding( BaseOrder.buildingMiner );		
 																	
 		gmObjScr = CreateGameObject(1, -10f, 22f, 130f).GetComponent<GameObjectControl>();
 		gmObjScr.actionType = 1;
@@ -1225,46 +1225,46 @@ public class GameInitMapsCampaign : GameInitAbstract
 		}		
 		
 		islScr = CreateIsland(1, -23f, -3f, UnityEngine.Random.Range(0, 360)).GetComponent<IslandControl>();
-		islScr.SetResourceGrowBase(1, 2.5f);
+		islScr.SetResourceGrowBase(BaseOrder.resForests, 2.5f);
 		islScr.SetVisibleName("Grande Pedra");
 		islScr.islandTotalValue = 2000;
 		islScr.SetOwner( enem1.GetComponent<PlayerControl>() );
 		// The island comes progressively with each building we bring
-		islScr.BuildBuilding( 0 );
-		islScr.BuildBuilding( 1 );
-		islScr.BuildBuilding( 2 );
+		islScr.BuildBuilding( BaseOrder.buildingVillage );
+		islScr.BuildBuilding( BaseOrder.buildingMarketplace );
+		islScr.BuildBuilding( BaseOrder.buildingShipYard );
 		
 		islScr = CreateIsland(2, -14f, -13f, UnityEngine.Random.Range(0, 360)).GetComponent<IslandControl>();
-		islScr.SetResourceGrowBase(2, 3.5f);
+		islScr.SetResourceGrowBase(BaseOrder.resStone, 3.5f);
 		islScr.SetVisibleName("Pesca");
 		islScr.islandTotalValue = 2000;
 		islScr.SetOwner( enem1.GetComponent<PlayerControl>() );
 		// The island comes progressively with each building we bring
-		islScr.BuildBuilding( 0 );
-		islScr.BuildBuilding( 1 );		
-		islScr.BuildBuilding( 2 );		
-		islScr.BuildBuilding( 3 );		
+		islScr.BuildBuilding( BaseOrder.buildingVillage );
+		islScr.BuildBuilding( BaseOrder.buildingMarketplace );		
+		islScr.BuildBuilding( BaseOrder.buildingShipYard );		
+		islScr.BuildBuilding( BaseOrder.buildingMiner );		
 
 		islScr = CreateIsland(1, -10f, -2f, UnityEngine.Random.Range(0, 360)).GetComponent<IslandControl>();
-		islScr.SetResourceGrowBase(1, 2.5f);
+		islScr.SetResourceGrowBase(BaseOrder.resForests, 2.5f);
 		islScr.islandTotalValue = 1000;
 		islScr.SetOwner( enem1.GetComponent<PlayerControl>() );
 		// The island comes progressively with each building we bring
-		islScr.BuildBuilding( 0 );
+		islScr.BuildBuilding( BaseOrder.buildingVillage );
 		
 		islScr = CreateIsland(2, 3f, -14f, UnityEngine.Random.Range(0, 360)).GetComponent<IslandControl>();
-		islScr.SetResourceGrowBase(2, 2.5f);
+		islScr.SetResourceGrowBase(BaseOrder.resStone, 2.5f);
 		islScr.islandTotalValue = 1000;
 		islScr.SetOwner( enem1.GetComponent<PlayerControl>() );
 		// The island comes progressively with each building we bring
-		islScr.BuildBuilding( 0 );
+		islScr.BuildBuilding( BaseOrder.buildingVillage );
 		
 		islScr = CreateIsland(3, -15f, 12f, UnityEngine.Random.Range(0, 360)).GetComponent<IslandControl>();
-		islScr.SetResourceGrowBase(3, 2.5f);
+		islScr.SetResourceGrowBase(BaseOrder.resIron, 2.5f);
 		islScr.islandTotalValue = 1000;
 		islScr.SetOwner( enem1.GetComponent<PlayerControl>() );
 		// The island comes progressively with each building we bring
-		islScr.BuildBuilding( 0 );
+		islScr.BuildBuilding( BaseOrder.buildingVillage );
 		
 		gmObjScr = CreateGameObject(1, -10f, 22f, 130f).GetComponent<GameObjectControl>();
 		gmObjScr.actionType = 1;
@@ -1294,22 +1294,22 @@ public class GameInitMapsCampaign : GameInitAbstract
 		pirates = CreatePlayer("Player_10", 10, 10, new float[] { 0});
 		
 		islScr = CreateIsland(2, -14f, 21f, Random.Range(0, 360)).GetComponent<IslandControl>();
-		islScr.SetResourceGrowBase(2, 3.5f);
+		islScr.SetResourceGrowBase(BaseOrder.resStone, 3.5f);
 		islScr.SetVisibleName( "Pesca" );
 		islScr.SetOwner( curPl.GetComponent<PlayerControl>() );
 		// The island comes progressively with each building we bring
-		islScr.BuildBuilding( 0 );
-		islScr.BuildBuilding( 1 );
-		islScr.BuildBuilding( 2 );
-		islScr.BuildBuilding( 3 );
-		islScr.BuildBuilding( 4 );
+		islScr.BuildBuilding( BaseOrder.buildingVillage );
+		islScr.BuildBuilding( BaseOrder.buildingMarketplace );
+		islScr.BuildBuilding( BaseOrder.buildingShipYard );
+		islScr.BuildBuilding( BaseOrder.buildingMiner );
+		islScr.BuildBuilding( BaseOrder.buildingFoundry );
 		
 		islScr = CreateIsland(1, 7f, 17f, Random.Range(0, 360)).GetComponent<IslandControl>();
-		islScr.SetResourceGrowBase(1, 3.5f);
+		islScr.SetResourceGrowBase(BaseOrder.resForests, 3.5f);
 		islScr.SetOwner( curPl.GetComponent<PlayerControl>() );		
 		// The island comes progressively with each building we bring
-		islScr.BuildBuilding( 0 );
-		islScr.BuildBuilding( 1 );
+		islScr.BuildBuilding( BaseOrder.buildingVillage );
+		islScr.BuildBuilding( BaseOrder.buildingMarketplace );
 		
 		CreateIsland(13, -5f, 11f, Random.Range(0, 360));
 		CreateIsland(13, 18f, 6f, Random.Range(0, 360));
@@ -1318,50 +1318,50 @@ public class GameInitMapsCampaign : GameInitAbstract
 		CreateIsland(12, 6f, 1f, Random.Range(0, 360));
 		
 		islScr = CreateIsland(1, -23f, -3f, Random.Range(0, 360)).GetComponent<IslandControl>();
-		islScr.SetResourceGrowBase(1, 2.5f);
+		islScr.SetResourceGrowBase(BaseOrder.resForests, 2.5f);
 		islScr.islandTotalValue = 10000;
 		islScr.SetOwner( enem1.GetComponent<PlayerControl>() );
 		// The island comes progressively with each building we bring
-		islScr.BuildBuilding( 0 );
-		islScr.BuildBuilding( 1 );		
-		islScr.BuildBuilding( 2 );		
-		islScr.BuildBuilding( 3 );		
-		islScr.BuildBuilding( 4 );		
-		islScr.BuildBuilding( 5 );		
+		islScr.BuildBuilding( BaseOrder.buildingVillage );
+		islScr.BuildBuilding( BaseOrder.buildingMarketplace );		
+		islScr.BuildBuilding( BaseOrder.buildingShipYard );		
+		islScr.BuildBuilding( BaseOrder.buildingMiner );		
+		islScr.BuildBuilding( BaseOrder.buildingFoundry );		
+		islScr.BuildBuilding( BaseOrder.buildingFortress );		
 						
 		islScr = CreateIsland(1, -8f, -3f, Random.Range(0, 360)).GetComponent<IslandControl>();
-		islScr.SetResourceGrowBase(1, 2.5f);
+		islScr.SetResourceGrowBase(BaseOrder.resForests, 2.5f);
 		islScr.islandTotalValue = 10000;
 		islScr.SetOwner( enem1.GetComponent<PlayerControl>() );
 		// The island comes progressively with each building we bring
-		islScr.BuildBuilding( 0 );		
-		islScr.BuildBuilding( 1 );		
+		islScr.BuildBuilding( BaseOrder.buildingVillage );		
+		islScr.BuildBuilding( BaseOrder.buildingMarketplace );		
 		
 		islScr = CreateIsland(2, -12f, -15f, Random.Range(0, 360)).GetComponent<IslandControl>();
-		islScr.SetResourceGrowBase(2, 2.5f);
+		islScr.SetResourceGrowBase(BaseOrder.resStone, 2.5f);
 		islScr.islandTotalValue = 10000;
 		islScr.SetOwner( enem1.GetComponent<PlayerControl>() );
 		// The island comes progressively with each building we bring
-		islScr.BuildBuilding( 0 );		
-		islScr.BuildBuilding( 1 );		
-		islScr.BuildBuilding( 3 );		
+		islScr.BuildBuilding( BaseOrder.buildingVillage );		
+		islScr.BuildBuilding( BaseOrder.buildingMarketplace );		
+		islScr.BuildBuilding( BaseOrder.buildingMiner );		
 		
 		islScr = CreateIsland(3, 3f, -14f, Random.Range(0, 360)).GetComponent<IslandControl>();
-		islScr.SetResourceGrowBase(3, 2.5f);
+		islScr.SetResourceGrowBase(BaseOrder.resIron, 2.5f);
 		islScr.islandTotalValue = 10000;
 		islScr.SetOwner( enem1.GetComponent<PlayerControl>() );
 		// The island comes progressively with each building we bring
-		islScr.BuildBuilding( 0 );		
-		islScr.BuildBuilding( 3 );		
-		islScr.BuildBuilding( 4 );		
+		islScr.BuildBuilding( BaseOrder.buildingVillage );		
+		islScr.BuildBuilding( BaseOrder.buildingMiner );		
+		islScr.BuildBuilding( BaseOrder.buildingFoundry );		
 		
 		islScr = CreateIsland(1, 15f, -8f, Random.Range(0, 360)).GetComponent<IslandControl>();
-		islScr.SetResourceGrowBase(1, 2.5f);
+		islScr.SetResourceGrowBase(BaseOrder.resForests, 2.5f);
 		islScr.islandTotalValue = 10000;
 		islScr.SetOwner( enem1.GetComponent<PlayerControl>() );
 		// The island comes progressively with each building we bring
-		islScr.BuildBuilding( 0 );		
-		islScr.BuildBuilding( 1 );		
+		islScr.BuildBuilding( BaseOrder.buildingVillage );		
+		islScr.BuildBuilding( BaseOrder.buildingMarketplace );		
 		
 		gmObjScr = CreateGameObject(1, -25f, 19f, 130f).GetComponent<GameObjectControl>();
 		gmObjScr.actionType = 1;
@@ -1371,7 +1371,7 @@ public class GameInitMapsCampaign : GameInitAbstract
 		gmObjScr.actionType = 1;
 		
 		islScr = CreateIsland(501, -27f, 10f, 100f).GetComponent<IslandControl>();
-		islScr.SetResourceGrowBase(1, 4.5f);
+		islScr.SetResourceGrowBase(BaseOrder.resForests, 4.5f);
 		islScr.SetOwner( pirates.GetComponent<PlayerControl>() );		
 
 		CreateShipAtPosition(0, 0, -11f, 18f, 140f );
@@ -1390,15 +1390,15 @@ public class GameInitMapsCampaign : GameInitAbstract
 		pirates = CreatePlayer("Player_10", 10, 10, new float[] { 0});
 		
 		islScr = CreateIsland(2, -14f, 24f, Random.Range(0, 360)).GetComponent<IslandControl>();
-		islScr.SetResourceGrowBase(2, 5f);
+		islScr.SetResourceGrowBase(BaseOrder.resStone, 5f);
 		islScr.SetOwner( curPl.GetComponent<PlayerControl>() );
 		// The island comes progressively with each building we bring
-		islScr.BuildBuilding( 0 );
-		islScr.BuildBuilding( 1 );
-		islScr.BuildBuilding( 2 );
-		islScr.BuildBuilding( 3 );
-		islScr.BuildBuilding( 4 );
-		islScr.BuildBuilding( 5 );
+		islScr.BuildBuilding( BaseOrder.buildingVillage );
+		islScr.BuildBuilding( BaseOrder.buildingMarketplace );
+		islScr.BuildBuilding( BaseOrder.buildingShipYard );
+		islScr.BuildBuilding( BaseOrder.buildingMiner );
+		islScr.BuildBuilding( BaseOrder.buildingFoundry );
+		islScr.BuildBuilding( BaseOrder.buildingFortress );
 				
 		// Three of these seven ids are above 500, so three of the shuffled spots go to the
 		// pirates.
@@ -1435,35 +1435,35 @@ public class GameInitMapsCampaign : GameInitAbstract
 		islScr.islandTotalValue = 10000;
 		islScr.SetOwner( enem1.GetComponent<PlayerControl>() );
 		// The island comes progressively with each building we bring
-		islScr.BuildBuilding( 0 );
-		islScr.BuildBuilding( 1 );		
-		islScr.BuildBuilding( 2 );		
-		islScr.BuildBuilding( 3 );		
-		islScr.BuildBuilding( 4 );		
-		islScr.BuildBuilding( 5 );		
+		islScr.BuildBuilding( BaseOrder.buildingVillage );
+		islScr.BuildBuilding( BaseOrder.buildingMarketplace );		
+		islScr.BuildBuilding( BaseOrder.buildingShipYard );		
+		islScr.BuildBuilding( BaseOrder.buildingMiner );		
+		islScr.BuildBuilding( BaseOrder.buildingFoundry );		
+		islScr.BuildBuilding( BaseOrder.buildingFortress );		
 		
 		islScr = CreateIsland(1, -14f, -9f, Random.Range(0, 360)).GetComponent<IslandControl>();
 		islScr.islandTotalValue = 10000;
 		islScr.SetOwner( enem1.GetComponent<PlayerControl>() );
 		// The island comes progressively with each building we bring
-		islScr.BuildBuilding( 0 );		
-		islScr.BuildBuilding( 1 );		
+		islScr.BuildBuilding( BaseOrder.buildingVillage );		
+		islScr.BuildBuilding( BaseOrder.buildingMarketplace );		
 		
 		islScr = CreateIsland(2, -3f, -13f, Random.Range(0, 360)).GetComponent<IslandControl>();
 		islScr.islandTotalValue = 10000;
 		islScr.SetOwner( enem1.GetComponent<PlayerControl>() );
 		// The island comes progressively with each building we bring
-		islScr.BuildBuilding( 0 );		
-		islScr.BuildBuilding( 1 );		
-		islScr.BuildBuilding( 3 );		
+		islScr.BuildBuilding( BaseOrder.buildingVillage );		
+		islScr.BuildBuilding( BaseOrder.buildingMarketplace );		
+		islScr.BuildBuilding( BaseOrder.buildingMiner );		
 		
 		islScr = CreateIsland(3, 10f, -14f, Random.Range(0, 360)).GetComponent<IslandControl>();
 		islScr.islandTotalValue = 10000;
 		islScr.SetOwner( enem1.GetComponent<PlayerControl>() );
 		// The island comes progressively with each building we bring
-		islScr.BuildBuilding( 0 );		
-		islScr.BuildBuilding( 1 );		
-		islScr.BuildBuilding( 4 );		
+		islScr.BuildBuilding( BaseOrder.buildingVillage );		
+		islScr.BuildBuilding( BaseOrder.buildingMarketplace );		
+		islScr.BuildBuilding( BaseOrder.buildingFoundry );		
 		
 		
 		gmObjScr = CreateGameObject(1, -22f, 13f, 130f).GetComponent<GameObjectControl>();
@@ -1526,60 +1526,60 @@ public class GameInitMapsCampaign : GameInitAbstract
 		islScr.SetVisibleName("Emperia Nuova");
 		islScr.SetOwner( enem2.GetComponent<PlayerControl>() );
 		// The island comes progressively with each building we bring
-		islScr.BuildBuilding( 0 );
-		islScr.BuildBuilding( 1 );		
-		islScr.BuildBuilding( 2 );		
-		islScr.BuildBuilding( 3 );		
-		islScr.BuildBuilding( 4 );		
-		islScr.BuildBuilding( 5 );		
+		islScr.BuildBuilding( BaseOrder.buildingVillage );
+		islScr.BuildBuilding( BaseOrder.buildingMarketplace );		
+		islScr.BuildBuilding( BaseOrder.buildingShipYard );		
+		islScr.BuildBuilding( BaseOrder.buildingMiner );		
+		islScr.BuildBuilding( BaseOrder.buildingFoundry );		
+		islScr.BuildBuilding( BaseOrder.buildingFortress );		
 		islScr.islandTotalValue = 10000;
 		
 		islScr = CreateIsland(2, -12f, 14f, Random.Range(0, 360)).GetComponent<IslandControl>();
 		islScr.SetOwner( enem2.GetComponent<PlayerControl>() );
 		// The island comes progressively with each building we bring
-		islScr.BuildBuilding( 0 );		
-		islScr.BuildBuilding( 1 );		
-		islScr.BuildBuilding( 2 );		
-		islScr.BuildBuilding( 3 );		
-		islScr.BuildBuilding( 4 );		
-		islScr.BuildBuilding( 5 );		
+		islScr.BuildBuilding( BaseOrder.buildingVillage );		
+		islScr.BuildBuilding( BaseOrder.buildingMarketplace );		
+		islScr.BuildBuilding( BaseOrder.buildingShipYard );		
+		islScr.BuildBuilding( BaseOrder.buildingMiner );		
+		islScr.BuildBuilding( BaseOrder.buildingFoundry );		
+		islScr.BuildBuilding( BaseOrder.buildingFortress );		
 		islScr.islandTotalValue = 3000;
 		
 		islScr = CreateIsland(3, -23f, 5f, Random.Range(0, 360)).GetComponent<IslandControl>();
 		islScr.SetOwner( enem2.GetComponent<PlayerControl>() );
 		// The island comes progressively with each building we bring
-		islScr.BuildBuilding( 0 );		
-		islScr.BuildBuilding( 1 );		
+		islScr.BuildBuilding( BaseOrder.buildingVillage );		
+		islScr.BuildBuilding( BaseOrder.buildingMarketplace );		
 		islScr.islandTotalValue = 1000;
 		
 		islScr = CreateIsland(2, -14f, -9f, Random.Range(0, 360)).GetComponent<IslandControl>();
 		islScr.SetOwner( enem2.GetComponent<PlayerControl>() );
 		// The island comes progressively with each building we bring
-		islScr.BuildBuilding( 0 );		
-		islScr.BuildBuilding( 1 );		
+		islScr.BuildBuilding( BaseOrder.buildingVillage );		
+		islScr.BuildBuilding( BaseOrder.buildingMarketplace );		
 		islScr.islandTotalValue = 1000;
 		
 		islScr = CreateIsland(1, 4f, -7f, Random.Range(0, 360)).GetComponent<IslandControl>();
 		islScr.SetOwner( enem2.GetComponent<PlayerControl>() );
 		// The island comes progressively with each building we bring
-		islScr.BuildBuilding( 0 );		
-		islScr.BuildBuilding( 1 );		
+		islScr.BuildBuilding( BaseOrder.buildingVillage );		
+		islScr.BuildBuilding( BaseOrder.buildingMarketplace );		
 		islScr.islandTotalValue = 1000;
 		
 		islScr = CreateIsland(2, 1f, -18f, Random.Range(0, 360)).GetComponent<IslandControl>();
 		islScr.SetOwner( enem1.GetComponent<PlayerControl>() );
 		// The island comes progressively with each building we bring
-		islScr.BuildBuilding( 0 );		
-		islScr.BuildBuilding( 1 );		
-		islScr.BuildBuilding( 3 );		
+		islScr.BuildBuilding( BaseOrder.buildingVillage );		
+		islScr.BuildBuilding( BaseOrder.buildingMarketplace );		
+		islScr.BuildBuilding( BaseOrder.buildingMiner );		
 		islScr.islandTotalValue = 1000;
 		
 		islScr = CreateIsland(3, 17f, -12f, Random.Range(0, 360)).GetComponent<IslandControl>();
 		islScr.SetOwner( enem1.GetComponent<PlayerControl>() );
 		// The island comes progressively with each building we bring
-		islScr.BuildBuilding( 0 );		
-		islScr.BuildBuilding( 1 );		
-		islScr.BuildBuilding( 4 );		
+		islScr.BuildBuilding( BaseOrder.buildingVillage );		
+		islScr.BuildBuilding( BaseOrder.buildingMarketplace );		
+		islScr.BuildBuilding( BaseOrder.buildingFoundry );		
 		islScr.islandTotalValue = 1000;
 						
 		islScr = CreateIsland(501, -7f, 30f, 100f).GetComponent<IslandControl>();
@@ -1615,17 +1615,17 @@ public class GameInitMapsCampaign : GameInitAbstract
 		pirates = CreatePlayer("Player_10", 10, 10, new float[] { 0});
 		 
 		islScr = CreateIsland(501, -10f, 28f, Random.Range(0, 360)).GetComponent<IslandControl>();
-		islScr.SetResourceGrowBase(1, 6f);
+		islScr.SetResourceGrowBase(BaseOrder.resForests, 6f);
 		islScr.SetOwner( pirates.GetComponent<PlayerControl>() );
 		islScr.SetVisibleName( "Cerveja Lago");
 		
 		islScr = CreateIsland(502, 3f, 20f, Random.Range(0, 360)).GetComponent<IslandControl>();
-		islScr.SetResourceGrowBase(2, 6f);
+		islScr.SetResourceGrowBase(BaseOrder.resStone, 6f);
 		islScr.SetOwner( pirates.GetComponent<PlayerControl>() );
 		islScr.SetVisibleName( "Mar de Ouro");
 		
 		islScr = CreateIsland(503, 16f, 26f, Random.Range(0, 360)).GetComponent<IslandControl>();
-		islScr.SetResourceGrowBase(3, 6f);
+		islScr.SetResourceGrowBase(BaseOrder.resIron, 6f);
 		islScr.SetOwner( pirates.GetComponent<PlayerControl>() );
 		islScr.SetVisibleName( "Condenar");
 		
@@ -1682,31 +1682,31 @@ public class GameInitMapsCampaign : GameInitAbstract
 		pirates = CreatePlayer("Player_10", 10, 10, new float[] { 0});
 		
 		islScr = CreateIsland(1, -10f, -12f, UnityEngine.Random.Range(0, 360)).GetComponent<IslandControl>();
-		islScr.SetResourceGrowBase(1, 6f);
+		islScr.SetResourceGrowBase(BaseOrder.resForests, 6f);
 		islScr.SetOwner( curPl.GetComponent<PlayerControl>() );		
 		islScr.SetVisibleName( "Cerveja Lago");
-		islScr.BuildBuilding( 0 );
-		islScr.BuildBuilding( 1 );
+		islScr.BuildBuilding( BaseOrder.buildingVillage );
+		islScr.BuildBuilding( BaseOrder.buildingMarketplace );
 		// Each ship is sent to the island islScr holds at this moment, so the send must come
 		// before islScr is reassigned to the next island.
 		ShipControl scr = CreateShipAtPosition(3, 10, -6f, 0f, 202f).GetComponent<ShipControl>();
 		scr.SendShipToIsland(islScr.gameObject);
 		
 		islScr = CreateIsland(2, 3f, -20f, UnityEngine.Random.Range(0, 360)).GetComponent<IslandControl>();
-		islScr.SetResourceGrowBase(2, 6f);
+		islScr.SetResourceGrowBase(BaseOrder.resStone, 6f);
 		islScr.SetOwner( curPl.GetComponent<PlayerControl>() );		
 		islScr.SetVisibleName( "Mar de ouro");
-		islScr.BuildBuilding( 0 );
-		islScr.BuildBuilding( 1 );
+		islScr.BuildBuilding( BaseOrder.buildingVillage );
+		islScr.BuildBuilding( BaseOrder.buildingMarketplace );
 		scr = CreateShipAtPosition(3, 10, 6f, -5f, 195f).GetComponent<ShipControl>();
 		scr.SendShipToIsland(islScr.gameObject);
 		
 		islScr = CreateIsland(3, 16f, -14f, UnityEngine.Random.Range(0, 360)).GetComponent<IslandControl>();
-		islScr.SetResourceGrowBase(3, 6f);
+		islScr.SetResourceGrowBase(BaseOrder.resIron, 6f);
 		islScr.SetOwner( curPl.GetComponent<PlayerControl>() );		
 		islScr.SetVisibleName( "Condenar");
-		islScr.BuildBuilding( 0 );
-		islScr.BuildBuilding( 1 );
+		islScr.BuildBuilding( BaseOrder.buildingVillage );
+		islScr.BuildBuilding( BaseOrder.buildingMarketplace );
 		scr = CreateShipAtPosition(3, 10, 18f, -2f, 190f).GetComponent<ShipControl>();
 		scr.SendShipToIsland(islScr.gameObject);
 
@@ -1729,23 +1729,23 @@ public class GameInitMapsCampaign : GameInitAbstract
 		islScr = CreateIsland(1, -13f, 4f, UnityEngine.Random.Range(0, 360)).GetComponent<IslandControl>();
 		islScr.SetOwner( enem1.GetComponent<PlayerControl>() );
 		// The island comes progressively with each building we bring
-		islScr.BuildBuilding( 0 );
-		islScr.BuildBuilding( 1 );
-		islScr.BuildBuilding( 2 );
-		islScr.BuildBuilding( 3 );
-		islScr.BuildBuilding( 4 );
-		islScr.BuildBuilding( 5 );
+		islScr.BuildBuilding( BaseOrder.buildingVillage );
+		islScr.BuildBuilding( BaseOrder.buildingMarketplace );
+		islScr.BuildBuilding( BaseOrder.buildingShipYard );
+		islScr.BuildBuilding( BaseOrder.buildingMiner );
+		islScr.BuildBuilding( BaseOrder.buildingFoundry );
+		islScr.BuildBuilding( BaseOrder.buildingFortress );
 		
 		islScr = CreateIsland(501, -10f, 21f, UnityEngine.Random.Range(0, 360)).GetComponent<IslandControl>();
-		islScr.SetResourceGrowBase(1, 3f);
+		islScr.SetResourceGrowBase(BaseOrder.resForests, 3f);
 		islScr.SetOwner( pirates.GetComponent<PlayerControl>() );
 		
 		islScr = CreateIsland(502, 6f, 26f, UnityEngine.Random.Range(0, 360)).GetComponent<IslandControl>();
-		islScr.SetResourceGrowBase(2, 3f);
+		islScr.SetResourceGrowBase(BaseOrder.resStone, 3f);
 		islScr.SetOwner( pirates.GetComponent<PlayerControl>() );
 		
 		islScr = CreateIsland(503, 21f, 24f, UnityEngine.Random.Range(0, 360)).GetComponent<IslandControl>();
-		islScr.SetResourceGrowBase(3, 2f);
+		islScr.SetResourceGrowBase(BaseOrder.resIron, 2f);
 		islScr.SetOwner( pirates.GetComponent<PlayerControl>() );
 		
 		gmObjScr = CreateGameObject(1, -18f, 13f, 130f).GetComponent<GameObjectControl>();
@@ -1766,23 +1766,23 @@ public class GameInitMapsCampaign : GameInitAbstract
 		pirates = CreatePlayer("Player_10", 10, 10, new float[] { 0});
 		
 		islScr = CreateIsland(501, -8f, 3f, UnityEngine.Random.Range(0, 360)).GetComponent<IslandControl>();
-		islScr.SetResourceGrowBase(1, 4f);
+		islScr.SetResourceGrowBase(BaseOrder.resForests, 4f);
 		islScr.SetOwner( pirates.GetComponent<PlayerControl>() );
 				
 		islScr = CreateIsland(502, 11f, 10f, UnityEngine.Random.Range(0, 360)).GetComponent<IslandControl>();
-		islScr.SetResourceGrowBase(2, 4f);
+		islScr.SetResourceGrowBase(BaseOrder.resStone, 4f);
 		islScr.SetOwner( pirates.GetComponent<PlayerControl>() );
 		
 		islScr = CreateIsland(503, -2f, -7f, UnityEngine.Random.Range(0, 360)).GetComponent<IslandControl>();
-		islScr.SetResourceGrowBase(3, 4f);
+		islScr.SetResourceGrowBase(BaseOrder.resIron, 4f);
 		islScr.SetOwner( pirates.GetComponent<PlayerControl>() );
 
 		islScr = CreateIsland(501, 11f, -6f, UnityEngine.Random.Range(0, 360)).GetComponent<IslandControl>();
-		islScr.SetResourceGrowBase(1, 4f);
+		islScr.SetResourceGrowBase(BaseOrder.resForests, 4f);
 		islScr.SetOwner( pirates.GetComponent<PlayerControl>() );
 				
 		islScr = CreateIsland(502, -1f, 13f, UnityEngine.Random.Range(0, 360)).GetComponent<IslandControl>();
-		islScr.SetResourceGrowBase(2, 4f);
+		islScr.SetResourceGrowBase(BaseOrder.resStone, 4f);
 		islScr.SetOwner( pirates.GetComponent<PlayerControl>() );
 		
 		
@@ -1805,12 +1805,12 @@ public class GameInitMapsCampaign : GameInitAbstract
 		islScr = CreateIsland(1, 22f, -13f, UnityEngine.Random.Range(0, 360)).GetComponent<IslandControl>();
 		islScr.SetOwner( enem1.GetComponent<PlayerControl>() );
 		// The island comes progressively with each building we bring
-		islScr.BuildBuilding( 0 );
-		islScr.BuildBuilding( 1 );		
-		islScr.BuildBuilding( 2 );		
-		islScr.BuildBuilding( 3 );		
-		islScr.BuildBuilding( 4 );		
-		islScr.BuildBuilding( 5 );		
+		islScr.BuildBuilding( BaseOrder.buildingVillage );
+		islScr.BuildBuilding( BaseOrder.buildingMarketplace );		
+		islScr.BuildBuilding( BaseOrder.buildingShipYard );		
+		islScr.BuildBuilding( BaseOrder.buildingMiner );		
+		islScr.BuildBuilding( BaseOrder.buildingFoundry );		
+		islScr.BuildBuilding( BaseOrder.buildingFortress );		
 		
 		CreateIsland(100, 0f, 3f, UnityEngine.Random.Range(0, 360));
 		CreateIsland(100, 6f, 3f, UnityEngine.Random.Range(0, 360));
@@ -1845,15 +1845,15 @@ public class GameInitMapsCampaign : GameInitAbstract
 		pirates = CreatePlayer("Player_10", 10, 10, new float[] { 0});
 		
 		islScr = CreateIsland(511, 17f, 26f, UnityEngine.Random.Range(0, 360)).GetComponent<IslandControl>();
-		islScr.SetResourceGrowBase(1, 6f);
+		islScr.SetResourceGrowBase(BaseOrder.resForests, 6f);
 		islScr.SetOwner( pirates.GetComponent<PlayerControl>() );
 		
 		islScr = CreateIsland(512, 18f, 19f, UnityEngine.Random.Range(0, 360)).GetComponent<IslandControl>();
-		islScr.SetResourceGrowBase(2, 6f);
+		islScr.SetResourceGrowBase(BaseOrder.resStone, 6f);
 		islScr.SetOwner( pirates.GetComponent<PlayerControl>() );
 		
 		islScr = CreateIsland(513, 26f, 22f, UnityEngine.Random.Range(0, 360)).GetComponent<IslandControl>();
-		islScr.SetResourceGrowBase(3, 6f);
+		islScr.SetResourceGrowBase(BaseOrder.resIron, 6f);
 		islScr.SetOwner( pirates.GetComponent<PlayerControl>() );
 		
 		int[] iid = new int[]{ 11, 11, 11, 12, 12, 13, 13, 111, 112, 113 };
@@ -1875,27 +1875,27 @@ public class GameInitMapsCampaign : GameInitAbstract
 		islScr = CreateIsland(1, 22f, -13f, UnityEngine.Random.Range(0, 360)).GetComponent<IslandControl>();
 		islScr.SetOwner( enem1.GetComponent<PlayerControl>() );
 		// The island comes progressively with each building we bring
-		islScr.BuildBuilding( 0 );
-		islScr.BuildBuilding( 1 );		
-		islScr.BuildBuilding( 2 );		
-		islScr.BuildBuilding( 3 );		
+		islScr.BuildBuilding( BaseOrder.buildingVillage );
+		islScr.BuildBuilding( BaseOrder.buildingMarketplace );		
+		islScr.BuildBuilding( BaseOrder.buildingShipYard );		
+		islScr.BuildBuilding( BaseOrder.buildingMiner );		
 		islScr.islandTotalValue = 10000;
 		
 		islScr = CreateIsland(1, -10f, 22f, UnityEngine.Random.Range(0, 360)).GetComponent<IslandControl>();
 		islScr.SetOwner( enem2.GetComponent<PlayerControl>() );
 		// The island comes progressively with each building we bring
-		islScr.BuildBuilding( 0 );
-		islScr.BuildBuilding( 1 );		
-		islScr.BuildBuilding( 2 );		
-		islScr.BuildBuilding( 3 );		
+		islScr.BuildBuilding( BaseOrder.buildingVillage );
+		islScr.BuildBuilding( BaseOrder.buildingMarketplace );		
+		islScr.BuildBuilding( BaseOrder.buildingShipYard );		
+		islScr.BuildBuilding( BaseOrder.buildingMiner );		
 		islScr.islandTotalValue = 10000;
 		
 		islScr = CreateIsland(1, -12f, -16f, UnityEngine.Random.Range(0, 360)).GetComponent<IslandControl>();
-		islScr.SetResourceGrowBase(1, 6f);
+		islScr.SetResourceGrowBase(BaseOrder.resForests, 6f);
 		islScr.SetOwner( curPl.GetComponent<PlayerControl>() );
-		islScr.BuildBuilding( 0 );
-		islScr.BuildBuilding( 1 );		
-		islScr.BuildBuilding( 2 );		
+		islScr.BuildBuilding( BaseOrder.buildingVillage );
+		islScr.BuildBuilding( BaseOrder.buildingMarketplace );		
+		islScr.BuildBuilding( BaseOrder.buildingShipYard );		
 		
 		gmObjScr = CreateGameObject(1, 5f, 24f, 130f).GetComponent<GameObjectControl>();
 		gmObjScr.actionType = 1;
@@ -1925,19 +1925,19 @@ public class GameInitMapsCampaign : GameInitAbstract
 		
 		islScr = CreateIsland(1, -10f, -17f, UnityEngine.Random.Range(0, 360)).GetComponent<IslandControl>();
 		islScr.SetOwner( curPl.GetComponent<PlayerControl>() );
-		islScr.BuildBuilding( 0 );
-		islScr.BuildBuilding( 1 );		
-		islScr.BuildBuilding( 2 );		
+		islScr.BuildBuilding( BaseOrder.buildingVillage );
+		islScr.BuildBuilding( BaseOrder.buildingMarketplace );		
+		islScr.BuildBuilding( BaseOrder.buildingShipYard );		
 		
 		islScr = CreateIsland(2, -14f, -10f, UnityEngine.Random.Range(0, 360)).GetComponent<IslandControl>();
 		islScr.SetOwner( curPl.GetComponent<PlayerControl>() );
-		islScr.BuildBuilding( 0 );
-		islScr.BuildBuilding( 1 );		
+		islScr.BuildBuilding( BaseOrder.buildingVillage );
+		islScr.BuildBuilding( BaseOrder.buildingMarketplace );		
 		
 		islScr = CreateIsland(3, -18f, -16f, UnityEngine.Random.Range(0, 360)).GetComponent<IslandControl>();
 		islScr.SetOwner( curPl.GetComponent<PlayerControl>() );
-		islScr.BuildBuilding( 0 );
-		islScr.BuildBuilding( 1 );		
+		islScr.BuildBuilding( BaseOrder.buildingVillage );
+		islScr.BuildBuilding( BaseOrder.buildingMarketplace );		
 		// These values are set on the last island of each side only.
 		islScr.islandTotalValue = 100000;
 		
@@ -1945,54 +1945,54 @@ public class GameInitMapsCampaign : GameInitAbstract
 		
 		islScr = CreateIsland(1, 20f, -17f, UnityEngine.Random.Range(0, 360)).GetComponent<IslandControl>();
 		islScr.SetOwner( enem1.GetComponent<PlayerControl>() );
-		islScr.BuildBuilding( 0 );
-		islScr.BuildBuilding( 1 );		
+		islScr.BuildBuilding( BaseOrder.buildingVillage );
+		islScr.BuildBuilding( BaseOrder.buildingMarketplace );		
 		
 		islScr = CreateIsland(2, 24f, -10f, UnityEngine.Random.Range(0, 360)).GetComponent<IslandControl>();
 		islScr.SetOwner( enem1.GetComponent<PlayerControl>() );
-		islScr.BuildBuilding( 0 );
-		islScr.BuildBuilding( 1 );		
+		islScr.BuildBuilding( BaseOrder.buildingVillage );
+		islScr.BuildBuilding( BaseOrder.buildingMarketplace );		
 		
 		islScr = CreateIsland(3, 28f, -16.5f, UnityEngine.Random.Range(0, 360)).GetComponent<IslandControl>();
 		islScr.SetOwner( enem1.GetComponent<PlayerControl>() );
-		islScr.BuildBuilding( 0 );
-		islScr.BuildBuilding( 1 );		
-		islScr.BuildBuilding( 2 );
-		islScr.BuildBuilding( 5 );
+		islScr.BuildBuilding( BaseOrder.buildingVillage );
+		islScr.BuildBuilding( BaseOrder.buildingMarketplace );		
+		islScr.BuildBuilding( BaseOrder.buildingShipYard );
+		islScr.BuildBuilding( BaseOrder.buildingFortress );
 		islScr.islandTotalValue = 100000;
 		
 		CreateShipAtPosition(0, 2, 18f, -11f, 310f );
 		
 		islScr = CreateIsland(1, -5f, 23f, UnityEngine.Random.Range(0, 360)).GetComponent<IslandControl>();
 		islScr.SetOwner( enem2.GetComponent<PlayerControl>() );
-		islScr.BuildBuilding( 0 );
-		islScr.BuildBuilding( 1 );		
+		islScr.BuildBuilding( BaseOrder.buildingVillage );
+		islScr.BuildBuilding( BaseOrder.buildingMarketplace );		
 		
 		islScr = CreateIsland(2, -10f, 16f, UnityEngine.Random.Range(0, 360)).GetComponent<IslandControl>();
 		islScr.SetOwner( enem2.GetComponent<PlayerControl>() );
-		islScr.BuildBuilding( 0 );
-		islScr.BuildBuilding( 1 );		
+		islScr.BuildBuilding( BaseOrder.buildingVillage );
+		islScr.BuildBuilding( BaseOrder.buildingMarketplace );		
 		
 		islScr = CreateIsland(3, -12f, 23f, UnityEngine.Random.Range(0, 360)).GetComponent<IslandControl>();
 		islScr.SetOwner( enem2.GetComponent<PlayerControl>() );
-		islScr.BuildBuilding( 0 );
-		islScr.BuildBuilding( 1 );		
-		islScr.BuildBuilding( 2 );
-		islScr.BuildBuilding( 5 );
+		islScr.BuildBuilding( BaseOrder.buildingVillage );
+		islScr.BuildBuilding( BaseOrder.buildingMarketplace );		
+		islScr.BuildBuilding( BaseOrder.buildingShipYard );
+		islScr.BuildBuilding( BaseOrder.buildingFortress );
 		islScr.islandTotalValue = 100000;
 		
 		CreateShipAtPosition(0, 3, -7f, 19f, 135f );
 		
 		islScr = CreateIsland(501, 21f, 26f, Random.Range(0, 360)).GetComponent<IslandControl>();
-		islScr.SetResourceGrowBase(1, 6f);
+		islScr.SetResourceGrowBase(BaseOrder.resForests, 6f);
 		islScr.SetOwner( pirates.GetComponent<PlayerControl>() );
 		
 		islScr = CreateIsland(502, 24f, 19f, UnityEngine.Random.Range(0, 360)).GetComponent<IslandControl>();
-		islScr.SetResourceGrowBase(2, 6f);
+		islScr.SetResourceGrowBase(BaseOrder.resStone, 6f);
 		islScr.SetOwner( pirates.GetComponent<PlayerControl>() );
 		
 		islScr = CreateIsland(503, 33f, 18f, UnityEngine.Random.Range(0, 360)).GetComponent<IslandControl>();
-		islScr.SetResourceGrowBase(3, 6f);
+		islScr.SetResourceGrowBase(BaseOrder.resIron, 6f);
 		islScr.SetOwner( pirates.GetComponent<PlayerControl>() );
 		
 		CreateShipAtPosition(3, 10, 29f, 14f, 213f );
@@ -2016,11 +2016,11 @@ public class GameInitMapsCampaign : GameInitAbstract
 		}		
 		
 		islScr = CreateIsland(101, 0f, 5f, Random.Range(0, 360)).GetComponent<IslandControl>();
-		islScr.SetResourceGrowBase(1, 10f);
+		islScr.SetResourceGrowBase(BaseOrder.resForests, 10f);
 		islScr = CreateIsland(102, 8f, 9f, UnityEngine.Random.Range(0, 360)).GetComponent<IslandControl>();
-		islScr.SetResourceGrowBase(2, 10f);
+		islScr.SetResourceGrowBase(BaseOrder.resStone, 10f);
 		islScr = CreateIsland(103, 10f, 1f, UnityEngine.Random.Range(0, 360)).GetComponent<IslandControl>();
-		islScr.SetResourceGrowBase(3, 10f);
+		islScr.SetResourceGrowBase(BaseOrder.resIron, 10f);
 		
 		gmObjScr = CreateGameObject(1, 5f, 24f, 130f).GetComponent<GameObjectControl>();
 		gmObjScr.actionType = 1;

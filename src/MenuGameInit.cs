@@ -34,12 +34,12 @@ public class MenuGameInit : GameInitAbstract
 
 		islScr.name = "Isl1";
 		// Every building 0..5 is built at once, so the owned islands appear fully developed.
-		islScr.BuildBuilding(0);
-		islScr.BuildBuilding(1);
-		islScr.BuildBuilding(2);
-		islScr.BuildBuilding(3);
-		islScr.BuildBuilding(4);
-		islScr.BuildBuilding(5);
+		islScr.BuildBuilding(BaseOrder.buildingVillage);
+		islScr.BuildBuilding(BaseOrder.buildingMarketplace);
+		islScr.BuildBuilding(BaseOrder.buildingShipYard);
+		islScr.BuildBuilding(BaseOrder.buildingMiner);
+		islScr.BuildBuilding(BaseOrder.buildingFoundry);
+		islScr.BuildBuilding(BaseOrder.buildingFortress);
 		// The ownership ring is hidden so the backdrop shows no player markers.
 		islScr.gameObject.transform.FindChild("Player_ring").GetComponent<Renderer>().enabled = false;
 		isls[0] = islScr;
@@ -49,29 +49,29 @@ public class MenuGameInit : GameInitAbstract
 		islScr.name = "Isl2";
 		// Resource growth is set low on this neutral island. The index picks which resource it
 		// yields.
-		islScr.resourcesGrowBase[1] = 0.01f;
+		islScr.resourcesGrowBase[BaseOrder.resForests] = 0.01f;
 		isls[1] = islScr;
 		
 		
 		islScr = CreateIsland(3, 7, 8, 180).GetComponent<IslandControl>();
 		islScr.name = "Isl3";
-		islScr.resourcesGrowBase[3] = 0.01f;
+		islScr.resourcesGrowBase[BaseOrder.resIron] = 0.01f;
 		isls[2] = islScr;
 		
 		
 		islScr = CreateIsland(2, -5, 9, 90).GetComponent<IslandControl>();
 		islScr.name = "Isl4";
-		islScr.resourcesGrowBase[2] = 0.01f;
+		islScr.resourcesGrowBase[BaseOrder.resStone] = 0.01f;
 		isls[3] = islScr;
 		
 		islScr = CreateIsland(102, -17, 4, 90).GetComponent<IslandControl>();
 		islScr.name = "Isl5";
-		islScr.resourcesGrowBase[2] = 0.01f;
+		islScr.resourcesGrowBase[BaseOrder.resStone] = 0.01f;
 		isls[4] = islScr;
 		
 		islScr = CreateIsland(103, -15, -10, 90).GetComponent<IslandControl>();
 		islScr.name = "Isl6";
-		islScr.resourcesGrowBase[2] = 0.01f;
+		islScr.resourcesGrowBase[BaseOrder.resStone] = 0.01f;
 		isls[5] = islScr;
 		
 		
@@ -79,43 +79,43 @@ public class MenuGameInit : GameInitAbstract
 		islScr.SetOwner(enem1.GetComponent<PlayerControl>());
 		islScr.name = "Isl7";
 		
-		islScr.BuildBuilding(0);
-		islScr.BuildBuilding(1);
-		islScr.BuildBuilding(2);
-		islScr.BuildBuilding(3);
-		islScr.BuildBuilding(4);
-		islScr.BuildBuilding(5);
+		islScr.BuildBuilding(BaseOrder.buildingVillage);
+		islScr.BuildBuilding(BaseOrder.buildingMarketplace);
+		islScr.BuildBuilding(BaseOrder.buildingShipYard);
+		islScr.BuildBuilding(BaseOrder.buildingMiner);
+		islScr.BuildBuilding(BaseOrder.buildingFoundry);
+		islScr.BuildBuilding(BaseOrder.buildingFortress);
 		islScr.gameObject.transform.FindChild("Player_ring").GetComponent<Renderer>().enabled = false;
 		isls[6] = islScr;
 		
 		islScr = CreateIsland(103, -10,18, 340).GetComponent<IslandControl>();
 		islScr.name = "Isl8";
-		islScr.resourcesGrowBase[2] = 0.01f;
+		islScr.resourcesGrowBase[BaseOrder.resStone] = 0.01f;
 		isls[7] = islScr;
 		
 		
 		islScr = CreateIsland(101, 0,22, 0).GetComponent<IslandControl>();
 		islScr.name = "Isl9";
-		islScr.resourcesGrowBase[2] = 0.01f;
+		islScr.resourcesGrowBase[BaseOrder.resStone] = 0.01f;
 		isls[8] = islScr;
 		
 		
 
 		islScr = CreateIsland(1, -22, 13, 0).GetComponent<IslandControl>();
 		islScr.name = "Isl10";
-		islScr.resourcesGrowBase[2] = 0.01f;
+		islScr.resourcesGrowBase[BaseOrder.resStone] = 0.01f;
 		isls[9] = islScr;
 		
 		
 		islScr = CreateIsland(2, 16,2, 250).GetComponent<IslandControl>();
 		islScr.SetOwner(enem2.GetComponent<PlayerControl>());
 		islScr.name = "Isl11";
-		islScr.BuildBuilding(0);
-		islScr.BuildBuilding(1);
-		islScr.BuildBuilding(2);
-		islScr.BuildBuilding(3);
-		islScr.BuildBuilding(4);
-		islScr.BuildBuilding(5);
+		islScr.BuildBuilding(BaseOrder.buildingVillage);
+		islScr.BuildBuilding(BaseOrder.buildingMarketplace);
+		islScr.BuildBuilding(BaseOrder.buildingShipYard);
+		islScr.BuildBuilding(BaseOrder.buildingMiner);
+		islScr.BuildBuilding(BaseOrder.buildingFoundry);
+		islScr.BuildBuilding(BaseOrder.buildingFortress);
 		islScr.gameObject.transform.FindChild("Player_ring").GetComponent<Renderer>().enabled = false;
 		isls[10] = islScr;
 		
