@@ -22,23 +22,23 @@ public class WinConditionResources: WinCondition
 		resourceId = resId;
 		switch(resourceId)
 		{
-		case 0:
+		case BaseOrder.resGold:
 			description =  SeaEmpire3Strings.stringsObjectives[29] + amount + SeaEmpire3Strings.stringsObjectives[30];
 			break;
 			
-		case 1:
+		case BaseOrder.resForests:
 			description =  SeaEmpire3Strings.stringsObjectives[29] + amount + SeaEmpire3Strings.stringsObjectives[31];
 			break;
 			
-		case 2:
+		case BaseOrder.resStone:
 			description =  SeaEmpire3Strings.stringsObjectives[29] + amount + SeaEmpire3Strings.stringsObjectives[32];
 			break;
 			
-		case 3:
+		case BaseOrder.resIron:
 			description =  SeaEmpire3Strings.stringsObjectives[29] + amount + SeaEmpire3Strings.stringsObjectives[33];
 			break;
 			
-		case 4:
+		case BaseOrder.resPlates:
 			description =  SeaEmpire3Strings.stringsObjectives[29] + amount + SeaEmpire3Strings.stringsObjectives[34];
 			break;
 		}
@@ -48,23 +48,23 @@ public class WinConditionResources: WinCondition
 	{
 		switch(resourceId)
 		{
-		case 0:
+		case BaseOrder.resGold:
 			description =  SeaEmpire3Strings.stringsObjectives[29] + amount + SeaEmpire3Strings.stringsObjectives[30];
 			break;
 			
-		case 1:
+		case BaseOrder.resForests:
 			description =  SeaEmpire3Strings.stringsObjectives[29] + amount + SeaEmpire3Strings.stringsObjectives[31];
 			break;
 			
-		case 2:
+		case BaseOrder.resStone:
 			description =  SeaEmpire3Strings.stringsObjectives[29] + amount + SeaEmpire3Strings.stringsObjectives[32];
 			break;
 			
-		case 3:
+		case BaseOrder.resIron:
 			description =  SeaEmpire3Strings.stringsObjectives[29] + amount + SeaEmpire3Strings.stringsObjectives[33];
 			break;
 			
-		case 4:
+		case BaseOrder.resPlates:
 			description =  SeaEmpire3Strings.stringsObjectives[29] + amount + SeaEmpire3Strings.stringsObjectives[34];
 			break;
 		}
