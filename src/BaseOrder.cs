@@ -1,6 +1,6 @@
 /// <summary>
 /// Index constants for resources and buildings. They are const so IslandControl can use them as
-/// case labels; the same ids are used by SeaEmpire3Engine and Ei.Enums.
+/// case labels. SeaEmpire3Engine takes its id constants from here; Ei.Enums uses the same ids.
 /// </summary>
 public static class BaseOrder
 {

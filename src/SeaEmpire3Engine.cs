@@ -19,13 +19,13 @@ public static class SeaEmpire3Engine
 	public const int buildingsCount = 6;
 	public const int shipsCount = 4;
 
-	public const int resCoal = 3;
-	public const int resPlates = 4;
+	public const int resCoal = BaseOrder.resCoal;
+	public const int resPlates = BaseOrder.resPlates;
 
-	public const int buildingVillage = 0;
-	public const int buildingsShipYard = 2;
-	public const int buildingsFoundry = 4;
-	public const int buildingsFortress = 5;
+	public const int buildingVillage = BaseOrder.buildingVillage;
+	public const int buildingsShipYard = BaseOrder.buildingShipYard;
+	public const int buildingsFoundry = BaseOrder.buildingFoundry;
+	public const int buildingsFortress = BaseOrder.buildingFortress;
 
 	/// <summary>
 	/// Price per building, columns gold, wood, stone, iron, steel. Iron is never shown, so it
