@@ -587,7 +587,7 @@ public class IslandControl : MonoBehaviour
 		 
 		// A disabled slot 0 or an existing village blocks colonising. Otherwise every resource
 		// must cover the price in row 0.
-		if ((buildingsEnabled[BaseOrder.buildingVillage] == false)||(buildingsBuilt[SeaEmpire3Engine.buildingVillage] > 0))
+		if ((buildingsEnabled[SeaEmpire3Engine.buildingVillage] == false)||(buildingsBuilt[SeaEmpire3Engine.buildingVillage] > 0))
 		{
 			canColonise = false;
 		}
